@@ -1,0 +1,32 @@
+namespace Pribeza.Quest2.CommonLibrary.Classes.Devices.Quest
+{
+	public enum QuestCmdCode
+	{
+		NotAssigned=0,
+		Test,
+		Ping,
+		SetConfiguration,
+		SetDoorsParam,
+		SetTables,
+		LoadTables,
+		OpenDoor,
+		BlockDoor,
+		UnblockDoor,
+		AlarmOpenDoor,
+		CancelAlarmOpenDoor,
+		GetState,
+		Stop,
+		Start,
+		ReadTables,
+		Restart,
+		GetPorts,
+		GetControllers,
+		AntiPassBackOn,
+		AntiPassBackOff,
+		SetAPBFlag,
+		ResetAPBFlag,
+		SetAPBFlagAll,
+		ResetAPBFlagAll,
+		CancelLongTermOperation
+	}
+}

@@ -1,0 +1,14 @@
+namespace Pribeza.Quest2.CommonLibrary.Classes
+{
+	/// <summary>
+	/// Тип операции над объектом
+	/// </summary>
+	public enum ObjectOperation
+	{
+		Add,
+		Remove,
+		Change,
+        None,
+        Refresh
+	}
+}

@@ -1,0 +1,3 @@
+namespace Pribeza.Quest2.CommonLibrary {
+    public delegate void DCheckHaspImmediatelly();
+}

@@ -1,0 +1,7 @@
+namespace Pribeza.Quest2.CommonLibrary.Classes
+{
+    public enum DeviceTypeEnum : int
+    {
+        Quest = 1
+    }
+}

@@ -1,0 +1,7 @@
+namespace Pribeza.Quest2.CommonLibrary.Classes
+{
+    public enum ScheduleTypeEnum : int
+    {
+        QuestSchedule = 1
+    }
+}

@@ -1,0 +1,17 @@
+using System;
+using Pribeza.Quest2.DatabaseProvider.Bases;
+using CommonLibrary;
+
+namespace Pribeza.Quest2.DatabaseProvider
+{
+    public class RecieverObject
+    {
+        public Type objectType = null;
+        public string serializedObject = "";
+
+        public RecieverObject(Type objectType)
+        {
+            this.objectType = objectType;
+        }
+    }
+}

@@ -1,0 +1,14 @@
+namespace Pribeza.Quest2.DeviceClassQuestCtrl
+{
+	public class QuestStat
+	{
+		//****************************************************************************
+		// MANAGED 
+		//****************************************************************************
+		public QuestStat()
+		{
+			//construct
+		}
+
+	}
+}

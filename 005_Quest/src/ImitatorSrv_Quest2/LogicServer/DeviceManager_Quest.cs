@@ -1,0 +1,988 @@
+using System;
+using Pribeza.Quest2.CommonLibrary;
+using Pribeza.Quest2.CommonLibrary.Classes.ConfigData;
+using Pribeza.Quest2.CommonLibrary.Classes;
+using Pribeza.Quest2.CommonLibrary.Classes.Devices.Quest;
+using Pribeza.Quest2.CommonLibrary.Interface;
+
+namespace Pribeza.Quest2.LogicServer
+{
+	public partial class DeviceManager_Quest : DeviceManager
+	{
+		public DeviceManager_Quest(int dev_type, ModelBase model, ISend mediator, VersionComponent ds_ver) : base(dev_type, model, mediator, ds_ver)
+		{
+		}
+
+		public override object CreatePingCommand()
+		{
+			DeviceManager_Quest.QueueCommand queueCommand = new DeviceManager_Quest.QueueCommand();
+			queueCommand.order = null;
+			queueCommand.command = new QuestCommand();
+			queueCommand.command.cmdCode = QuestCmdCode.Ping;
+			return queueCommand;
+		}
+
+		public override OperationResult TreatCommand(object obj, object i, QueueOrderForDM order)
+		{
+			DeviceManager_Quest.QueueCommand queueCommand = obj as DeviceManager_Quest.QueueCommand;
+			if (queueCommand == null)
+			{
+				Quest2Logger.Write("DeviceManager_Quest.TreatCommand(object obj, object i) : command == null", LogEventCategory.Error);
+				return new OperationResult(false, "DeviceManager_Quest.TreatCommand(object obj, object i) : command == null");
+			}
+			if (queueCommand.order != null)
+			{
+				Order.en_Type en_Type = queueCommand.order.CommandType;
+				if (en_Type == Order.en_Type.SetConfig)
+				{
+					Event @event = new Event(EventTypeEnum.TaskCompletion, SubEventTypeEnum.Undefined, this.model);
+					@event.SetEntity(Event.en_EntityType.DeviceServer, queueCommand.order.ItemID);
+					return this.dmMediator.SendEvent(@event);
+				}
+			}
+			IDeviceServerForLogicServer_Quest deviceServerForLogicServer_Quest = i as IDeviceServerForLogicServer_Quest;
+			if (deviceServerForLogicServer_Quest == null)
+			{
+				return new OperationResult(false, "DeviceManager_Quest.TreatCommand(object obj, object i) : ids == null");
+			}
+			OperationResult result;
+			try
+			{
+				result = deviceServerForLogicServer_Quest.SendCommand(queueCommand.command);
+			}
+			catch (Exception)
+			{
+				result = new OperationResult(OperationResultType.WCF_ERROR);
+			}
+			return result;
+		}
+
+		public override bool IsMyCommand(Order order)
+		{
+			switch (order.CommandType)
+			{
+			case Order.en_Type.SetWorkType_Card:
+			case Order.en_Type.SetParameters:
+			case Order.en_Type.SetWorkType_Manual:
+			case Order.en_Type.ResetWorkType:
+			case Order.en_Type.SetAlarm:
+			case Order.en_Type.ResetAlarm:
+			case Order.en_Type.Lock:
+			case Order.en_Type.SetConfig:
+			case Order.en_Type.ResetNormalOpenMode:
+			case Order.en_Type.WatchControllers_Off:
+			case Order.en_Type.SetWorkType_Lock:
+			case Order.en_Type.GetControllersState:
+			case Order.en_Type.SetWorkType_GroupTZ:
+			case Order.en_Type.DeleteControllersData:
+			case Order.en_Type.RestoreControllers:
+			case Order.en_Type.GetControllers:
+			case Order.en_Type.UnLock:
+			case Order.en_Type.ResetAPBFlags:
+			case Order.en_Type.AntipassbackSetInitialState:
+			case Order.en_Type.AntipassbackSetFlag:
+			case Order.en_Type.AntipassbackResetFlag:
+			case Order.en_Type.SetNormalOpenMode:
+			case Order.en_Type.WatchControllers_On:
+			case Order.en_Type.GetItems:
+				return true;
+			default:
+				return false;
+			}
+		}
+
+		protected bool PrepareQuestCommand_APBFlag_SetReset(DeviceManager_Quest.QueueCommand command, bool set_flag)
+		{
+			command.command.cmdCode = (set_flag ? QuestCmdCode.AP_APB_AddFlag : QuestCmdCode.AP_APB_ResetFlag);
+			command.command.address.doorNumber = -1;
+			command.command.execType = QuestCommand.ExecType.Asynchronously;
+			QuestKey questKey = new QuestKey();
+			command.command.additional = questKey;
+			Order.Additional_APB_SetReset_Description additional_APB_SetReset_Description = command.order.Additional as Order.Additional_APB_SetReset_Description;
+			if (additional_APB_SetReset_Description == null)
+			{
+				Quest2Logger.Write("DM_Quest.PrepareQuestCommand_APBFlag_Set : order_descr == null", LogEventCategory.Error);
+				return false;
+			}
+			Key key = this.model.GetDatabaseObjectByID(typeof(Key), additional_APB_SetReset_Description.keyID) as Key;
+			if (key == null)
+			{
+				Quest2Logger.Write("DM_Quest.PrepareQuestCommand_APBFlag_Set : key == null", LogEventCategory.Error);
+				return false;
+			}
+			questKey.keyType = key.MyKeyTypeEnum;
+			questKey.SetAscii(key.KeyCode);
+			return true;
+		}
+
+		protected bool PrepareQuestCommand_GetItems(DeviceManager_Quest.QueueCommand command)
+		{
+			command.command.cmdCode = QuestCmdCode.SetDescriptionsRequest;
+			QuestCommand.GetControllersDescription getControllersDescription = new QuestCommand.GetControllersDescription();
+			command.command.additional = getControllersDescription;
+			Order.Additional_GetItems_Description additional_GetItems_Description = command.order.Additional as Order.Additional_GetItems_Description;
+			if (additional_GetItems_Description == null)
+			{
+				Quest2Logger.Write("DM_Quest.PrepareQuestCommand_GetItems : order_descr == null", LogEventCategory.Error);
+				return false;
+			}
+			foreach (PortInfo item in additional_GetItems_Description.ports)
+			{
+				getControllersDescription.ports.Add(item);
+			}
+			return true;
+		}
+
+		protected bool PrepareQuestCommand_LoadParams(DeviceManager_Quest.QueueCommand command)
+		{
+			command.command.cmdCode = QuestCmdCode.SetParametersRequest;
+			QuestCommand.SetDoorsParamDescription setDoorsParamDescription = new QuestCommand.SetDoorsParamDescription();
+			command.command.additional = setDoorsParamDescription;
+			AccessPointQuest accessPointQuest = this.model.GetDatabaseObjectByID(typeof(AccessPointQuest), command.order.ItemID) as AccessPointQuest;
+			if (accessPointQuest == null)
+			{
+				return false;
+			}
+			setDoorsParamDescription.doors.Add(accessPointQuest.ParamForDS);
+			return true;
+		}
+
+		protected override OperationResult PostOrderToQueue(Order order, int param)
+		{
+			int itemID = -1;
+			AccessPointQuest accessPointQuest = null;
+			DeviceManager_Quest.QueueCommand queueCommand = new DeviceManager_Quest.QueueCommand();
+			queueCommand.order = order;
+			queueCommand.command.needAnswer = order.NeedAcknowledge;
+			queueCommand.command.canBeRejected = order.CanBeRejected;
+			int key = -1;
+			switch (order.EntityType)
+			{
+			case Event.en_EntityType.Item:
+			{
+				accessPointQuest = (this.model.GetDatabaseObjectByID(typeof(Item), order.ItemID) as AccessPointQuest);
+				if (accessPointQuest != null)
+				{
+					key = accessPointQuest.DeviceServerID;
+					itemID = accessPointQuest.BusinessLogicServerID;
+					queueCommand.command.address = accessPointQuest.AddressForDS;
+				}
+				else
+				{
+					Controller_Quest controller_Quest = this.model.GetDatabaseObjectByID(typeof(Item), order.ItemID) as Controller_Quest;
+					if (controller_Quest != null)
+					{
+						foreach (Item item in controller_Quest.Children)
+						{
+							Order order2 = (Order)order.Clone();
+							order2.ItemID = item.ID;
+							OperationResult operationResult = this.PostOrderToQueue(order2, 1);
+							if (!(bool)operationResult)
+							{
+								return operationResult;
+							}
+						}
+						return new OperationResult(true);
+					}
+					return new OperationResult(false, "DeviceManager_Quest.PrepareCommand(QuestCommand command, Order order) : item doesnt exist");
+				}
+				break;
+			}
+			case Event.en_EntityType.DeviceServer:
+			{
+				DeviceServer deviceServer = this.model.GetDatabaseObjectByID(typeof(DeviceServer), order.ItemID) as DeviceServer;
+				if (deviceServer != null)
+				{
+					key = deviceServer.Id;
+					itemID = deviceServer.BusinessLogicServerID;
+				}
+				break;
+			}
+			default:
+				return new OperationResult(false, "DeviceManager_Quest.PrepareCommand(QuestCommand command, Order order) : item doesnt exist");
+			}
+			QueueOrderForDM queueOrderForDM = this.DSforLS_ByID[key] as QueueOrderForDM;
+			if (queueOrderForDM == null)
+			{
+				return new OperationResult(false);
+			}
+			if (queueOrderForDM.State == QueueOrderForDM.en_State.Busy)
+			{
+				Event event_ = new Event(EventTypeEnum.CommandDone, SubEventTypeEnum.GetConfigResult_ConfigError, this.model);
+				event_.SetEntity(Event.en_EntityType.BLServer, itemID);
+				event_.OrderType = order.CommandType;
+				event_.OrderDoneErrorType = 2;
+				this.dmMediator.SendEvent(event_);
+				return new OperationResult(OperationResultType.BUSY_GENERAL);
+			}
+			switch (order.CommandType)
+			{
+			case Order.en_Type.SetTTime:
+				return new OperationResult(this.SendTables(queueOrderForDM, true, true));
+			case Order.en_Type.DeleteControllersData:
+				queueCommand.command.cmdCode = QuestCmdCode.DeleteAllData;
+				break;
+			case Order.en_Type.GetControllersState:
+				queueCommand.command.cmdCode = QuestCmdCode.StateRequest;
+				break;
+			case Order.en_Type.SetWorkType_GroupTZ:
+				queueCommand.command.cmdCode = QuestCmdCode.SetGroupTZ;
+				break;
+			case Order.en_Type.SetWorkType_Card:
+				queueCommand.command.cmdCode = QuestCmdCode.SetCardMode;
+				break;
+			case Order.en_Type.SetWorkType_Manual:
+				queueCommand.command.cmdCode = QuestCmdCode.SetOpenRequestMode;
+				break;
+			case Order.en_Type.ResetAlarm:
+				queueCommand.command.cmdCode = QuestCmdCode.ResetDistortion;
+				break;
+			case Order.en_Type.Lock:
+				queueCommand.command.cmdCode = QuestCmdCode.LockDoor;
+				break;
+			case Order.en_Type.ResetWorkType:
+				queueCommand.command.cmdCode = QuestCmdCode.SetClosingMode;
+				break;
+			case Order.en_Type.SetAlarm:
+				queueCommand.command.cmdCode = QuestCmdCode.SetDistortion;
+				break;
+			case Order.en_Type.AntipassbackSetInitialState:
+				queueCommand.command.cmdCode = QuestCmdCode.AP_APB_SetInitialState;
+				queueCommand.command.execType = QuestCommand.ExecType.Asynchronously;
+				queueCommand.command.address.doorNumber = -1;
+				break;
+			case Order.en_Type.ResetAPBFlags:
+				queueCommand.command.cmdCode = QuestCmdCode.AP_APB_ResetAllFlags;
+				queueCommand.command.execType = QuestCommand.ExecType.Asynchronously;
+				queueCommand.command.address.doorNumber = -1;
+				break;
+			case Order.en_Type.WatchControllers_On:
+				queueCommand.command.address.doorNumber = -1;
+				queueCommand.command.cmdCode = QuestCmdCode.GiveControllersData;
+				break;
+			case Order.en_Type.SetNormalOpenMode:
+				queueCommand.command.cmdCode = QuestCmdCode.NormalOpenMode;
+				queueCommand.command.address.doorNumber = -1;
+				break;
+			case Order.en_Type.AntipassbackSetFlag:
+				if (this.PrepareQuestCommand_APBFlag_SetReset(queueCommand, true))
+				{
+					break;
+				}
+				return new OperationResult(true);
+			case Order.en_Type.AntipassbackResetFlag:
+				if (this.PrepareQuestCommand_APBFlag_SetReset(queueCommand, false))
+				{
+					break;
+				}
+				return new OperationResult(true);
+			case Order.en_Type.SetParameters:
+			{
+				if (!this.PrepareQuestCommand_LoadTables(queueCommand, false))
+				{
+					return new OperationResult(true);
+				}
+				if (param == 1)
+				{
+					QuestCommand.KeyAndTimeTable keyAndTimeTable = queueCommand.command.additional as QuestCommand.KeyAndTimeTable;
+					if (keyAndTimeTable != null)
+					{
+						keyAndTimeTable.loadForced = true;
+					}
+				}
+				DeviceManager_Quest.QueueCommand queueCommand2 = new DeviceManager_Quest.QueueCommand();
+				queueCommand2.order = (order.Clone() as Order);
+				queueCommand.command.address = accessPointQuest.AddressForDS;
+				if (!this.PrepareQuestCommand_LoadParams(queueCommand2))
+				{
+					return new OperationResult(true);
+				}
+				queueOrderForDM.AddCommand(queueCommand2);
+				break;
+			}
+			case Order.en_Type.GetControllers:
+				if (this.PrepareQuestCommand_GetItems(queueCommand))
+				{
+					break;
+				}
+				return new OperationResult(true);
+			case Order.en_Type.UnLock:
+				queueCommand.command.cmdCode = QuestCmdCode.UnLockDoor;
+				break;
+			case Order.en_Type.RestoreControllers:
+				queueCommand.command.cmdCode = QuestCmdCode.RestoreControllersFromBackUp;
+				break;
+			case Order.en_Type.GetItems:
+				queueCommand.command.cmdCode = QuestCmdCode.GetPortsConfigurationRequest;
+				break;
+			case Order.en_Type.LoadParameters:
+				if (this.PrepareQuestCommand_LoadParams(queueCommand))
+				{
+					break;
+				}
+				return new OperationResult(true);
+			case Order.en_Type.SetConfig:
+				break;
+			default:
+				Quest2Logger.Write("the command hasnt been implemented in DeviceManager_Quest.PostOrderToQueue()", LogEventCategory.Error);
+				return new OperationResult(false, "the command hasnt been implemented in DeviceManager_Quest.PostOrderToQueue()");
+			}
+			queueOrderForDM.AddCommand(queueCommand);
+			return new OperationResult(true);
+		}
+
+		protected override OperationResult SendEventMy(Event ev)
+		{
+			return new OperationResult(false, "DeviceManager_Quest.SendEventMy(Event ev) : the hasnt been developed");
+		}
+
+		protected OperationResult TreatQuestEvent_GetConfiguration(QueueOrderForDM queue, QuestEvent ev_q)
+		{
+			VersionComponent versionComponent = ev_q.additional as VersionComponent;
+			if (versionComponent == null)
+			{
+				Quest2Logger.Write("DM_Quest.TreatQuestEvent_GetConfiguration : Quest event corrupt!!!\n" + ev_q.ToString(), LogEventCategory.Error);
+				return new OperationResult(false, "Quest event corrupt!!!");
+			}
+
+			if(!this.deviceServerVersion.IsEqualGeneralVersionNumber(versionComponent))
+			{
+				Event event_ = new Event(EventTypeEnum.SetConfiguration, SubEventTypeEnum.Code_IncorrectComponentVersion, this.model);
+				event_.SetEntity(Event.en_EntityType.DeviceServer, queue.ds_id);
+				event_.Time = ev_q.eventTime;
+				this.dmMediator.SendEvent(event_);
+				DeviceServer deviceServer = this.model.GetDatabaseObjectByID(typeof(DeviceServer), queue.ds_id) as DeviceServer;
+				if (deviceServer == null)
+				{
+					Quest2Logger.Write(CommonLibraryContext.lsResourse.Quest2LoggerMsg_IncorrectComponentVersion_DS_Quest("???"), LogEventType.Warning);
+				}
+				else
+				{
+					Quest2Logger.Write(CommonLibraryContext.lsResourse.Quest2LoggerMsg_IncorrectComponentVersion_DS_Quest(deviceServer.Detail.host), LogEventType.Warning);
+				}
+				return new OperationResult(OperationResultType.WRONG_CONFIGURATION);
+			}
+			this.SendConfiguration(queue);
+			this.SendParams(queue);
+			this.SendTables(queue, false, false);
+			this.SendAPB(queue);
+			return new OperationResult(true);
+		}
+
+		private void SendParams(QueueOrderForDM queue)
+		{
+			QuestCommand questCommand = new QuestCommand();
+			questCommand.needAnswer = false;
+			questCommand.cmdCode = QuestCmdCode.SetParametersRequest;
+			DatabaseObjectList databaseObjectList = this.model.GetDatabaseObjectList(typeof(AccessPointQuest));
+			QuestCommand.SetDoorsParamDescription setDoorsParamDescription = new QuestCommand.SetDoorsParamDescription();
+			foreach (AccessPointQuest accessPointQuest in databaseObjectList)
+			{
+				if (accessPointQuest != null && accessPointQuest.DeviceServerID == queue.ds_id)
+				{
+					setDoorsParamDescription.doors.Add(accessPointQuest.ParamForDS);
+				}
+			}
+			questCommand.additional = setDoorsParamDescription;
+			DeviceManager_Quest.QueueCommand queueCommand = new DeviceManager_Quest.QueueCommand();
+			queueCommand.command = questCommand;
+			queue.AddCommand(queueCommand);
+		}
+
+		private bool SendTables(QueueOrderForDM queue, bool empty, bool immediately)
+		{
+			bool result = true;
+			DatabaseObjectList databaseObjectList = this.model.GetDatabaseObjectList(typeof(AccessPointQuest));
+			Order order = new Order();
+			foreach (AccessPointQuest accessPointQuest in databaseObjectList)
+			{
+				if (accessPointQuest != null && accessPointQuest.DeviceServerID == queue.ds_id)
+				{
+					order.ItemID = accessPointQuest.ID;
+					DeviceManager_Quest.QueueCommand queueCommand = new DeviceManager_Quest.QueueCommand();
+					queueCommand.order = order;
+					this.PrepareQuestCommand_LoadTables(queueCommand, empty);
+					queueCommand.command.needAnswer = false;
+					queueCommand.command.cmdCode = QuestCmdCode.SetKeyTablesRequest;
+					queueCommand.command.address = accessPointQuest.AddressForDS;
+					if (immediately)
+					{
+						result = (result && queue.TreatCommandImmediately(queueCommand));
+					}
+					else
+					{
+						queue.AddCommand(queueCommand);
+					}
+				}
+			}
+			return result;
+		}
+
+		private void SendAPB(QueueOrderForDM queue)
+		{
+			DatabaseObjectList databaseObjectList = this.model.GetDatabaseObjectList(typeof(AccessPointGroup_APB));
+			foreach (AccessPointGroup_APB accessPointGroup_APB in databaseObjectList)
+			{
+				accessPointGroup_APB.SendInitCommandToDevice(queue.ds_id);
+			}
+			DatabaseObjectList databaseObjectList2 = this.model.GetDatabaseObjectList(typeof(AccessPointQuest));
+			foreach (AccessPointQuest accessPointQuest in databaseObjectList2)
+			{
+				if (accessPointQuest.DeviceServerID == queue.ds_id && accessPointQuest.SupportAPB)
+				{
+					bool flag = true;
+					foreach (AccessPointGroup_APB accessPointGroup_APB2 in databaseObjectList)
+					{
+						if (accessPointGroup_APB2.ContainsEntityById(accessPointQuest.ID))
+						{
+							flag = false;
+							break;
+						}
+					}
+					if (flag)
+					{
+						QuestCommand questCommand = new QuestCommand();
+						questCommand.needAnswer = true;
+						questCommand.cmdCode = QuestCmdCode.AP_APB_SetInitialState;
+						questCommand.address = accessPointQuest.AddressForDS;
+						questCommand.address.doorNumber = -1;
+						DeviceManager_Quest.QueueCommand obj = new DeviceManager_Quest.QueueCommand();
+						obj.command = questCommand;
+						queue.AddCommand(obj);
+					}
+				}
+			}
+		}
+
+		private void SendConfiguration(QueueOrderForDM queue)
+		{
+			QuestCommand questCommand = new QuestCommand();
+			questCommand.needAnswer = true;
+			questCommand.cmdCode = QuestCmdCode.SetConfigurationRequest;
+			DatabaseObjectList databaseObjectList = this.model.GetDatabaseObjectList(typeof(Controller_Quest));
+			QuestCommand.SetConfigurationDescription setConfigurationDescription = new QuestCommand.SetConfigurationDescription();
+			foreach (Controller_Quest controller_Quest in databaseObjectList)
+			{
+				if (controller_Quest != null && controller_Quest.DeviceServerID == queue.ds_id)
+				{
+					setConfigurationDescription.controllers.Add(controller_Quest.ControllerInfo);
+				}
+			}
+			questCommand.additional = setConfigurationDescription;
+			DeviceManager_Quest.QueueCommand queueCommand = new DeviceManager_Quest.QueueCommand();
+			queueCommand.command = questCommand;
+			queue.AddCommand(queueCommand);
+		}
+
+		protected OperationResult TreatQuestEvent_ConnectDisconnec(QuestEvent q_ev, int ds_id, bool connect)
+		{
+			Event @event = new Event(connect ? EventTypeEnum.DS_ConnectedVia232 : EventTypeEnum.DS_DisconnectedVia232, SubEventTypeEnum.Undefined, this.model);
+			Item item = this.GetItem(q_ev, ds_id);
+			if (item == null)
+			{
+				return new OperationResult(false, "Item hasnt been found");
+			}
+			@event.Time = q_ev.eventTime;
+			@event.SetEntity(Event.en_EntityType.Item, item.ID);
+			return this.dmMediator.SendEvent(@event);
+		}
+
+		protected Item GetItem(QuestEvent q_ev, int ds_id)
+		{
+			DatabaseObjectList databaseObjectList = this.model.GetDatabaseObjectList(typeof(Item));
+			if (databaseObjectList == null)
+			{
+				return null;
+			}
+			foreach (Item item in databaseObjectList)
+			{
+				if (item.DeviceServerID == ds_id)
+				{
+					IItemQuest itemQuest = item as IItemQuest;
+					if (itemQuest != null)
+					{
+						QuestAddress questAddress = itemQuest.GetQuestAddress();
+						if (questAddress != null)
+						{
+							if (questAddress.EqualsWithoutBR(q_ev.address))
+							{
+								return item;
+							}
+							if (questAddress.EqualsWithoutDoorNumberBR(q_ev.address) && questAddress.doorNumber == 0 && q_ev.address.doorNumber > 0)
+							{
+								return item;
+							}
+						}
+					}
+				}
+			}
+			return null;
+		}
+
+		protected Key GetKey(QuestKey q_key)
+		{
+			if (q_key == null)
+			{
+				return null;
+			}
+			DatabaseObjectList databaseObjectList = this.model.GetDatabaseObjectList(typeof(Key));
+			if (databaseObjectList == null)
+			{
+				return null;
+			}
+			foreach (Key key in databaseObjectList)
+			{
+				if (q_key.IsEqualASCII(key.KeyCode))
+				{
+					return key;
+				}
+			}
+			return null;
+		}
+
+		protected OperationResult TreatQuestEvent_CommandStart(QuestEvent q_ev, int ds_id)
+		{
+			QuestEvent.CommandStartDescription commandStartDescription = q_ev.additional as QuestEvent.CommandStartDescription;
+			if (commandStartDescription == null)
+			{
+				Quest2Logger.Write("DM_Quest.TreatQuestEvent_CommandStart : Quest event corrupt!!!\n" + q_ev.ToString(), LogEventCategory.Error);
+				return new OperationResult(false, "Quest event corrupt!!!");
+			}
+			Event @event = new Event(EventTypeEnum.CommandStart, SubEventTypeEnum.GetConfigResult_Success, this.model);
+			int num = -1;
+			switch (q_ev.address.EntityType)
+			{
+			case Event.en_EntityType.DeviceServer:
+				num = ds_id;
+				break;
+			case Event.en_EntityType.Item:
+			{
+				Item item = this.GetItem(q_ev, ds_id);
+				if (item == null)
+				{
+					return new OperationResult(false, "Item hasnt been found");
+				}
+				num = item.ID;
+				break;
+			}
+			default:
+				return new OperationResult(false, "Receiver hasnt been recognized");
+			}
+			@event.SetEntity(q_ev.address.EntityType, num);
+			@event.OrderType = QuestCommand.ConvertToOrderType(commandStartDescription.cmd.cmdCode);
+			@event.Time = q_ev.eventTime;
+			return this.dmMediator.SendEvent(@event);
+		}
+
+		protected OperationResult TreatQuestEvent_CommandDone(QuestEvent q_ev, int ds_id)
+		{
+			QuestEvent.CommandDoneDescription commandDoneDescription = q_ev.additional as QuestEvent.CommandDoneDescription;
+			if (commandDoneDescription == null)
+			{
+				Quest2Logger.Write("DM_Quest.TreatQuestEvent_CommandDone : Quest event corrupt!!!\n" + q_ev.ToString(), LogEventCategory.Error);
+				return new OperationResult(false, "Quest event corrupt!!!");
+			}
+			SubEventTypeEnum eventType;
+			switch (commandDoneDescription.returnCode)
+			{
+			case QuestEvent.CommandDoneDescription.ReturnCode.Ok:
+				eventType = SubEventTypeEnum.GetConfigResult_Success;
+				break;
+			case QuestEvent.CommandDoneDescription.ReturnCode.CommandNotPerfomed:
+				eventType = SubEventTypeEnum.GetConfigResult_ConfigError;
+				break;
+			default:
+				return new OperationResult(false, "TreatQuestEvent_CommandDone : I couldnt recognize descr.returnCode");
+			}
+			Event @event = new Event(EventTypeEnum.CommandDone, eventType, this.model);
+			int num = -1;
+			switch (q_ev.address.EntityType)
+			{
+			case Event.en_EntityType.DeviceServer:
+				num = ds_id;
+				break;
+			case Event.en_EntityType.Item:
+			{
+				Item item = this.GetItem(q_ev, ds_id);
+				if (item == null)
+				{
+					return new OperationResult(false, "Item hasnt been found");
+				}
+				num = item.ID;
+				break;
+			}
+			default:
+				return new OperationResult(false, "Receiver hasnt been recognized");
+			}
+			@event.SetEntity(q_ev.address.EntityType, num);
+			@event.Time = q_ev.eventTime;
+			@event.OrderType = QuestCommand.ConvertToOrderType(commandDoneDescription.cmd.cmdCode);
+			@event.OrderDoneErrorType = (int)commandDoneDescription.ReturnType_APQ;
+			return this.dmMediator.SendEvent(@event);
+		}
+
+		protected OperationResult CreateUnknownKeyEvent(QuestEvent q_ev, Item item)
+		{
+			if (q_ev.keyInfo == null)
+			{
+				return new OperationResult(false);
+			}
+			Event @event = new Event(EventTypeEnum.CardAccess_UnknownCard, SubEventTypeEnum.CardAccess_Granted, this.model);
+			@event.Time = q_ev.eventTime;
+			@event.KeyCode = q_ev.keyInfo.GetAscii();
+			@event.SetEntity(Event.en_EntityType.Item, item.ID);
+			@event.KeyTypeEnum = q_ev.keyInfo.keyType;
+			return this.dmMediator.SendEvent(@event);
+		}
+
+		protected OperationResult TreatQuestEvent_AccessGranted(QuestEvent q_ev, int ds_id)
+		{
+			Item item = this.GetItem(q_ev, ds_id);
+			if (item == null)
+			{
+				Quest2Logger.Write("DM_Quest.TreatQuestEvent_AccessGranted : Item hasnt been found\n" + q_ev.ToString(), LogEventCategory.Error);
+				return new OperationResult(false, "Item hasnt been found");
+			}
+			QuestEvent.AccessGrantedDescription accessGrantedDescription = q_ev.additional as QuestEvent.AccessGrantedDescription;
+			if (accessGrantedDescription == null)
+			{
+				Quest2Logger.Write("DM_Quest.TreatQuestEvent_AccessGranted : Quest event corrupt!!!\n" + q_ev.ToString(), LogEventCategory.Error);
+				return new OperationResult(false, "Quest event corrupt!!!");
+			}
+			Key key = this.GetKey(q_ev.keyInfo);
+			int userId = (key == null) ? -1 : key.UserID;
+			SubEventTypeEnum eventType;
+			switch (accessGrantedDescription.source)
+			{
+			case QuestEvent.AccessGrantedDescription.Source.Keyboard:
+				eventType = SubEventTypeEnum.CardAccess_GrantedByKeyboard;
+				break;
+			case QuestEvent.AccessGrantedDescription.Source.RemoteClient:
+				eventType = SubEventTypeEnum.Enter_DM_Remote;
+				break;
+			case QuestEvent.AccessGrantedDescription.Source.BLS:
+				eventType = SubEventTypeEnum.CardAccess_Granted;
+				break;
+			default:
+				return new OperationResult(false, "TreatQuestEvent_AccessGranted:unsupported source");
+			}
+			Event @event = new Event(EventTypeEnum.CardAccess_Granted, eventType, this.model);
+			@event.Time = q_ev.eventTime;
+			@event.SetEntity(Event.en_EntityType.Item, item.ID);
+			@event.UserId = userId;
+			@event.KeyId = ((key == null) ? -1 : key.Id);
+			if (key == null && q_ev.keyInfo != null)
+			{
+				@event.KeyCode = q_ev.keyInfo.ToString();
+			}
+			return this.dmMediator.SendEvent(@event);
+		}
+
+		protected OperationResult TreatQuestEvent_AccessDenied(QuestEvent q_ev, int ds_id)
+		{
+			Item item = this.GetItem(q_ev, ds_id);
+			if (item == null)
+			{
+				Quest2Logger.Write("DM_Quest.TreatQuestEvent_AccessDenied : Item hasnt been found\n" + q_ev.ToString(), LogEventCategory.Error);
+				return new OperationResult(false, "Item hasnt been found");
+			}
+			QuestEvent.AccessDeniedDescription accessDeniedDescription = q_ev.additional as QuestEvent.AccessDeniedDescription;
+			if (accessDeniedDescription == null)
+			{
+				Quest2Logger.Write("DM_Quest.TreatQuestEvent_AccessDenied : Quest event corrupt!!!\n" + q_ev.ToString(), LogEventCategory.Error);
+				return new OperationResult(false, "Quest event corrupt!!!");
+			}
+			Key key = this.GetKey(q_ev.keyInfo);
+			int userId = (key == null) ? -1 : key.UserID;
+			OperationResult operationResult = null;
+			if (key == null && accessDeniedDescription.reason == QuestEvent.AccessDeniedDescription.Reason.NoFreeSpaceAndNoKeys)
+			{
+				operationResult = this.CreateUnknownKeyEvent(q_ev, item);
+			}
+			EventTypeEnum eventType;
+			SubEventTypeEnum eventSubType;
+			switch (accessDeniedDescription.reason)
+			{
+			case QuestEvent.AccessDeniedDescription.Reason.KeyBlock:
+				eventSubType = SubEventTypeEnum.Code_KeyBanned;
+				eventType = EventTypeEnum.CardAccess_Forbidden;
+				break;
+			case QuestEvent.AccessDeniedDescription.Reason.KeyExpiryDate:
+				eventSubType = SubEventTypeEnum.Disallowed_ByValidity_Key;
+				eventType = EventTypeEnum.CardAccess_Forbidden;
+				break;
+			case QuestEvent.AccessDeniedDescription.Reason.IllegalSchedule:
+				eventSubType = SubEventTypeEnum.Disallowed_ByTimeInterval;
+				eventType = EventTypeEnum.CardAccess_Forbidden;
+				break;
+			case QuestEvent.AccessDeniedDescription.Reason.NoFreeSpaceAndNoKeys:
+				if (userId == -1)
+				{
+					eventSubType = SubEventTypeEnum.CardAccess_Granted;
+					eventType = EventTypeEnum.CardAccess_UnknownCard;
+					if (operationResult != null)
+					{
+						return operationResult;
+					}
+				}
+				else
+				{
+					eventSubType = SubEventTypeEnum.Disallowed_ByDR;
+					eventType = EventTypeEnum.CardAccess_Forbidden;
+				}
+				break;
+			default:
+				return new OperationResult(false, "TreatQuestEvent_AccessDenied:unsupported reason");
+			}
+			Event @event = new Event(eventType, eventSubType, this.model);
+			@event.Time = q_ev.eventTime;
+			@event.UserId = userId;
+			@event.SetEntity(Event.en_EntityType.Item, item.ID);
+			@event.KeyId = ((key == null) ? -1 : key.Id);
+			if (key == null && q_ev.keyInfo != null)
+			{
+				@event.KeyCode = q_ev.keyInfo.ToString();
+			}
+			return this.dmMediator.SendEvent(@event);
+		}
+
+		protected OperationResult TreatQuestEvent_DoorOpened(QuestEvent q_ev, int ds_id)
+		{
+			AccessPointQuest accessPointQuest = this.GetItem(q_ev, ds_id) as AccessPointQuest;
+			if (accessPointQuest == null)
+			{
+				Quest2Logger.Write("DM_Quest.TreatQuestEvent_DoorOpened : Item hasnt been found\n" + q_ev.ToString(), LogEventCategory.Error);
+				return new OperationResult(false, "Item hasnt been found");
+			}
+			Key key = this.GetKey(q_ev.keyInfo);
+			int userId = (key == null) ? -1 : key.UserID;
+			QuestEvent.DoorOpenedDescription doorOpenedDescription = q_ev.additional as QuestEvent.DoorOpenedDescription;
+			if (doorOpenedDescription == null)
+			{
+				Quest2Logger.Write("DM_Quest.TreatQuestEvent_DoorOpened : Quest event corrupt!!!\n" + q_ev.ToString(), LogEventCategory.Error);
+				return new OperationResult(false, "Quest event corrupt!!!");
+			}
+			EventTypeEnum eventType = accessPointQuest.GetPassEventType(q_ev.address.doorNumber);
+			SubEventTypeEnum eventSubType;
+			switch (doorOpenedDescription.source)
+			{
+			case QuestEvent.DoorOpenedDescription.Source.Keyboard:
+				eventSubType = SubEventTypeEnum.CardAccess_GrantedByKeyboard;
+				break;
+			case QuestEvent.DoorOpenedDescription.Source.RemoteClient:
+				eventType = EventTypeEnum.DoorOpenedRemote;
+				eventSubType = SubEventTypeEnum.Enter_DM_Remote;
+				break;
+			case QuestEvent.DoorOpenedDescription.Source.BLS:
+				eventSubType = SubEventTypeEnum.CardAccess_Granted;
+				break;
+			default:
+				return new OperationResult(false, "TreatQuestEvent_AccessGranted:unsupported source");
+			}
+			Event @event = new Event(eventType, eventSubType, this.model);
+			@event.Time = q_ev.eventTime;
+			@event.SetEntity(Event.en_EntityType.Item, accessPointQuest.ID);
+			@event.UserId = userId;
+			@event.KeyId = ((key == null) ? -1 : key.Id);
+			if (key == null && q_ev.keyInfo != null)
+			{
+				@event.KeyCode = q_ev.keyInfo.ToString();
+			}
+			return this.dmMediator.SendEvent(@event);
+		}
+
+		protected OperationResult TreatQuestEvent_CloseTimeout(QuestEvent q_ev, int ds_id)
+		{
+			Item item = this.GetItem(q_ev, ds_id);
+			if (item == null)
+			{
+				Quest2Logger.Write("DM_Quest.TreatQuestEvent_CloseTimeout : Item hasnt been found\n" + q_ev.ToString(), LogEventCategory.Error);
+				return new OperationResult(false, "Item hasnt been found");
+			}
+			Event @event = new Event(EventTypeEnum.LongOpenTimeout, SubEventTypeEnum.Undefined, this.model);
+			@event.Time = q_ev.eventTime;
+			@event.SetEntity(Event.en_EntityType.Item, item.ID);
+			return this.dmMediator.SendEvent(@event);
+		}
+
+		protected OperationResult TreatQuestEvent_Broken(QuestEvent q_ev, int ds_id)
+		{
+			Event @event = new Event(EventTypeEnum.DS_Malfunction, SubEventTypeEnum.Code_UnknownFailureFirmware, this.model);
+			@event.Time = q_ev.eventTime;
+			Item item = this.GetItem(q_ev, ds_id);
+			if (item == null)
+			{
+				Quest2Logger.Write("DM_Quest.TreatQuestEvent_Broken : Item hasnt been found\n" + q_ev.ToString(), LogEventCategory.Error);
+				return new OperationResult(false, "Item hasnt been found");
+			}
+			@event.SetEntity(Event.en_EntityType.Item, item.ID);
+			return this.dmMediator.SendEvent(@event);
+		}
+
+		protected OperationResult TreatQuestEvent_ControllersData(QuestEvent q_ev, int ds_id)
+		{
+			Event @event = new Event(EventTypeEnum.SetConfiguration, SubEventTypeEnum.GetDescriptionsResult_Success, this.model);
+			@event.Time = q_ev.eventTime;
+			@event.SetEntity(Event.en_EntityType.DeviceServer, ds_id);
+			Event.ItemsData_Quest_Description itemsData_Quest_Description = new Event.ItemsData_Quest_Description();
+			@event.Additional = itemsData_Quest_Description;
+			QuestEvent.ControllersDataDescription controllersDataDescription = q_ev.additional as QuestEvent.ControllersDataDescription;
+			if (controllersDataDescription == null)
+			{
+				Quest2Logger.Write("DM_Quest.TreatQuestEvent_ControllersData : q_ev_descr == null", LogEventCategory.Error);
+				return new OperationResult(false);
+			}
+			foreach (ControllerInfo item in controllersDataDescription.controllers)
+			{
+				itemsData_Quest_Description.items.Add(item);
+			}
+			return this.dmMediator.SendEvent(@event);
+		}
+
+		protected OperationResult TreatQuestEvent_ConfigError(QuestEvent q_ev, int ds_id)
+		{
+			Item item = this.GetItem(q_ev, ds_id);
+			if (item == null)
+			{
+				Quest2Logger.Write("DM_Quest.TreatQuestEvent_ConfigError : Item hasnt been found\n" + q_ev.ToString(), LogEventCategory.Error);
+				return new OperationResult(false, "Item hasnt been found");
+			}
+			Event @event = new Event(EventTypeEnum.SetConfiguration, SubEventTypeEnum.GetConfigResult_ConfigError, this.model);
+			@event.Time = q_ev.eventTime;
+			@event.DeviceServerId = ds_id;
+			@event.SetEntity(Event.en_EntityType.Item, item.ID);
+			QuestEvent.ConfigErrorDescription configErrorDescription = q_ev.additional as QuestEvent.ConfigErrorDescription;
+			@event.ConfigErrorType = ((configErrorDescription == null) ? 0 : ((int)configErrorDescription.ErrorType));
+			return this.dmMediator.SendEvent(@event);
+		}
+
+		protected OperationResult TreatQuestEvent_StateData(QuestEvent q_ev, int ds_id)
+		{
+			Item item = this.GetItem(q_ev, ds_id);
+			if (item == null)
+			{
+				Quest2Logger.Write("DM_Quest.TreatQuestEvent_StateData : Item hasnt been found\n" + q_ev.ToString(), LogEventCategory.Error);
+				return new OperationResult(false, "Item hasnt been found");
+			}
+			QuestEvent.StateDataDescription stateDataDescription = q_ev.additional as QuestEvent.StateDataDescription;
+			if (stateDataDescription == null)
+			{
+				Quest2Logger.Write("DM_Quest.TreatQuestEvent_StateData : q_ev_descr == null", LogEventCategory.Error);
+				return new OperationResult(false);
+			}
+			Event @event = new Event(EventTypeEnum.GetStateResult, SubEventTypeEnum.Code_PassageManagment, this.model);
+			@event.Time = q_ev.eventTime;
+			@event.DeviceServerId = ds_id;
+			@event.SetEntity(Event.en_EntityType.Item, item.ID);
+			Event.StateTaken_Description stateTaken_Description = new Event.StateTaken_Description();
+			stateTaken_Description.alarm_open = stateDataDescription.AlarmOpen;
+			stateTaken_Description.blocked = stateDataDescription.Blocked;
+			@event.Additional = stateTaken_Description;
+			return this.dmMediator.SendEvent(@event);
+		}
+
+		protected OperationResult TreatQuestEvent_PortsData(QuestEvent q_ev, int ds_id)
+		{
+			Event @event = new Event(EventTypeEnum.SetConfiguration, SubEventTypeEnum.GetPortsResult_Success, this.model);
+			@event.Time = q_ev.eventTime;
+			@event.SetEntity(Event.en_EntityType.DeviceServer, ds_id);
+			Event.PortsData_Description portsData_Description = new Event.PortsData_Description();
+			@event.Additional = portsData_Description;
+			QuestEvent.PortsDataDescription portsDataDescription = q_ev.additional as QuestEvent.PortsDataDescription;
+			if (portsDataDescription == null)
+			{
+				Quest2Logger.Write("DM_Quest.TreatQuestEvent_PortsData : q_ev_descr == null", LogEventCategory.Error);
+				return new OperationResult(false);
+			}
+			foreach (PortInfo item in portsDataDescription.ports)
+			{
+				portsData_Description.ports.Add(item);
+			}
+			return this.dmMediator.SendEvent(@event);
+		}
+
+		protected OperationResult TreatQuestEvent_SensorAlarm(QuestEvent q_ev, int ds_id)
+		{
+			Event @event = new Event(EventTypeEnum.DS_Malfunction, SubEventTypeEnum.Code_NoAnswerFromSecondaryDevicesMSUGS, this.model);
+			@event.Time = q_ev.eventTime;
+			Item item = this.GetItem(q_ev, ds_id);
+			if (item == null)
+			{
+				Quest2Logger.Write("DM_Quest.TreatQuestEvent_SensorAlarm : Item hasnt been found\n" + q_ev.ToString(), LogEventCategory.Error);
+				return new OperationResult(false, "Item hasnt been found");
+			}
+			@event.SetEntity(Event.en_EntityType.Item, item.ID);
+			return this.dmMediator.SendEvent(@event);
+		}
+
+		public OperationResult TreatEvent(QuestEvent ev_q)
+		{
+			QueueOrderForDM queueOrderForDM = this.DSforLS_ByURI[ev_q.signature.URI.ToUpper()] as QueueOrderForDM;
+			if (queueOrderForDM == null)
+			{
+				queueOrderForDM = (this.DSforLS_ByURI[ev_q.signature.URI_IP.ToUpper()] as QueueOrderForDM);
+			}
+			if (queueOrderForDM == null)
+			{
+				return new OperationResult(OperationResultType.UNKNOWN_DEVICE_SERVER);
+			}
+			OperationResult result = new OperationResult(true);
+			switch (ev_q.eventCode)
+			{
+			case QuestEventCode.GetControllersSignature:
+				result = this.TreatQuestEvent_GetConfiguration(queueOrderForDM, ev_q);
+				break;
+			case QuestEventCode.Connect:
+				this.TreatQuestEvent_ConnectDisconnec(ev_q, queueOrderForDM.ds_id, true);
+				break;
+			case QuestEventCode.Disconnect:
+				this.TreatQuestEvent_ConnectDisconnec(ev_q, queueOrderForDM.ds_id, false);
+				break;
+			case QuestEventCode.CommandStart:
+				this.TreatQuestEvent_CommandStart(ev_q, queueOrderForDM.ds_id);
+				break;
+			case QuestEventCode.CommandDone:
+				this.TreatQuestEvent_CommandDone(ev_q, queueOrderForDM.ds_id);
+				break;
+			case QuestEventCode.APRequest_AccessGranted:
+				this.TreatQuestEvent_AccessGranted(ev_q, queueOrderForDM.ds_id);
+				break;
+			case QuestEventCode.APRequest_AccessDenied:
+				this.TreatQuestEvent_AccessDenied(ev_q, queueOrderForDM.ds_id);
+				break;
+			case QuestEventCode.APStateChange_Open:
+				this.TreatQuestEvent_DoorOpened(ev_q, queueOrderForDM.ds_id);
+				break;
+			case QuestEventCode.APStateChange_CloseTimeout:
+				this.TreatQuestEvent_CloseTimeout(ev_q, queueOrderForDM.ds_id);
+				break;
+			case QuestEventCode.ControllerBroken:
+				this.TreatQuestEvent_Broken(ev_q, queueOrderForDM.ds_id);
+				break;
+			case QuestEventCode.AlarmOfNoResponseDevices:
+				this.TreatQuestEvent_SensorAlarm(ev_q, queueOrderForDM.ds_id);
+				break;
+			case QuestEventCode.PortsData:
+				this.TreatQuestEvent_PortsData(ev_q, queueOrderForDM.ds_id);
+				break;
+			case QuestEventCode.ControllersData:
+				this.TreatQuestEvent_ControllersData(ev_q, queueOrderForDM.ds_id);
+				break;
+			case QuestEventCode.ConfigError:
+				this.TreatQuestEvent_ConfigError(ev_q, queueOrderForDM.ds_id);
+				break;
+			case QuestEventCode.StateData:
+				this.TreatQuestEvent_StateData(ev_q, queueOrderForDM.ds_id);
+				break;
+			}
+			return result;
+		}
+
+		protected class QueueCommand
+		{
+			public Order order;
+
+			public QuestCommand command = new QuestCommand();
+		}
+	}
+}

@@ -1,0 +1,16 @@
+namespace Daldenor.Quest2.QuestExtLanvito
+{
+	public enum LanviToUserStatus
+	{
+        Unknown                 = -1,
+        Hired                   =  1,
+        TransferIn              =  2,
+        ChangeIdentities        =  9,
+        ChangePersonalInfo      =  3,
+        ChangePost              =  4,
+        TransferOut             =  5,
+        LastDay                 =  6,
+        Fired                   =  7,
+        ChangeSecurityGroups    =  8
+	}
+}

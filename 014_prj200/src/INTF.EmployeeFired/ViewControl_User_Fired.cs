@@ -1,0 +1,29 @@
+using System.ComponentModel;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Base;
+using Daldenor.Quest2.QuestExtLanvito;
+using QuestExtLanviTo;
+using QuestWindowsControlLibrary;
+
+namespace Pribeza.Quest2.WorkStation
+{
+    /// <summary>
+    /// Полный список УВОЛЕННЫХ служащих
+    /// </summary>
+    public partial class ViewControl_User_Fired : ViewControl_User
+    {
+        public ViewControl_User_Fired ()
+		{
+			// This call is required by the Windows.Forms Designer.
+			InitializeComponent();
+
+			// устанавливаем фильтр по отображаемым статусам
+            string euroLocalizedDesc = QuestExtLanviTo.Utils.EnumDescription.GetResourceByEnum(LanviToUserStatus.Fired);
+
+            this.gridView.ActiveFilterString = string.Format("[LanviToUserStatusDescription] = '{0}'",
+                euroLocalizedDesc );
+		}
+
+    }
+}

@@ -1,0 +1,25 @@
+using Pribeza.Quest2.CommonLibrary.Classes;
+using mvc = QuestWindowsControlLibrary.MVC;
+
+namespace Pribeza.Quest2.WorkStation
+{
+    /// <summary>
+    /// Summary description for View_Editor_Schedule.
+    /// </summary>
+    public class View_Editor_Schedule : View
+    {
+        /// <summary>
+        /// Редактор (визуальный компонент)
+        /// </summary>
+        private Editor_Schedule myEditor;
+        public Editor_Schedule MyEditor { set { myEditor = value; } }
+
+        /// <summary>
+        /// Конструктор
+        /// </summary>
+        public View_Editor_Schedule(Model model)
+            : base(model)
+        {
+        }
+    }
+}
