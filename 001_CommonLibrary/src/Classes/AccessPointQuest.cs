@@ -109,7 +109,7 @@ namespace Pribeza.Quest2.CommonLibrary.Classes
 			if (config != null && config.CurrentState == DatabaseObjectState_Config.State.Error)
 			{
 				Event evt = new Event(EventTypeEnum.Config, SubEventTypeEnum.Ok, model);
-				evt.SetEntity(Event.en_EntityType.Item,ID);
+				evt.SetEntity(Classes.Event.en_EntityType.Item,ID);
 				model.TreatEvent(evt);
 			}
 		}
@@ -294,7 +294,7 @@ namespace Pribeza.Quest2.CommonLibrary.Classes
 			if (noEqual)
 				return;
 			Event ev = new Event(EventTypeEnum.NeedLoad,SubEventTypeEnum.NotDefined,model);			
-			ev.SetEntity(Event.en_EntityType.Item, Id);
+			ev.SetEntity(Classes.Event.en_EntityType.Item, Id);
 			model.TreatEvent(ev);
 		}
 

@@ -285,7 +285,7 @@ namespace Pribeza.Quest2.CommonLibrary.Classes
 				foreach (int itemID in reloadIDs)
 				{
 					Event ev = new Event(EventTypeEnum.NeedLoad,SubEventTypeEnum.NotDefined,model);			
-					ev.SetEntity(Event.en_EntityType.Item,itemID);
+					ev.SetEntity(Classes.Event.en_EntityType.Item,itemID);
 					model.TreatEvent(ev);
 				}
 			}

@@ -13,7 +13,6 @@ namespace Pribeza.Quest2.CommonLibrary.Classes
 
 	using CommonLibrary;
 
-	using QuestExtLanviTo.LanviToWS;
 
 	[Serializable]
 	public class User : DatabaseObject

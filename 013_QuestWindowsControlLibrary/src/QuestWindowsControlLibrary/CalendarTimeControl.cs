@@ -484,6 +484,12 @@ namespace Pribeza.Quest2.QuestWindowsControlLibrary
 			}
 		}
 
+		private void CalendarTimeControl_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
+		{
+			mouseCurrPosition = new Point(e.X, e.Y);
+			mouseCurrButton = e.Button;
+		}
+
 		private void CalendarTimeControl_ContextMenuDay_Click(object sender, System.EventArgs e)
 		{
 			if (contextMenuVisible)

@@ -2,7 +2,6 @@ namespace Pribeza.Quest2.QuestWindowsControlLibrary {
     using System;
     using System.ComponentModel;
     using System.IO;
-    using DevExpress.XtraEditors;
     using System.Windows.Forms;
     using System.Runtime.InteropServices;
 

@@ -318,7 +318,7 @@ namespace Pribeza.Quest2.CommonLibrary.Classes
 				foreach(int id in itemList) 
 				{
 					Event eve = new Event(EventTypeEnum.NeedLoad,SubEventTypeEnum.NotDefined,model);
-					eve.SetEntity(Event.en_EntityType.Item,id);
+					eve.SetEntity(Classes.Event.en_EntityType.Item,id);
 					model.TreatEvent(eve);
 				}
 			}

@@ -1,7 +1,6 @@
 using System;
 using System.Xml.Serialization;
 
-using Pribeza.Quest2.DatabaseWork;
 using Pribeza.Quest2.CommonLibrary.Interface;
 namespace Pribeza.Quest2.CommonLibrary.Classes
 {
@@ -130,21 +129,21 @@ namespace Pribeza.Quest2.CommonLibrary.Classes
 				}
 			}
 			Event ev=new Event(EventTypeEnum.NeedLoad,SubEventTypeEnum.NotDefined,this.Model);
-			ev.SetEntity(Event.en_EntityType.DeviceServer,DeviceServerID);
+			ev.SetEntity(Classes.Event.en_EntityType.DeviceServer,DeviceServerID);
 			model.TreatEvent(ev);
 		}
 		public override void AddPost()
 		{
 			base.AddPost ();
 			Event ev=new Event(EventTypeEnum.NeedLoad,SubEventTypeEnum.NotDefined,this.Model);
-			ev.SetEntity(Event.en_EntityType.DeviceServer,DeviceServerID);
+			ev.SetEntity(Classes.Event.en_EntityType.DeviceServer,DeviceServerID);
 			model.TreatEvent(ev);
 		}
 		public override void DelPre()
 		{
 			base.DelPre ();
 			Event ev=new Event(EventTypeEnum.NeedLoad,SubEventTypeEnum.NotDefined,this.Model);
-			ev.SetEntity(Event.en_EntityType.DeviceServer,DeviceServerID);
+			ev.SetEntity(Classes.Event.en_EntityType.DeviceServer,DeviceServerID);
 			model.TreatEvent(ev);
 		}
 		#endregion

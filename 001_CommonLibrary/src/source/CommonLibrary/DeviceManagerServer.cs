@@ -1,7 +1,6 @@
 using System;
 using System.Xml.Serialization;
 
-using Pribeza.Quest2.DatabaseWork;
 
 using Pribeza.Quest2.CommonLibrary.Interface;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using Pribeza.Quest2.DatabaseWork;
 namespace Pribeza.Quest2.CommonLibrary.Classes
 {
 	/// <summary>
@@ -59,7 +58,7 @@ namespace Pribeza.Quest2.CommonLibrary.Classes
 		{
 			get
 			{
-				return Pribeza.Quest2.DatabaseWork.SerializedObject.ToSerializedString(Detail);
+				return Pribeza.Quest2.CommonLibrary.Classes.SerializedObject.ToSerializedString(Detail);
 			}
 			set
 			{
@@ -67,7 +66,7 @@ namespace Pribeza.Quest2.CommonLibrary.Classes
 				{
 					if(value!="")
 					{
-						Detail=Pribeza.Quest2.DatabaseWork.SerializedObject.DeserializeFrom(value) as Details;
+						Detail=Pribeza.Quest2.CommonLibrary.Classes.SerializedObject.DeserializeFrom(value) as Details;
 					}
 				}
 				catch(Exception)
@@ -341,7 +340,7 @@ namespace Pribeza.Quest2.CommonLibrary.Classes
 						if(i.ParentID==-1)
 						{
 							Event outEv=new Event(ev.EventType, ev.SubEventType, this.model);
-							outEv.SetEntity(Event.en_EntityType.Item, i.ID);
+							outEv.SetEntity(Classes.Event.en_EntityType.Item, i.ID);
 							model.TreatEvent(outEv);
 						}
 					}
@@ -441,7 +440,7 @@ namespace Pribeza.Quest2.CommonLibrary.Classes
 		{
 			Order newOrder= new Order();
 			newOrder.CommandType=Order.en_Type.Add;
-			newOrder.EntityType=Event.en_EntityType.DeviceServer;
+			newOrder.EntityType=Classes.Event.en_EntityType.DeviceServer;
 			newOrder.ItemID=Id;
 			model.SendOrder(newOrder);
 		}
@@ -449,7 +448,7 @@ namespace Pribeza.Quest2.CommonLibrary.Classes
 		{
 			Order newOrder=new Order();
 			newOrder.CommandType=Order.en_Type.Remove;
-			newOrder.EntityType=Event.en_EntityType.DeviceServer;
+			newOrder.EntityType=Classes.Event.en_EntityType.DeviceServer;
 			newOrder.ItemID=Id;
 			model.SendOrder(newOrder);
 		}
@@ -465,7 +464,7 @@ namespace Pribeza.Quest2.CommonLibrary.Classes
 			Order newOrder= new Order();
 			newOrder.Additional=additionalInfo;
 			newOrder.CommandType=Order.en_Type.Change;
-			newOrder.EntityType=Event.en_EntityType.DeviceServer;
+			newOrder.EntityType=Classes.Event.en_EntityType.DeviceServer;
 			newOrder.ItemID=Id;
 			model.SendOrder(newOrder);
 		}

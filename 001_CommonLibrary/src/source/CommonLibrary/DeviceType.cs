@@ -1,6 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using Pribeza.Quest2.DatabaseWork;
 
 namespace Pribeza.Quest2.CommonLibrary.Classes
 {

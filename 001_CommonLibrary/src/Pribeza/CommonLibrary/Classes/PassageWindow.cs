@@ -287,7 +287,7 @@ namespace Pribeza.Quest2.CommonLibrary.Classes
 		/// <param name="objOper"></param>
 		/// <param name="operatorId">The operator logininfo.</param>
 		/// <param name="extSystemTypeID">The ext system type ID.</param>
-		public override void PrepareForSendToBD(Pribeza.Quest2.CommonLibrary.Classes.Interfaces.ObjectOperation objOper, int operatorId, int extSystemTypeID)
+		public override void PrepareForSendToBD(Pribeza.Quest2.CommonLibrary.Classes.ObjectOperation objOper, int operatorId, int extSystemTypeID)
 		{
 			base.PrepareForSendToBD(objOper, operatorId, extSystemTypeID);
 			cnt = null;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using Pribeza.Quest2.CommonLibrary.Classes.Interfaces;
 using Pribeza.Quest2.CommonLibrary.Classes.Devices.Quest;
 using System.IO;
 using System.Xml;
@@ -355,7 +354,7 @@ namespace Pribeza.Quest2.CommonLibrary.Classes
 		/// <param name="objOper"></param>
 		/// <param name="operatorId">Оператор, который модифицирует объект</param>
 		/// <param name="extSystemTypeID">ID внешней системы, отдавшей событие. </param>
-		public override void PrepareForSendToBD(Pribeza.Quest2.CommonLibrary.Classes.Interfaces.ObjectOperation objOper, int operatorId, int extSystemTypeID)
+		public override void PrepareForSendToBD(Pribeza.Quest2.CommonLibrary.Classes.ObjectOperation objOper, int operatorId, int extSystemTypeID)
 		{
 			base.PrepareForSendToBD(objOper, operatorId, extSystemTypeID);
 			RemoveRedundantDevices();

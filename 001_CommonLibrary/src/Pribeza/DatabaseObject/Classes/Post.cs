@@ -2,7 +2,6 @@ using System;
 
 using Pribeza.Quest2.CommonLibrary;
 using Pribeza.Quest2.CommonLibrary.Classes;
-using Pribeza.Quest2.CommonLibrary.Classes.Interfaces;
 
 namespace Pribeza.Quest2.CommonLibrary.Classes
 {

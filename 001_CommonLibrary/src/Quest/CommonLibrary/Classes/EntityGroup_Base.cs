@@ -325,6 +325,14 @@ namespace Pribeza.Quest2.CommonLibrary.Classes
     {
         private System.Threading.Timer timerAmnesty;
 
+        public AccessPointGroup_APB()
+            : base("", 64, typeof(Link_AccessPointAndAccessPointGroup_APB), typeof(AccessPointBase))
+        {
+            HandlerEventsMy.AddTreatEventFunction(EventTypeEnum.System, new HandlerEvents.DTreatEvent(TreatEvent_System));
+            HandlerEventsMy.AddTreatEventFunction(EventTypeEnum.Entrance, new HandlerEvents.DTreatEvent(TreatEvent_Pass));
+            HandlerEventsMy.AddTreatEventFunction(EventTypeEnum.Exit, new HandlerEvents.DTreatEvent(TreatEvent_Pass));
+        }
+
         #region DefProperties //Определение параметров
 
         private bool amnesty;

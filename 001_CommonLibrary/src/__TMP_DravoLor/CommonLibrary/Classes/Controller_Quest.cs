@@ -97,7 +97,7 @@ namespace Pribeza.Quest2.CommonLibrary.Classes
 			foreach(Item item in children)
 			{
 				evN = new Event(ev.EventType,ev.SubEventType,model);
-				evN.SetEntity(Event.en_EntityType.Item,item.ID);
+				evN.SetEntity(Classes.Event.en_EntityType.Item,item.ID);
 				model.TreatEvent(evN);
 			}
 		}
@@ -330,13 +330,13 @@ namespace Pribeza.Quest2.CommonLibrary.Classes
 				}
 			}
 
-			if((bool)result && ControllerType == ControllerInfo.ControllerType.NotDefined)
+			if((bool)result && ControllerType == ControllerInfo.ControllerType.Unknown)
 			{
 				result = new OperationResult(false,
 					CommonLibraryContext.lsResourse.Message_WrongData_NoControllerType);
 			}
 
-			if((bool)result && ReaderType == ControllerInfo.ReaderType.NotDefined)
+			if((bool)result && ReaderType == ControllerInfo.ReaderType.Unknown)
 			{
 				result = new OperationResult(false,
 					CommonLibraryContext.lsResourse.Message_WrongData_NoReaderType);
@@ -367,14 +367,14 @@ namespace Pribeza.Quest2.CommonLibrary.Classes
 			if(dOld != null && dOld.ControllerInfo.IsEquals(ControllerInfo))
 				return ;
 			Event  evNL = new Event(EventTypeEnum.NeedLoad,SubEventTypeEnum.NotDefined,model);
-			evNL.SetEntity(Event.en_EntityType.DeviceServer,DeviceServerID);
+			evNL.SetEntity(Classes.Event.en_EntityType.DeviceServer,DeviceServerID);
 			model.TreatEvent(evNL);
 		}
 		public override void AddPost()
 		{
 			base.AddPost ();
 			Event  evNL = new Event(EventTypeEnum.NeedLoad,SubEventTypeEnum.NotDefined,model);
-			evNL.SetEntity(Event.en_EntityType.DeviceServer,DeviceServerID);
+			evNL.SetEntity(Classes.Event.en_EntityType.DeviceServer,DeviceServerID);
 			model.TreatEvent(evNL);
 		}
 
@@ -382,7 +382,7 @@ namespace Pribeza.Quest2.CommonLibrary.Classes
 		{
 			base.DelPre ();
 			Event  evNL = new Event(EventTypeEnum.NeedLoad,SubEventTypeEnum.NotDefined,model);
-			evNL.SetEntity(Event.en_EntityType.DeviceServer,DeviceServerID);
+			evNL.SetEntity(Classes.Event.en_EntityType.DeviceServer,DeviceServerID);
 			model.TreatEvent(evNL);
 		}
 

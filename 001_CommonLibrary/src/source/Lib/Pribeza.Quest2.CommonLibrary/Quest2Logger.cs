@@ -1,8 +1,6 @@
 using System;
 using Microsoft.Practices.EnterpriseLibrary.Logging;
 using System.Collections;
-using Microsoft.Practices.EnterpriseLibrary.Logging.Configuration;
-using Microsoft.Practices.EnterpriseLibrary.Logging.Sinks;
 using System.ComponentModel;
 
 namespace Pribeza.Quest2.CommonLibrary

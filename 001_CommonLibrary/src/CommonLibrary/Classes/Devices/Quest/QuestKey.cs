@@ -82,6 +82,54 @@ namespace Pribeza.Quest2.CommonLibrary.Classes.Devices.Quest
 			}
 		}
 
+		public bool SetAscii(string code)
+		{
+			if (code == null) return false;
+			code = code.Trim().ToUpper();
+			try
+			{
+				switch (keyType)
+				{
+					case KeyType.en_Type.Wiengand_26:
+					{
+						string[] parts = code.Split('/');
+						if (parts.Length != 2) return false;
+						byte fac = byte.Parse(parts[0]);
+						ushort data = ushort.Parse(parts[1]);
+						keyData = new byte[] {0, 0, 0, fac, (byte)(data >> 8), (byte)(data & 0xFF)};
+						return true;
+					}
+					case KeyType.en_Type.TouchMemory:
+					case KeyType.en_Type.Magnetic:
+					{
+						if (code.Length == 0 || code.Length > 12) return false;
+						code = code.PadLeft(12, '0');
+						byte[] data = new byte[6];
+						for (int i = 0; i < 6; i++)
+						{
+							if (keyType == KeyType.en_Type.Magnetic)
+								data[i] = Convert.ToByte(code.Substring(2 * i, 2), 16);
+							else
+								data[i] = (byte)(_dallasCharToCodeTable[Convert.ToByte(code.Substring(2 * (5 - i), 1), 16)]
+									| (_dallasCharToCodeTable[Convert.ToByte(code.Substring(2 * (5 - i) + 1, 1), 16)] << 4));
+						}
+						keyData = data;
+						return true;
+					}
+					default:
+						return false;
+				}
+			}
+			catch (FormatException)
+			{
+				return false;
+			}
+			catch (OverflowException)
+			{
+				return false;
+			}
+		}
+
 		public override bool Equals(object obj)
 		{
 			QuestKey key = obj as QuestKey;

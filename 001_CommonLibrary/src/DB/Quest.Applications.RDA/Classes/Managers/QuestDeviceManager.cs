@@ -9,7 +9,6 @@ using System.Runtime.Remoting.Lifetime;
 using System.Data;
 
 using Pribeza.Quest2.CommonLibrary.Interface;
-using Pribeza.Quest2.CommonLibrary.Classes.Configuration;
 using Pribeza.Quest2.CommonLibrary.Classes.ConfigData;
 
 namespace Pribeza.Quest2.CommonLibrary.Classes
@@ -107,7 +106,7 @@ namespace Pribeza.Quest2.CommonLibrary.Classes
 			if(ds == null)
 				return;
 			Event ev = new Event(
-				(connect ? EventTypeEnum.DSConnectedSuccessful : EventTypeEnum.DSConnectedFail), 
+				(connect ? EventTypeEnum.Connect : EventTypeEnum.Disconnect), 
 				SubEventTypeEnum.NotDefined, model);
 			ev.SetEntity(Event.en_EntityType.DeviceServer, ds_id);
 			dmMediator.SendEvent(ev);

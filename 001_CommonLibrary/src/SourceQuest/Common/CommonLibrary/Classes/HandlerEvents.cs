@@ -1,7 +1,6 @@
 using System;
 using Pribeza.Quest2.CommonLibrary;
 using Pribeza.Quest2.CommonLibrary.Classes.Devices.Quest;
-using Pribeza.Quest2.CommonLibrary.Classes.Access;
 using Pribeza.Quest2.CommonLibrary.Interface;
 using System.Collections;
 

@@ -249,7 +249,7 @@ namespace Pribeza.Quest2.CommonLibrary.Classes
             foreach (DatabaseObject ap_s in ap_li)
             {
                 Event ev = new Event(EventTypeEnum.NeedLoad, SubEventTypeEnum.NotDefined, base.model);
-                ev.SetEntity(Event.en_EntityType.Item, ap_s.Id);
+                ev.SetEntity(Classes.Event.en_EntityType.Item, ap_s.Id);
                 model.TreatEvent(ev);
             }
         }

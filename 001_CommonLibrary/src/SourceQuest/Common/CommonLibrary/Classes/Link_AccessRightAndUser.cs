@@ -1,5 +1,4 @@
 using System;
-using Pribeza.Quest2.CommonLibrary.Classes.Access;
 
 namespace Pribeza.Quest2.CommonLibrary.Classes
 {

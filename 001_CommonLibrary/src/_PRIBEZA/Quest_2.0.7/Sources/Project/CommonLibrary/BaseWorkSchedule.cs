@@ -93,11 +93,11 @@ namespace Pribeza.Quest2.CommonLibrary.Classes
                 if ((today.DayOfWeek == DayOfWeek.Sunday) ||
                      (today.DayOfWeek == DayOfWeek.Saturday))
                 {
-                    dayAndType.type = (int)TimeControlDayEnum.DefDayOff;
+                    dayAndType.type = (int)TimeControlDayEnum.WeekendDayType;
                 }
                 else
                 {
-                    dayAndType.type = (int)TimeControlDayEnum.WorkDay;
+                    dayAndType.type = (int)TimeControlDayEnum.CommonDayType;
                 }
                 dayAndTypeList.Add(dayAndType);
                 today = today.AddDays(1);

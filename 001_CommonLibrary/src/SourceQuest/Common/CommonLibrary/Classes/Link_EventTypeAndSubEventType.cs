@@ -1,0 +1,37 @@
+using System;
+using Pribeza.Quest2.CommonLibrary;
+
+namespace Pribeza.Quest2.CommonLibrary.Classes
+{
+	/// <summary>
+	/// связь между типом события и его подтипом
+	/// </summary>
+    [Serializable]
+	public class Link_EventTypeAndSubEventType:DatabaseObject
+	{
+		protected int eventTypeId;
+		protected int subEventTypeId;
+		public Link_EventTypeAndSubEventType()
+		{
+		}
+
+        [SetToDB, GetFromDB]
+		public int EventTypeId{
+			get{
+				return eventTypeId;
+			}
+			set{
+				eventTypeId=value;
+			}
+		}
+        [GetFromDB, SetToDB]
+		public int SubEventTypeId{
+			get{
+				return subEventTypeId;
+			}
+			set{
+				subEventTypeId=value;
+			}
+		}
+	}
+}
