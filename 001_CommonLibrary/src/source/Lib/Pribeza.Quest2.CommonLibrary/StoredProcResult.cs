@@ -8,6 +8,7 @@ namespace Pribeza.Quest2.CommonLibrary
 	public enum StoredProcResult
 	{
 		UnknownStoredProcResult = 0,
+		Unknown = UnknownStoredProcResult,
 		NotYetSupported = 1,
 		Obsolete = 2,
 		AddError_NoLinkedEntity = 3,
@@ -22,6 +23,7 @@ namespace Pribeza.Quest2.CommonLibrary
 		AddPassageWindowLimitError = 12,
 		PassageWindowItemNotExistsError = 13,
 		CheckDBVersion_INCORRECT = 14,
-		AddOperator_QuestError_LoginExist = 15
+		AddOperator_QuestError_LoginExist = 15,
+		NoRights = 16
 	}
 }

@@ -1,6 +1,4 @@
 using System;
-using Pribeza.Quest2.DatabaseProvider.Bases;
-using CommonLibrary;
 
 namespace Pribeza.Quest2.DatabaseProvider
 {
