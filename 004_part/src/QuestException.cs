@@ -2,7 +2,7 @@ using System;
 
 namespace Pribeza.Quest2.DeviceClassQuestCtrl
 {
-	public class QuestException : ApplicationException
+	public partial class QuestException : ApplicationException
 	{
 		private int errorCode;
 

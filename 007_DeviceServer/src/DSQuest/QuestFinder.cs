@@ -31,14 +31,14 @@ namespace Pribeza.Quest2.DeviceServer
             ArrayList list = new ArrayList();
             switch (portInfo.accessRate)
             {
-                case PortInfo.AccessRate.Any:
+                case PortInfo.AccessRate.RateAuto:
                     list.Add(19200);
                     list.Add(57600);
                     break;
-                case PortInfo.AccessRate.Low:
+                case PortInfo.AccessRate.Rate19200:
                     list.Add(19200);
                     break;
-                case PortInfo.AccessRate.High:
+                case PortInfo.AccessRate.Rate57600:
                     list.Add(57600);
                     break;
             }
@@ -65,7 +65,7 @@ namespace Pribeza.Quest2.DeviceServer
                         if (stat == 0)
                         {
                             ControllerInfo info = new ControllerInfo();
-                            info.controllerType = ControllerInfo.ControllerType.Simple;
+                            info.controllerType = ControllerInfo.ControllerType.Normal;
                             byte size = (byte)(rCommand[2] >> 4);
                             switch (size)
                             {
@@ -80,16 +80,16 @@ namespace Pribeza.Quest2.DeviceServer
                                 case 0x0A:
                                     // расширенный
                                     info.bankSize = (byte)(size - 0x08);
-                                    info.controllerType = ControllerInfo.ControllerType.Extended;
+                                    info.controllerType = ControllerInfo.ControllerType.APB;
                                     break;
                                 case 0x0B:
                                 case 0x0C:
                                     info.bankSize = (byte)((size - 0x0A) * 4);
-                                    info.controllerType = ControllerInfo.ControllerType.Extended;
+                                    info.controllerType = ControllerInfo.ControllerType.APB;
                                     break;
                                 default:
                                     info.bankSize = -1;
-                                    info.controllerType = ControllerInfo.ControllerType.NotQuest;
+                                    info.controllerType = ControllerInfo.ControllerType.Unknown;
                                     break;
                             }
 
@@ -105,13 +105,13 @@ namespace Pribeza.Quest2.DeviceServer
                             switch ((byte)(info.readerType))
                             {
                                 case 0:
-                                    info.readerType = ControllerInfo.ReaderType.Normal;
+                                    info.readerType = ControllerInfo.ReaderType.Magnetic;
                                     break;
                                 case 1:
-                                    info.readerType = ControllerInfo.ReaderType.TouchMemory;
+                                    info.readerType = ControllerInfo.ReaderType.Dallas;
                                     break;
                                 case 2:
-                                    info.readerType = ControllerInfo.ReaderType.RFID;
+                                    info.readerType = ControllerInfo.ReaderType.Proximity;
                                     break;
                                 default:
                                     info.readerType = ControllerInfo.ReaderType.Unknown;

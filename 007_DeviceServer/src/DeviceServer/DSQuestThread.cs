@@ -2,7 +2,6 @@ using Pribeza.Quest2.CommonLibrary;
 using Pribeza.Quest2.CommonLibrary.Classes;
 using Pribeza.Quest2.CommonLibrary.Classes.Devices;
 using Pribeza.Quest2.CommonLibrary.Classes.Devices.Quest;
-using Pribeza.Quest2.CommonLibrary.Managers;
 
 namespace Pribeza.Quest2.DeviceServer
 {
@@ -29,8 +28,8 @@ namespace Pribeza.Quest2.DeviceServer
 
             // Send Event to logic server
             string sLog = "= LS<-DS E " + qEvent.ToString();
-            if (qEvent.eventCode != QuestEventCode.Poll) // no log for polling
-                Quest2Logger.Write(sLog, LogEventCategory.General, LogEventPriority.High);
+            if (qEvent.eventCode != QuestEventCode.Ping) // no log for polling
+                Quest2Logger.Write(sLog, LogEventCategory.General, LogEventPriority.Often);
             OperationResult orEvent = DeviceServerContext.LSforDS_Quest.SendEvent(qEvent);
             if (orEvent.Result == true)
             {
@@ -42,14 +41,14 @@ namespace Pribeza.Quest2.DeviceServer
                 return true;
             }
 
-            if (orEvent.ResultType == OperationResultType.DeviceLost)
+            if (orEvent.ResultType == OperationResultType.DSNotFoud)
             {
                 DSQuest.Stop(false);
                 return false;
             }
 
             // catch new assembly exception 
-            if (orEvent.ResultType == OperationResultType.WrongDeviceComponent)
+            if (orEvent.ResultType == OperationResultType.IncorrectComponentVersion)
             {
                 System.Reflection.Assembly asmCaller = System.Reflection.Assembly.GetCallingAssembly();
                 System.Reflection.AssemblyName nName = asmCaller.GetName();
@@ -60,7 +59,7 @@ namespace Pribeza.Quest2.DeviceServer
                 return false;
             }
 
-            Quest2Logger.Write("= SendEvent failed! = " + orEvent.ToString(), LogEventCategory.General, LogEventType.Error, LogEventPriority.High);
+            Quest2Logger.Write("= SendEvent failed! = " + orEvent.ToString(), LogEventCategory.General, LogEventType.Error, LogEventPriority.Often);
             if (isConnected)
             {
                 DSQuest.stopPolling = true;
@@ -85,7 +84,7 @@ namespace Pribeza.Quest2.DeviceServer
             }
 
             QuestEvent queueEvent = new QuestEvent();
-            queueEvent.eventCode = QuestEventCode.Poll;
+            queueEvent.eventCode = QuestEventCode.Ping;
             AddCommand(queueEvent);
         }
         protected override void OnStop()

@@ -9,6 +9,7 @@ using System.Runtime.Remoting.Channels.Tcp;
 using Pribeza.Quest2.CommonLibrary;
 using Pribeza.Quest2.CommonLibrary.Interface;
 using Pribeza.Quest2.CommonLibrary.Classes.Devices;
+using Quest = Pribeza.Quest2.CommonLibrary.Classes.Devices.Quest;
 using Pribeza.Quest2.DeviceClassQuestCtrl;
 using System.Net;
 
@@ -59,7 +60,7 @@ namespace Pribeza.Quest2.DeviceServer
 						presentFlag = null;
 					}
 					initialized = false;
-					result = new OperationResult(OperationResultType.Q2RT_DS_AlreadyRunning);
+					result = new OperationResult(OperationResultType.TryToStartSecondInstans);
 					if(result.ResultType != lastInitError.ResultType)
 					{	lastInitError = result;
 						Quest2Logger.Write(result, LogEventType.Warning);
@@ -70,8 +71,8 @@ namespace Pribeza.Quest2.DeviceServer
 
 			try
 			{	if(!initialized)
-				{	string confFile = Application.ExecutablePath + ".config";
-					Quest2Logger.Write("Инициализируем сервер устройств из файла " + confFile, LogEventCategory.Information);
+				{	string confFile = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile;	// not Application.ExecutablePath: under mono-service that is mono-service.exe
+					Quest2Logger.Write("Инициализируем сервер устройств из файла " + confFile, LogEventCategory.General);
 
 					RemotingConfiguration.Configure(confFile);
 
@@ -93,7 +94,7 @@ namespace Pribeza.Quest2.DeviceServer
 					{	if(channel is TcpChannel)
 						{	FieldInfo fc = channel.GetType().GetField("_serverChannel", BindingFlags.NonPublic|BindingFlags.Instance);
 							TcpServerChannel tcp_serv_chann = (TcpServerChannel)fc.GetValue(channel);
-							FieldInfo fc_port = tcp_serv_chann.GetType().GetField("_port", BindingFlags.NonPublic|BindingFlags.Instance);
+							FieldInfo fc_port = tcp_serv_chann.GetType().GetField("_port", BindingFlags.NonPublic|BindingFlags.Instance) ?? tcp_serv_chann.GetType().GetField("port", BindingFlags.NonPublic|BindingFlags.Instance);	// Mono: "port"
 							signature.channel_port = (int)fc_port.GetValue(tcp_serv_chann);
 							signature.channel_name = channel.ChannelName;
 						}
@@ -230,16 +231,16 @@ namespace Pribeza.Quest2.DeviceServer
 
 
 		public static OperationResult AddCommand(Quest.QuestCommand cmd)
-		{	if(cmd.cmdCode == Quest.QuestCmdCode.TestPing)
+		{	if(cmd.cmdCode == Quest.QuestCmdCode.Ping)
 			{	// Команда TestPing обрабатывается напрямую в потоке RPC вызова.
 				// Это облегчает синхронизацию запуска DS.
 				return new OperationResult(true);
 			}
 			if(busyLongOperation.WaitOne(0, false) && cmd.canBeRejected)
-			{	SendCommandDone(cmd, Quest.QuestEvent.CommandDoneDescription.ReturnType.Rejected);
+			{	SendCommandDone(cmd, Quest.QuestEvent.CommandDoneDescription.ReturnType.RejectedServerBusy);
 				return new OperationResult(true);
 			}
-			if(cmd.cmdCode == Quest.QuestCmdCode.StopExecute)
+			if(cmd.cmdCode == Quest.QuestCmdCode.CancelLongTermOperation)
 			{	SendCommandStart(cmd);
 				stopLongOperation.Set();
 			}
@@ -252,16 +253,16 @@ namespace Pribeza.Quest2.DeviceServer
 
 		public static OperationResult TreatCommand(Quest.QuestCommand cmd)
 		{	treatMutex.WaitOne();
-			if(cmd.cmdCode != Quest.QuestCmdCode.TestPing)
-			{	Quest2Logger.Write("= LS->DS C " + cmd, LogEventCategory.Information, LogEventPriority.Priority4);
+			if(cmd.cmdCode != Quest.QuestCmdCode.Ping)
+			{	Quest2Logger.Write("= LS->DS C " + cmd, LogEventCategory.General, LogEventPriority.Sometimes);
 			}
 			if(!DeviceServerContext.initialized && cmd.cmdCode != Quest.QuestCmdCode.Stop)
 			{	treatMutex.ReleaseMutex();
-				return new OperationResult(OperationResultType.Q2RT_DS_Uninitialized);
+				return new OperationResult(OperationResultType.DSNotInitialized);
 			}
 			if(stopRequest.WaitOne(0, false))
 			{	treatMutex.ReleaseMutex();
-				return new OperationResult(OperationResultType.Q2RT_DS_StopRequested);
+				return new OperationResult(OperationResultType.DSDisconnect);
 			}
 
 			switch(cmd.cmdCode)
@@ -282,7 +283,7 @@ namespace Pribeza.Quest2.DeviceServer
 					Quest.QuestCommand cmd_restart = new Quest.QuestCommand();
 					cmd_restart.cmdCode = Quest.QuestCmdCode.Stop;
 					TreatCommand(cmd_restart);
-					SendCommandDone(cmd, Quest.QuestEvent.CommandDoneDescription.ReturnCode.Success, Quest.QuestEvent.CommandDoneDescription.ReturnType.None);
+					SendCommandDone(cmd, Quest.QuestEvent.CommandDoneDescription.ReturnCode.Done, Quest.QuestEvent.CommandDoneDescription.ReturnType.Ok);
 					cmd_restart = new Quest.QuestCommand();
 					cmd_restart.cmdCode = Quest.QuestCmdCode.Start;
 					TreatCommand(cmd_restart);
@@ -292,7 +293,7 @@ namespace Pribeza.Quest2.DeviceServer
 					SendCommandStart(cmd);
 					Quest.QuestCommand.SetConfigurationDescription acd = cmd.additional as Quest.QuestCommand.SetConfigurationDescription;
 					if(acd == null)
-					{	SendCommandDone(cmd, Quest.QuestEvent.CommandDoneDescription.ReturnCode.FailDevice, Quest.QuestEvent.CommandDoneDescription.ReturnType.CheckParams);
+					{	SendCommandDone(cmd, Quest.QuestEvent.CommandDoneDescription.ReturnCode.Error, Quest.QuestEvent.CommandDoneDescription.ReturnType.CommandError);
 					}
 					else
 					{	foreach(Object objInfo in acd.controllers)
@@ -341,11 +342,11 @@ namespace Pribeza.Quest2.DeviceServer
 								}
 							}
 						}
-						SendCommandDone(cmd, Quest.QuestEvent.CommandDoneDescription.ReturnCode.Success, Quest.QuestEvent.CommandDoneDescription.ReturnType.None);
+						SendCommandDone(cmd, Quest.QuestEvent.CommandDoneDescription.ReturnCode.Done, Quest.QuestEvent.CommandDoneDescription.ReturnType.Ok);
 					}
 					break;
 
-				case Quest.QuestCmdCode.GetStatuses:	// Сообщить связанным логическим устройствам состояние связи с ИУ
+				case Quest.QuestCmdCode.GiveControllersData:	// Сообщить связанным логическим устройствам состояние связи с ИУ
 					foreach(QuestBoard board in questBoardList)
 					{	board.AddCommand(cmd);
 					}
@@ -372,18 +373,18 @@ namespace Pribeza.Quest2.DeviceServer
 								if(qc.Connected)
 								{	switch(qc.BaudRate)
 									{	case 19200:
-											pi.accessRate = Quest.PortInfo.AccessRate.Access_19200;
+											pi.accessRate = Quest.PortInfo.AccessRate.Rate19200;
 											break;
 										case 57600:
-											pi.accessRate = Quest.PortInfo.AccessRate.Access_57600;
+											pi.accessRate = Quest.PortInfo.AccessRate.Rate57600;
 											break;
 										default:
-											pi.accessRate = Quest.PortInfo.AccessRate.Access_Enabled;
+											pi.accessRate = Quest.PortInfo.AccessRate.RateAuto;
 											break;
 									}
 								}
 								else
-								{	pi.accessRate = Quest.PortInfo.AccessRate.Access_Denied;
+								{	pi.accessRate = Quest.PortInfo.AccessRate.NotAvailable;
 								}
 								break;
 							}
@@ -395,10 +396,10 @@ namespace Pribeza.Quest2.DeviceServer
 							qc19200.BaudRate = 19200;
 							if(qc19200.Start())
 							{	qc19200.Stop();
-								pi.accessRate = Quest.PortInfo.AccessRate.Access_Enabled;
+								pi.accessRate = Quest.PortInfo.AccessRate.RateAuto;
 							}
 							else
-							{	pi.accessRate = Quest.PortInfo.AccessRate.Access_Denied;
+							{	pi.accessRate = Quest.PortInfo.AccessRate.NotAvailable;
 							}
 						}
 					}
@@ -408,7 +409,7 @@ namespace Pribeza.Quest2.DeviceServer
 					evPort.eventTime = DateTime.Now;
 					threadSendEvent.AddCommand(evPort);
 
-					SendCommandDone(cmd, Quest.QuestEvent.CommandDoneDescription.ReturnCode.Success, Quest.QuestEvent.CommandDoneDescription.ReturnType.None);
+					SendCommandDone(cmd, Quest.QuestEvent.CommandDoneDescription.ReturnCode.Done, Quest.QuestEvent.CommandDoneDescription.ReturnType.Ok);
 					break;
 
 				case Quest.QuestCmdCode.GetControllers:	// Запросить описания всех контроллеров
@@ -431,11 +432,11 @@ namespace Pribeza.Quest2.DeviceServer
 					}
 					if(boardId == null && cmd.needAnswer)
 					{	SendCommandStart(cmd);
-						SendCommandDone(cmd, Quest.QuestEvent.CommandDoneDescription.ReturnCode.FailDevice, Quest.QuestEvent.CommandDoneDescription.ReturnType.CommandRejected);
+						SendCommandDone(cmd, Quest.QuestEvent.CommandDoneDescription.ReturnCode.Error, Quest.QuestEvent.CommandDoneDescription.ReturnType.RejectedAddress);
 					}
 					break;
 
-				case Quest.QuestCmdCode.TestPing:
+				case Quest.QuestCmdCode.Ping:
 					// Команда TestPing обрабатывается в DSQuest.AddCommand
 					break;
 
@@ -453,7 +454,7 @@ namespace Pribeza.Quest2.DeviceServer
 					}
 					if(board1 == null && cmd.needAnswer)
 					{	SendCommandStart(cmd);
-						SendCommandDone(cmd, Quest.QuestEvent.CommandDoneDescription.ReturnCode.FailDevice, Quest.QuestEvent.CommandDoneDescription.ReturnType.CommandRejected);
+						SendCommandDone(cmd, Quest.QuestEvent.CommandDoneDescription.ReturnCode.Error, Quest.QuestEvent.CommandDoneDescription.ReturnType.RejectedAddress);
 					}
 					break;
 			}
@@ -530,18 +531,18 @@ namespace Pribeza.Quest2.DeviceServer
 
 		internal static void SendCommandDone(Quest.QuestCommand cmd)
 		{
-			SendCommandDone(cmd, Quest.QuestEvent.CommandDoneDescription.ReturnCode.Success, Quest.QuestEvent.CommandDoneDescription.ReturnType.None);
+			SendCommandDone(cmd, Quest.QuestEvent.CommandDoneDescription.ReturnCode.Done, Quest.QuestEvent.CommandDoneDescription.ReturnType.Ok);
 		}
 
 		internal static void SendCommandDone(Quest.QuestCommand cmd, Quest.QuestEvent.CommandDoneDescription.ReturnType type)
 		{
-			if(type == Quest.QuestEvent.CommandDoneDescription.ReturnType.None)
+			if(type == Quest.QuestEvent.CommandDoneDescription.ReturnType.Ok)
 			{
 				SendCommandDone(cmd);
 			}
 			else
 			{
-				SendCommandDone(cmd, Quest.QuestEvent.CommandDoneDescription.ReturnCode.FailDevice, type);
+				SendCommandDone(cmd, Quest.QuestEvent.CommandDoneDescription.ReturnCode.Error, type);
 			}
 		}
 
@@ -551,7 +552,7 @@ namespace Pribeza.Quest2.DeviceServer
 			SendCommandStart(cmd);
 			Quest.QuestCommand.GetControllersDescription desc = cmd.additional as Quest.QuestCommand.GetControllersDescription;
 			if(desc == null)
-			{	SendCommandDone(cmd, Quest.QuestEvent.CommandDoneDescription.ReturnCode.FailDevice, Quest.QuestEvent.CommandDoneDescription.ReturnType.CheckParams);
+			{	SendCommandDone(cmd, Quest.QuestEvent.CommandDoneDescription.ReturnCode.Error, Quest.QuestEvent.CommandDoneDescription.ReturnType.CommandError);
 				return;
 			}
 			Quest.QuestCommand cmd_stop = new Quest.QuestCommand();
@@ -575,7 +576,7 @@ namespace Pribeza.Quest2.DeviceServer
 			}
 			if(stopLongOperation.WaitOne(0, false))
 			{	SendStartRequest();
-				SendCommandDone(cmd, Quest.QuestEvent.CommandDoneDescription.ReturnCode.FailDevice, Quest.QuestEvent.CommandDoneDescription.ReturnType.Break);
+				SendCommandDone(cmd, Quest.QuestEvent.CommandDoneDescription.ReturnCode.Error, Quest.QuestEvent.CommandDoneDescription.ReturnType.CancelledLongTermOperation);
 				return;
 			}
 
@@ -593,7 +594,7 @@ namespace Pribeza.Quest2.DeviceServer
 			threadSendEvent.AddCommand(ev);
 			SendStartRequest();
 			threadSendEvent.AddCommand(ev);	// Повтор.
-			SendCommandDone(cmd, Quest.QuestEvent.CommandDoneDescription.ReturnCode.Success, Quest.QuestEvent.CommandDoneDescription.ReturnType.None);
+			SendCommandDone(cmd, Quest.QuestEvent.CommandDoneDescription.ReturnCode.Done, Quest.QuestEvent.CommandDoneDescription.ReturnType.Ok);
 		}
 
 
@@ -601,7 +602,7 @@ namespace Pribeza.Quest2.DeviceServer
 		{
 			Quest.QuestEvent evStart = new Quest.QuestEvent();
 			evStart.eventTime = DateTime.Now;
-			evStart.eventCode = Quest.QuestEventCode.StopExecuteAcknowledge;
+			evStart.eventCode = Quest.QuestEventCode.GetConfiguration;
 			System.Reflection.Assembly assemb = System.Reflection.Assembly.GetCallingAssembly();
 			evStart.additional = new Pribeza.Quest2.CommonLibrary.Classes.ConfigData.VersionComponent(assemb);
 			threadSendEvent.AddCommand(evStart);

@@ -3,7 +3,6 @@ using System.Threading;
 using Pribeza.Quest2.CommonLibrary;
 using Pribeza.Quest2.CommonLibrary.Classes;
 using Pribeza.Quest2.CommonLibrary.Classes.Devices;
-using Pribeza.Quest2.CommonLibrary.Managers;
 using Pribeza.Quest2.CommonLibrary.Classes.Devices.Quest;
 
 namespace Pribeza.Quest2.DeviceServer
@@ -21,7 +20,7 @@ namespace Pribeza.Quest2.DeviceServer
                 while (!terminated)
                 {
                     Pribeza.Quest2.CommonLibrary.Classes.Event querEvent =  
-                        new Event(EventTypeEnum.Device,SubEventTypeEnum.Quest,null);
+                        new Event(EventTypeEnum.Test,SubEventTypeEnum.Device_Quest,null);
                     querEvent.DeviceServerId = 1;
                                         
                     // send event to Logic Server

@@ -82,10 +82,10 @@ namespace Pribeza.Quest2.DeviceService
 		/// </summary>
 		protected override void OnStop()
 		{
-			DSQuest.Stop(false);
+			DSQuest.Stop(true);		// also the event and command threads: they would keep the process alive
 			QuestCtrl.QCTerminate();
 			DeviceServerContext.UnInitialize();
-			Quest2Logger.Write(LogEventStandart.ServerStop);
+			Quest2Logger.Write(LogEventStandart.Stop);
 		}
 	
 		private void timerDeviceService_Elapsed(object sender, System.Timers.ElapsedEventArgs e)
@@ -96,7 +96,7 @@ namespace Pribeza.Quest2.DeviceService
 				OperationResult res = DeviceServerContext.Initialize();
 				if(res==true) 
 				{
-					Quest2Logger.Write(LogEventStandart.ServerStart);
+					Quest2Logger.Write(LogEventStandart.Start);
 					return;
 				}
 			}

@@ -83,7 +83,7 @@ namespace Pribeza.Quest2.LogicService
 		/// </summary>
 		protected override void OnStart(string[] args)
 		{	
-			Quest2Logger.Write(LogEventStandart.STARTING);
+			Quest2Logger.Write(LogEventStandart.Start);
 			this.timerLogicService.Start();
 		}
  
@@ -93,7 +93,7 @@ namespace Pribeza.Quest2.LogicService
 		protected override void OnStop()
 		{
 			LogicServerContext.shutDown();
-			Quest2Logger.Write(LogEventStandart.STOPPING);		
+			Quest2Logger.Write(LogEventStandart.Stop);		
 		}
 	
 		/// <summary>
@@ -102,13 +102,13 @@ namespace Pribeza.Quest2.LogicService
 		/// <param name="cmd">Executed command</param>
 		protected override void OnCustomCommand(int cmd)
 		{
-			if(cmd == (int)CommonConst.LogicServiceCustomCommand.editTaskConfig)
+			if(cmd == (int)CommonConst.LogicServiceCustomCommand.EditTaskConfig)
 			{
 				LogicServerContext.editTaskConfig();
 				return;
 			}
 
-			if(cmd == (int)CommonConst.LogicServiceCustomCommand.CollectGarbage)
+			if(cmd == (int)CommonConst.LogicServiceCustomCommand.GarbageCollectorGetTotalMemory)
 			{
         System.GC.GetTotalMemory(true);
 			}	

@@ -11,6 +11,15 @@ namespace Daldenor.Quest2.QuestExtLanvito
         TransferOut             =  5,
         LastDay                 =  6,
         Fired                   =  7,
-        ChangeSecurityGroups    =  8
+        ChangeSecurityGroups    =  8,
+        Changed                 = ChangePersonalInfo,
+        ChangedAccess           = ChangeSecurityGroups,
+        ChangedPostDepartment   = ChangePost,
+        ChangedWID              = ChangeIdentities,
+        Updated                 = 10,
+        ChangedPhoto            = 11,
+        ChangedCard             = 12,
+        ChangedPassword         = 13,
+        Rehired                 = 14
 	}
 }

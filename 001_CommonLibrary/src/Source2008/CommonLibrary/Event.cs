@@ -1184,6 +1184,6 @@ namespace Pribeza.Quest2.CommonLibrary.Classes
 
 
         public enum en_ExtSystemType { Unknown = -1, LanviTo = 1 };
-        public enum en_EntityType { Unknown = -1, SBL = 1, DeviceServer = 2, Item = 3, Key = 4, User = 5 };
+        public enum en_EntityType { Unknown = -1, SBL = 1, DeviceServer = 2, Item = 3, Key = 4, User = 5, AccessPoint = Item, ServerLogic = SBL, BLServer = SBL, B_Operator = 6 };
     }
 }

@@ -3,9 +3,6 @@ using System.Collections;
 using Pribeza.Quest2.CommonLibrary;
 using Pribeza.Quest2.CommonLibrary.Classes;
 using Pribeza.Quest2.CommonLibrary.Classes.ConfigData;
-using Pribeza.Quest2.CommonLibrary.Classes.GraphicElements;
-using Pribeza.Quest2.CommonLibrary.Classes.GraphicElements.ElementObjects;
-using Pribeza.Quest2.CommonLibrary.Classes.TimeStructures;
 using Pribeza.Quest2.CommonLibrary.Interface;
 
 namespace Pribeza.Quest2.LogicServer

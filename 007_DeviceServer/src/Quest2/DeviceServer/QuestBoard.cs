@@ -213,7 +213,7 @@ namespace Pribeza.Quest2.DeviceServer
 
 				OnConnectState(nResultCode);
 				versionPROM					= ((byte)(baResult[2] & 0x0F));
-				configFact.controllerType	= ControllerInfo.ControllerType.SBL;
+				configFact.controllerType	= ControllerInfo.ControllerType.Normal;
 				blockSizeRead				= (int)DataBlockSizes.MaxBlockSizeReadAPB;
 				blockSizeWrite				= (int)DataBlockSizes.MaxBlockSizeWriteAPB;
 
@@ -257,13 +257,13 @@ namespace Pribeza.Quest2.DeviceServer
 				switch(bReaderTypes)
 				{
 					case 0:
-						configFact.readerType		= ControllerInfo.ReaderType.EM_16_Mark_ABA_DW15;
+						configFact.readerType		= ControllerInfo.ReaderType.Magnetic;
 						break;
 					case 1:
-						configFact.readerType		= ControllerInfo.ReaderType.HID_26;
+						configFact.readerType		= ControllerInfo.ReaderType.Dallas;
 						break;
 					case 2:
-						configFact.readerType		= ControllerInfo.ReaderType.Wiegand_26;
+						configFact.readerType		= ControllerInfo.ReaderType.Proximity;
 						break;
 					default:
 						configFact.readerType		= ControllerInfo.ReaderType.Unknown;
@@ -446,7 +446,7 @@ namespace Pribeza.Quest2.DeviceServer
 									ev.eventCode = QuestEventCode.AccessGranted;
 									QuestEvent.AccessGrantedDescription addif0 = new QuestEvent.AccessGrantedDescription();
 									ev.keyInfo				= null;
-									addif0.source 			= QuestEvent.AccessGrantedDescription.Source.Reader;
+									addif0.source 			= QuestEvent.AccessGrantedDescription.Source.ByButton;
 									ev.additional			= addif0;
 									lastReason				= 0;		// reader
 									break;
@@ -456,7 +456,7 @@ namespace Pribeza.Quest2.DeviceServer
 									ev.eventCode 			= QuestEventCode.AccessDenied;
 									QuestEvent.AccessDeniedDescription addif1 = new QuestEvent.AccessDeniedDescription();
 									
-									addif1.source			= QuestEvent.AccessDeniedDescription.Source.Button;
+									addif1.source			= QuestEvent.AccessDeniedDescription.Source.ByKey;
 									addif1.reason			= QuestEvent.AccessDeniedDescription.Reason.UnknownKey;
 									ev.keyInfo				= null;
 									if(beg == ((end + length) & configFact.MaxEventNumber*8 - 1) && i == (events.Length - 8))
@@ -464,17 +464,17 @@ namespace Pribeza.Quest2.DeviceServer
 										ev.keyInfo				= new QuestKey();
 										switch(configFact.readerType)
 										{
-											case ControllerInfo.ReaderType.EM_16_Mark_ABA_DW15:
-												ev.keyInfo.keyType	= KeyType.en_Type.Type_EM_16_Mark_ABA_DW15;
+											case ControllerInfo.ReaderType.Magnetic:
+												ev.keyInfo.keyType	= KeyType.en_Type.Magnetic;
 												break;
-											case ControllerInfo.ReaderType.HID_26:
-												ev.keyInfo.keyType	= KeyType.en_Type.Type_HID_26;
+											case ControllerInfo.ReaderType.Dallas:
+												ev.keyInfo.keyType	= KeyType.en_Type.TouchMemory;
 												break;
-											case ControllerInfo.ReaderType.Wiegand_26:
-												ev.keyInfo.keyType	= KeyType.en_Type.Type_Wiegand_26;
+											case ControllerInfo.ReaderType.Proximity:
+												ev.keyInfo.keyType	= KeyType.en_Type.Wiengand_26;
 												break;
 											case ControllerInfo.ReaderType.Unknown:
-												ev.keyInfo.keyType	= KeyType.en_Type.Type_Unknown;
+												ev.keyInfo.keyType	= KeyType.en_Type.NotAssigned;
 												break;
 										}
 										lastKey.CopyTo(ev.keyInfo.keyData, 0);
@@ -487,7 +487,7 @@ namespace Pribeza.Quest2.DeviceServer
 									ev.eventCode 			= QuestEventCode.AccessGranted;
 									QuestEvent.AccessGrantedDescription addif4 = new QuestEvent.AccessGrantedDescription();
 									
-									addif4.source			= QuestEvent.AccessGrantedDescription.Source.Button;
+									addif4.source			= QuestEvent.AccessGrantedDescription.Source.ByKey;
 
 									ev.additional			= addif4;
 									lastReason				= 1;		// button
@@ -498,8 +498,8 @@ namespace Pribeza.Quest2.DeviceServer
 								case 0x07:			//Denied (no access) door #2
 									ev.eventCode 			= QuestEventCode.AccessDenied;
 									QuestEvent.AccessDeniedDescription addif6 = new QuestEvent.AccessDeniedDescription();
-									addif6.source			= QuestEvent.AccessDeniedDescription.Source.Button;
-									addif6.reason			= QuestEvent.AccessDeniedDescription.Reason.NoAccess;
+									addif6.source			= QuestEvent.AccessDeniedDescription.Source.ByKey;
+									addif6.reason			= QuestEvent.AccessDeniedDescription.Reason.Blocked;
 									ev.additional			= addif6;
 									key						= true;
 									break;
@@ -509,7 +509,7 @@ namespace Pribeza.Quest2.DeviceServer
 									ev.eventCode 			= QuestEventCode.AccessGranted;
 									QuestEvent.AccessGrantedDescription addif8 = new QuestEvent.AccessGrantedDescription();
 									
-									addif8.source			= QuestEvent.AccessGrantedDescription.Source.PanicOpenButton;
+									addif8.source			= QuestEvent.AccessGrantedDescription.Source.ByCommand;
 									ev.additional			= addif8;
 									lastReason				= 2;		// panic open button
 									break;
@@ -518,13 +518,13 @@ namespace Pribeza.Quest2.DeviceServer
 								case 0x0B:			//Denied (no RLI timezone) door #2
 									ev.eventCode 			= QuestEventCode.AccessDenied;
 									QuestEvent.AccessDeniedDescription addifA = new QuestEvent.AccessDeniedDescription();
-									addifA.reason			= QuestEvent.AccessDeniedDescription.Reason.NoTimeZone;
+									addifA.reason			= QuestEvent.AccessDeniedDescription.Reason.Schedule;
 									if(sn!=0)
 									{
-										addifA.source		= QuestEvent.AccessDeniedDescription.Source.Button;
+										addifA.source		= QuestEvent.AccessDeniedDescription.Source.ByKey;
 										key					= true;
 									}
-									else addifA.source		= QuestEvent.AccessDeniedDescription.Source.Reader;
+									else addifA.source		= QuestEvent.AccessDeniedDescription.Source.ByButton;
 									ev.additional			= addifA;
 									break;
 
@@ -540,17 +540,17 @@ namespace Pribeza.Quest2.DeviceServer
 									switch(lastReason)
 									{
 										case 0:
-											addifE.source	= QuestEvent.CloseTimeoutDescription.Source.Reader;
+											addifE.source	= QuestEvent.CloseTimeoutDescription.Source.ByButton;
 											break;
 										case 1:
-											addifE.source	= QuestEvent.CloseTimeoutDescription.Source.Button;
+											addifE.source	= QuestEvent.CloseTimeoutDescription.Source.ByKey;
 											key				= true;
 											break;
 										case 2:
-											addifE.source	= QuestEvent.CloseTimeoutDescription.Source.PanicOpenButton;
+											addifE.source	= QuestEvent.CloseTimeoutDescription.Source.ByCommand;
 											break;
 										default:
-											addifE.source	= QuestEvent.CloseTimeoutDescription.Source.Reader;
+											addifE.source	= QuestEvent.CloseTimeoutDescription.Source.ByButton;
 											break;
 									}
 									ev.additional			= addifE;
@@ -563,24 +563,24 @@ namespace Pribeza.Quest2.DeviceServer
 									switch(lastReason)
 									{
 										case 0:
-											addif10.source	= QuestEvent.DoorOpenedDescription.Source.Reader;
+											addif10.source	= QuestEvent.DoorOpenedDescription.Source.ByButton;
 											break;
 										case 1:
-											addif10.source	= QuestEvent.DoorOpenedDescription.Source.Button;
+											addif10.source	= QuestEvent.DoorOpenedDescription.Source.ByKey;
 											key				= true;
 											break;
 										case 2:
-											addif10.source	= QuestEvent.DoorOpenedDescription.Source.PanicOpenButton;
+											addif10.source	= QuestEvent.DoorOpenedDescription.Source.ByCommand;
 											break;
 										default:
-											addif10.source	= QuestEvent.DoorOpenedDescription.Source.Reader;
+											addif10.source	= QuestEvent.DoorOpenedDescription.Source.ByButton;
 											break;
 									}
 									ev.additional			= addif10;
 									break;
 
 								default:
-									ev.eventCode = QuestEventCode.DataError;
+									ev.eventCode = QuestEventCode.Broken;
 									door=0;
 									break;
 							}
@@ -612,7 +612,7 @@ namespace Pribeza.Quest2.DeviceServer
 									ev.eventCode = QuestEventCode.AccessGranted;
 									QuestEvent.AccessGrantedDescription addif0 = new QuestEvent.AccessGrantedDescription();
 									ev.keyInfo				= null;
-									addif0.source 			= QuestEvent.AccessGrantedDescription.Source.Reader;
+									addif0.source 			= QuestEvent.AccessGrantedDescription.Source.ByButton;
 									ev.additional			= addif0;
 									lastReader				= door;
 									lastReason				= 0;		// reader
@@ -622,7 +622,7 @@ namespace Pribeza.Quest2.DeviceServer
 								case 0x03:			//Denied (unknown card) door #2
 									ev.eventCode 			= QuestEventCode.AccessDenied;
 									QuestEvent.AccessDeniedDescription addif1 = new QuestEvent.AccessDeniedDescription();
-									addif1.source			= QuestEvent.AccessDeniedDescription.Source.Button;
+									addif1.source			= QuestEvent.AccessDeniedDescription.Source.ByKey;
 									addif1.reason			= QuestEvent.AccessDeniedDescription.Reason.UnknownKey;
 									ev.additional			= addif1;
 									key						= true;
@@ -632,7 +632,7 @@ namespace Pribeza.Quest2.DeviceServer
 								case 0x05:			//RTE door #2
 									ev.eventCode 			= QuestEventCode.AccessGranted;
 									QuestEvent.AccessGrantedDescription addif4 = new QuestEvent.AccessGrantedDescription();
-									addif4.source			= QuestEvent.AccessGrantedDescription.Source.Button;
+									addif4.source			= QuestEvent.AccessGrantedDescription.Source.ByKey;
 									ev.additional			= addif4;
 									lastReader				= door;
 									lastReason				= 1;		// button
@@ -643,8 +643,8 @@ namespace Pribeza.Quest2.DeviceServer
 								case 0x07:			//Denied (no access) door #2
 									ev.eventCode 			= QuestEventCode.AccessDenied;
 									QuestEvent.AccessDeniedDescription addif6 = new QuestEvent.AccessDeniedDescription();
-									addif6.source			= QuestEvent.AccessDeniedDescription.Source.Button;
-									addif6.reason			= QuestEvent.AccessDeniedDescription.Reason.NoAccess;
+									addif6.source			= QuestEvent.AccessDeniedDescription.Source.ByKey;
+									addif6.reason			= QuestEvent.AccessDeniedDescription.Reason.Blocked;
 									ev.additional			= addif6;
 									key						= true;
 									break;
@@ -653,7 +653,7 @@ namespace Pribeza.Quest2.DeviceServer
 								case 0x09:			//RLI door #2
 									ev.eventCode 			= QuestEventCode.AccessGranted;
 									QuestEvent.AccessGrantedDescription addif8		= new QuestEvent.AccessGrantedDescription();
-									addif8.source			= QuestEvent.AccessGrantedDescription.Source.PanicOpenButton;
+									addif8.source			= QuestEvent.AccessGrantedDescription.Source.ByCommand;
 									ev.additional			= addif8;
 									lastReason				= 2;		// panic open button
 									lastReader				= door;
@@ -663,13 +663,13 @@ namespace Pribeza.Quest2.DeviceServer
 								case 0x0B:			//Denied (no RLI timezone) door #2
 									ev.eventCode 			= QuestEventCode.AccessDenied;
 									QuestEvent.AccessDeniedDescription addifA = new QuestEvent.AccessDeniedDescription();
-									addifA.reason			= QuestEvent.AccessDeniedDescription.Reason.NoTimeZone;
+									addifA.reason			= QuestEvent.AccessDeniedDescription.Reason.Schedule;
 									if(sn!=0)
 									{
-										addifA.source		= QuestEvent.AccessDeniedDescription.Source.Button;
+										addifA.source		= QuestEvent.AccessDeniedDescription.Source.ByKey;
 										key					= true;
 									}
-									else addifA.source		= QuestEvent.AccessDeniedDescription.Source.Reader;
+									else addifA.source		= QuestEvent.AccessDeniedDescription.Source.ByButton;
 									ev.additional			= addifA;
 									break;
 
@@ -685,17 +685,17 @@ namespace Pribeza.Quest2.DeviceServer
 									switch(lastReason)
 									{
 										case 0:
-											addifE.source	= QuestEvent.CloseTimeoutDescription.Source.Reader;
+											addifE.source	= QuestEvent.CloseTimeoutDescription.Source.ByButton;
 											break;
 										case 1:
-											addifE.source	= QuestEvent.CloseTimeoutDescription.Source.Button;
+											addifE.source	= QuestEvent.CloseTimeoutDescription.Source.ByKey;
 											key				= true;
 											break;
 										case 2:
-											addifE.source	= QuestEvent.CloseTimeoutDescription.Source.PanicOpenButton;
+											addifE.source	= QuestEvent.CloseTimeoutDescription.Source.ByCommand;
 											break;
 										default:
-											addifE.source	= QuestEvent.CloseTimeoutDescription.Source.Reader;
+											addifE.source	= QuestEvent.CloseTimeoutDescription.Source.ByButton;
 											break;
 									}
 									ev.additional			= addifE;
@@ -706,17 +706,17 @@ namespace Pribeza.Quest2.DeviceServer
 									switch(lastReason)
 									{
 										case 0:
-											addif10.source	= QuestEvent.DoorOpenedDescription.Source.Reader;
+											addif10.source	= QuestEvent.DoorOpenedDescription.Source.ByButton;
 											break;
 										case 1:
-											addif10.source	= QuestEvent.DoorOpenedDescription.Source.Button;
+											addif10.source	= QuestEvent.DoorOpenedDescription.Source.ByKey;
 											key				= true;
 											break;
 										case 2:
-											addif10.source	= QuestEvent.DoorOpenedDescription.Source.PanicOpenButton;
+											addif10.source	= QuestEvent.DoorOpenedDescription.Source.ByCommand;
 											break;
 										default:
-											addif10.source	= QuestEvent.DoorOpenedDescription.Source.Reader;
+											addif10.source	= QuestEvent.DoorOpenedDescription.Source.ByButton;
 											break;
 									}
 									ev.additional			= addif10;
@@ -725,8 +725,8 @@ namespace Pribeza.Quest2.DeviceServer
 								case 0x11:			//Denied (anti-passback)
 									ev.eventCode 			= QuestEventCode.AccessDenied;
 									QuestEvent.AccessDeniedDescription addif11 = new QuestEvent.AccessDeniedDescription();
-									addif11.source			= QuestEvent.AccessDeniedDescription.Source.Button;
-									addif11.reason			= QuestEvent.AccessDeniedDescription.Reason.AntiPassBack;
+									addif11.source			= QuestEvent.AccessDeniedDescription.Source.ByKey;
+									addif11.reason			= QuestEvent.AccessDeniedDescription.Reason.APB;
 									ev.additional			= addif11;
 									key						= true;
 									door					= ((int)Door.DoorNumber.Main);
@@ -753,7 +753,7 @@ namespace Pribeza.Quest2.DeviceServer
 									door					= 0;
 									break;
 								default:
-									ev.eventCode = QuestEventCode.DataError;
+									ev.eventCode = QuestEventCode.Broken;
 									door=0;
 									break;
 							}
@@ -769,17 +769,17 @@ namespace Pribeza.Quest2.DeviceServer
 							keyBuf.CopyTo(ev.keyInfo.keyData, 0);
 							switch(configFact.readerType)
 							{
-								case ControllerInfo.ReaderType.EM_16_Mark_ABA_DW15:
-									ev.keyInfo.keyType		= KeyType.en_Type.Type_EM_16_Mark_ABA_DW15;
+								case ControllerInfo.ReaderType.Magnetic:
+									ev.keyInfo.keyType		= KeyType.en_Type.Magnetic;
 									break;
-								case ControllerInfo.ReaderType.HID_26:
-									ev.keyInfo.keyType		= KeyType.en_Type.Type_HID_26;
+								case ControllerInfo.ReaderType.Dallas:
+									ev.keyInfo.keyType		= KeyType.en_Type.TouchMemory;
 									break;
-								case ControllerInfo.ReaderType.Wiegand_26:
-									ev.keyInfo.keyType		= KeyType.en_Type.Type_Wiegand_26;
+								case ControllerInfo.ReaderType.Proximity:
+									ev.keyInfo.keyType		= KeyType.en_Type.Wiengand_26;
 									break;
 								case ControllerInfo.ReaderType.Unknown:
-									ev.keyInfo.keyType		= KeyType.en_Type.Type_Unknown;
+									ev.keyInfo.keyType		= KeyType.en_Type.NotAssigned;
 									break;
 							}
 						}
@@ -898,7 +898,7 @@ namespace Pribeza.Quest2.DeviceServer
 			}
 
 			QuestCommand cmdReading			= new QuestCommand();
-			cmdReading.cmdCode				= QuestCmdCode.ReadKeyBase;
+			cmdReading.cmdCode				= QuestCmdCode.ReadTables;
 			cmdReading.address				= (QuestAddress)configSBL.address.Clone();
 			cmdReading.address.doorNumber	= -1;
 
@@ -937,7 +937,7 @@ namespace Pribeza.Quest2.DeviceServer
 						+ newMemEnd.ToString("X4")+" ("
 						+((newMemEnd - 0xC0)/8).ToString()+") keys",
 						LogEventCategory.General,
-						LogEventPriority.Low);
+						LogEventPriority.Seldom);
 					if(newMemEnd < 0xC0 || newMemEnd > 
 						((memSize<0x10000)?memSize:0xFFF0) || ((newMemEnd & 0x7) != 0))
 					{
@@ -947,7 +947,7 @@ namespace Pribeza.Quest2.DeviceServer
 					}
 					Read(memId, 0xC0, (ushort)(newMemEnd - 0xC0), ref buffer, 0xC0);
 					Quest2Logger.Write(" === Bank has been read : " + (block+1),
-						LogEventCategory.General, LogEventPriority.Low);
+						LogEventCategory.General, LogEventPriority.Seldom);
 
 					for(int i =0; i<newMemEnd; i++)
 						this.bankData[block, i]	= buffer[i];
@@ -960,12 +960,12 @@ namespace Pribeza.Quest2.DeviceServer
 			{
 				this.OnConnectState(ex.ErrorCode);
 				addifd.returnCode		= QuestEvent.CommandDoneDescription.ReturnCode.Error;
-				addifd.returnType		= QuestEvent.CommandDoneDescription.ReturnType.InternalControllerError;
+				addifd.returnType		= QuestEvent.CommandDoneDescription.ReturnType.ExecutionError;
 				evtDone.additional		= addifd;
 				SendEvent(evtDone);
 				return ex.ErrorCode;
 			}
-			addifd.returnCode					= QuestEvent.CommandDoneDescription.ReturnCode.OK;
+			addifd.returnCode					= QuestEvent.CommandDoneDescription.ReturnCode.Done;
 			evtDone.additional					= addifd;
 			SendEvent(evtDone);
 			return (int)(QuestException.ErrorCodes.OK);
@@ -1013,7 +1013,7 @@ namespace Pribeza.Quest2.DeviceServer
 						repeat							= repeatNormal;
 						timeout							= timeoutNormal;
 						QuestEvent e					= new QuestEvent();
-						e.eventCode						= QuestEventCode.UnitBackOnline;
+						e.eventCode						= QuestEventCode.Connect;
 						e.address.doorNumber			= -1;
 						e.eventTime						= DateTime.Now;
 						SendEvent(e);
@@ -1026,7 +1026,7 @@ namespace Pribeza.Quest2.DeviceServer
 						repeat							= repeatFaulty;
 						timeout							= timeoutFaulty;
 						QuestEvent e					= new QuestEvent();
-						e.eventCode						= QuestEventCode.NoConnectToUnit;
+						e.eventCode						= QuestEventCode.Disconnect;
 						e.address.doorNumber			= -1;
 						e.eventTime						= DateTime.Now;
 						SendEvent(e);
@@ -1039,7 +1039,7 @@ namespace Pribeza.Quest2.DeviceServer
 					if(this.stateConnect != (int)(QuestCtrl.ConnectState.BadPort))
 					{
 						QuestEvent e					= new QuestEvent();
-						e.eventCode						= QuestEventCode.NoConnectToUnit;
+						e.eventCode						= QuestEventCode.Disconnect;
 						e.address.doorNumber			= -1;
 						e.eventTime						= DateTime.Now;
 						SendEvent(e);
@@ -1070,7 +1070,7 @@ namespace Pribeza.Quest2.DeviceServer
 					QuestCommand command	= new QuestCommand();
 					command.address			= (QuestAddress)configSBL.address.Clone();
 					command.address.doorNumber	= i+1;
-					command.cmdCode			= QuestCmdCode.LoadTable;
+					command.cmdCode			= QuestCmdCode.LoadTables;
 					command.needAnswer		= true;
 					QuestCommand.KeyAndTimeTable kat		= new QuestCommand.KeyAndTimeTable();
 					kat.loadAuto			= true;
@@ -1096,13 +1096,13 @@ namespace Pribeza.Quest2.DeviceServer
 			bool ret	= true;
 			switch(cmd.cmdCode)
 			{
-				case QuestCmdCode.CtrlReaders:
+				case QuestCmdCode.SetDoorsParam:
 					DoSetDoorsParam(cmd);
 				break;
-				case QuestCmdCode.LoadKeys:
+				case QuestCmdCode.SetTables:
 					DoLoadTables(cmd);
 				break;
-				case QuestCmdCode.LoadTable:
+				case QuestCmdCode.LoadTables:
 					DoLoadTables(cmd);
 				break;
 				case QuestCmdCode.BlockDoor:
@@ -1111,8 +1111,8 @@ namespace Pribeza.Quest2.DeviceServer
 				case QuestCmdCode.UnblockDoor:
 					DoUnblockDoor(cmd);
 				break;
-				case QuestCmdCode.PanicOpenDoor:
 				case QuestCmdCode.AlarmOpenDoor:
+				case QuestCmdCode.CancelAlarmOpenDoor:
 					DoAlarmOpenDoor(cmd);
 				break;
 				case QuestCmdCode.GetState:
@@ -1126,13 +1126,13 @@ namespace Pribeza.Quest2.DeviceServer
 					ret	= DoAntiPassBackOn(cmd);
 				break;
 
-				case QuestCmdCode.AntiPassBackOnKey:
-				case QuestCmdCode.AntiPassBackOffKey:
+				case QuestCmdCode.SetAPBFlag:
+				case QuestCmdCode.ResetAPBFlag:
 					ret = DoSetAPBFlag(cmd);
 				break;
 
-				case QuestCmdCode.AntiPassBackOnKeyAll:
-				case QuestCmdCode.AntiPassBackOffKeyAll:
+				case QuestCmdCode.SetAPBFlagAll:
+				case QuestCmdCode.ResetAPBFlagAll:
 					ret = DoSetAPBFlagAll(cmd);
 				break;
 
@@ -1314,14 +1314,14 @@ namespace Pribeza.Quest2.DeviceServer
 		public void DoLoadTables(QuestCommand cmd)
 		{
 			//precheck
-			if(cmd.cmdCode==QuestCmdCode.LoadTable && !this.CheckReject(cmd))return;
+			if(cmd.cmdCode==QuestCmdCode.LoadTables && !this.CheckReject(cmd))return;
 
 			QuestCommand.KeyAndTimeTable kat			= cmd.additional as QuestCommand.KeyAndTimeTable;
 			if(kat == null)
 			{
-				if(cmd.cmdCode!=QuestCmdCode.LoadTable)DSQuest.SendCommandStart(cmd);
+				if(cmd.cmdCode!=QuestCmdCode.LoadTables)DSQuest.SendCommandStart(cmd);
 				DSQuest.SendCommandDone(cmd, QuestEvent.CommandDoneDescription.ReturnCode.Error, 
-					QuestEvent.CommandDoneDescription.ReturnType.BadParameter);
+					QuestEvent.CommandDoneDescription.ReturnType.CommandError);
 				return;
 			}
 
@@ -1352,9 +1352,9 @@ namespace Pribeza.Quest2.DeviceServer
 
 			if(tzn < 0)
 			{
-				if(cmd.cmdCode!=QuestCmdCode.LoadTable)DSQuest.SendCommandStart(cmd);
+				if(cmd.cmdCode!=QuestCmdCode.LoadTables)DSQuest.SendCommandStart(cmd);
 				DSQuest.SendCommandDone(cmd, QuestEvent.CommandDoneDescription.ReturnCode.Error, 
-					QuestEvent.CommandDoneDescription.ReturnType.BadParameter);
+					QuestEvent.CommandDoneDescription.ReturnType.CommandError);
 				return;
 			}
 			int nResultCode;
@@ -1388,7 +1388,7 @@ namespace Pribeza.Quest2.DeviceServer
 				}
 			}
 
-			if(cmd.cmdCode == QuestCmdCode.LoadKeys)
+			if(cmd.cmdCode == QuestCmdCode.SetTables)
 			{
 				DSQuest.SendCommandStart(cmd);
 				for(int i = bank; i <= endbank; i++) 
@@ -1411,9 +1411,9 @@ namespace Pribeza.Quest2.DeviceServer
 			{
 				baSend					= new byte[] {boardID, (byte)CmdCode.CtrlReaders, 0x00};
 				nResultCode				= SendQuest(baSend, priority, repeat, timeout, out baResult, 0);
-				if(cmd.cmdCode != QuestCmdCode.LoadTable) DSQuest.SendCommandStart(cmd);
+				if(cmd.cmdCode != QuestCmdCode.LoadTables) DSQuest.SendCommandStart(cmd);
 				DSQuest.SendCommandDone(cmd, QuestEvent.CommandDoneDescription.ReturnCode.Error, 
-					QuestEvent.CommandDoneDescription.ReturnType.InternalControllerError);
+					QuestEvent.CommandDoneDescription.ReturnType.ExecutionError);
 				return;
 			}
 
@@ -1560,14 +1560,14 @@ namespace Pribeza.Quest2.DeviceServer
 					loadNeeded[z]		= false;
 					_nextLoadTime[z]	= nextTime[z];
 				}
-				DSQuest.SendCommandDone(cmd, QuestEvent.CommandDoneDescription.ReturnCode.OK, 
-										     QuestEvent.CommandDoneDescription.ReturnType.OK);
+				DSQuest.SendCommandDone(cmd, QuestEvent.CommandDoneDescription.ReturnCode.Done, 
+										     QuestEvent.CommandDoneDescription.ReturnType.Ok);
 			}
 			catch(QuestException ex)
 			{
 				this.OnConnectState(ex.ErrorCode);
 				DSQuest.SendCommandDone(cmd, QuestEvent.CommandDoneDescription.ReturnCode.Error, 
-					QuestEvent.CommandDoneDescription.ReturnType.InternalControllerError);
+					QuestEvent.CommandDoneDescription.ReturnType.ExecutionError);
 			}
 
 			baSend									= new byte[]{boardID, (byte)CmdCode.CtrlReaders, 0x00};
@@ -1598,22 +1598,22 @@ namespace Pribeza.Quest2.DeviceServer
 
 			try
 			{
-				byte[] baSend				= new byte[] {(byte)(cmd.cmdCode==QuestCmdCode.PanicOpenDoor?0xDD:0)};
+				byte[] baSend				= new byte[] {(byte)(cmd.cmdCode==QuestCmdCode.AlarmOpenDoor?0xDD:0)};
 				byte[] baResult;
 				Write(MemID.RTC, 0x12, 1, baSend, 0);
 
 				baSend						= new byte[] {boardID, (byte)CmdCode.Restart};
 				int nResultCode				= SendQuest(baSend, priority, repeat, timeout, 
 												out baResult, 0xFFFE);
-				addif3.returnCode			= QuestEvent.CommandDoneDescription.ReturnCode.OK;
-				addif3.returnType			= QuestEvent.CommandDoneDescription.ReturnType.OK;
+				addif3.returnCode			= QuestEvent.CommandDoneDescription.ReturnCode.Done;
+				addif3.returnType			= QuestEvent.CommandDoneDescription.ReturnType.Ok;
 				opening						= true;
 			}
 			catch(QuestException ex)
 			{
 				this.OnConnectState(ex.ErrorCode);
 				addif3.returnCode			= QuestEvent.CommandDoneDescription.ReturnCode.Error;
-				addif3.returnType			= QuestEvent.CommandDoneDescription.ReturnType.InternalControllerError;
+				addif3.returnType			= QuestEvent.CommandDoneDescription.ReturnType.ExecutionError;
 			}
 
 			e1.additional					= addif3;
@@ -1632,9 +1632,9 @@ namespace Pribeza.Quest2.DeviceServer
 		{
 			switch(cmd.execType)
 			{
-				case QuestCommand.ExecType.Immediate:
+				case QuestCommand.ExecType.Now:
 					return true;
-				case QuestCommand.ExecType.WaitOnline:
+				case QuestCommand.ExecType.DelayUntilConnect:
 					if(this.IsConnected)return true;
 					return false;
 				default:
@@ -1674,8 +1674,8 @@ namespace Pribeza.Quest2.DeviceServer
 			{
 				qs.address.doorNumber	= qs1.address.doorNumber	= doorNumber;
 			}
-			if(cmd.cmdCode == QuestCmdCode.PanicOpenDoor 
-				|| cmd.cmdCode == QuestCmdCode.AlarmOpenDoor)
+			if(cmd.cmdCode == QuestCmdCode.AlarmOpenDoor 
+				|| cmd.cmdCode == QuestCmdCode.CancelAlarmOpenDoor)
 				qs1.address.doorNumber	= ((cmd.address.doorNumber==1)?2:1);
 			qs1.additional				= addif1;
 
@@ -1693,20 +1693,20 @@ namespace Pribeza.Quest2.DeviceServer
 			if(cmd.needAnswer)
 			{
 				this.SendEvent(qs);
-				if(cmd.cmdCode == QuestCmdCode.PanicOpenDoor 
-					|| cmd.cmdCode == QuestCmdCode.AlarmOpenDoor)
+				if(cmd.cmdCode == QuestCmdCode.AlarmOpenDoor 
+					|| cmd.cmdCode == QuestCmdCode.CancelAlarmOpenDoor)
 				{
 					if(cmd.address.doorNumber != 0)this.SendEvent(qs1);
 				}
 			}
-			addif2.returnType			= QuestEvent.CommandDoneDescription.ReturnType.OK;
+			addif2.returnType			= QuestEvent.CommandDoneDescription.ReturnType.Ok;
 			if(!this.IsConnected)
 			{
-				addif2.returnType		= QuestEvent.CommandDoneDescription.ReturnType.NotResponding; 
+				addif2.returnType		= QuestEvent.CommandDoneDescription.ReturnType.RejectedDisconnect; 
 			}
 			else if(configFact.IsUnknown || !configFact.Equals(configSBL))
 			{
-				addif2.returnType		= QuestEvent.CommandDoneDescription.ReturnType.ConfigurationError;
+				addif2.returnType		= QuestEvent.CommandDoneDescription.ReturnType.RejectedConfig;
 			}
 			else if(!configFact.IsAPB)
 			{
@@ -1714,23 +1714,23 @@ namespace Pribeza.Quest2.DeviceServer
 				{
 					case QuestCmdCode.AntiPassBackOn:
 					case QuestCmdCode.AntiPassBackOff:
-					case QuestCmdCode.AntiPassBackOnKey:
-					case QuestCmdCode.AntiPassBackOffKey:
-					case QuestCmdCode.AntiPassBackOnKeyAll:
-					case QuestCmdCode.AntiPassBackOffKeyAll:
-						addif2.returnType = QuestEvent.CommandDoneDescription.ReturnType.ConfigurationError;
+					case QuestCmdCode.SetAPBFlag:
+					case QuestCmdCode.ResetAPBFlag:
+					case QuestCmdCode.SetAPBFlagAll:
+					case QuestCmdCode.ResetAPBFlagAll:
+						addif2.returnType = QuestEvent.CommandDoneDescription.ReturnType.RejectedConfig;
 						break;
 				}
 			}
-			if(addif2.returnType == QuestEvent.CommandDoneDescription.ReturnType.OK)return true;
+			if(addif2.returnType == QuestEvent.CommandDoneDescription.ReturnType.Ok)return true;
 			q.additional			= addif2;
 			q1.additional			= addif2;
 
 			if(cmd.needAnswer)
 			{
 				this.SendEvent(q);
-				if(cmd.cmdCode == QuestCmdCode.PanicOpenDoor 
-					|| cmd.cmdCode == QuestCmdCode.AlarmOpenDoor)
+				if(cmd.cmdCode == QuestCmdCode.AlarmOpenDoor 
+					|| cmd.cmdCode == QuestCmdCode.CancelAlarmOpenDoor)
 				{
 					if(cmd.address.doorNumber != 0)this.SendEvent(q1);
 				}
@@ -1779,7 +1779,7 @@ namespace Pribeza.Quest2.DeviceServer
 			{
 				this.OnConnectState(ex.ErrorCode);
 				DSQuest.SendCommandDone(cmd, QuestEvent.CommandDoneDescription.ReturnCode.Error, 
-					QuestEvent.CommandDoneDescription.ReturnType.InternalControllerError);
+					QuestEvent.CommandDoneDescription.ReturnType.ExecutionError);
 			}
 		}
 
@@ -1817,14 +1817,14 @@ namespace Pribeza.Quest2.DeviceServer
 				{
 					this.OnConnectState(ex.ErrorCode);
 					DSQuest.SendCommandDone(cmd, QuestEvent.CommandDoneDescription.ReturnCode.Error, 
-						QuestEvent.CommandDoneDescription.ReturnType.InternalControllerError);
+						QuestEvent.CommandDoneDescription.ReturnType.ExecutionError);
 				}
 
 			}
 			else
 			{
 				DSQuest.SendCommandDone(cmd, QuestEvent.CommandDoneDescription.ReturnCode.Error, 
-					QuestEvent.CommandDoneDescription.ReturnType.ConfigurationError);
+					QuestEvent.CommandDoneDescription.ReturnType.RejectedConfig);
 			}
 		}
 
@@ -1847,13 +1847,13 @@ namespace Pribeza.Quest2.DeviceServer
 
 			if(this.OpenDoor(cmd.address.doorNumber) == (int)QuestException.ErrorCodes.OK)
 			{
-				addif.returnCode			= QuestEvent.CommandDoneDescription.ReturnCode.OK;
-				addif.returnType			= QuestEvent.CommandDoneDescription.ReturnType.OK;
+				addif.returnCode			= QuestEvent.CommandDoneDescription.ReturnCode.Done;
+				addif.returnType			= QuestEvent.CommandDoneDescription.ReturnType.Ok;
 			}
 			else
 			{
 				addif.returnCode			= QuestEvent.CommandDoneDescription.ReturnCode.Error;
-				addif.returnType			= QuestEvent.CommandDoneDescription.ReturnType.InternalControllerError;
+				addif.returnType			= QuestEvent.CommandDoneDescription.ReturnType.ExecutionError;
 			}
 			qs.additional					= addif;
 			if(cmd.needAnswer)this.SendEvent(qs);
@@ -1947,7 +1947,7 @@ namespace Pribeza.Quest2.DeviceServer
 				for(int i=owner; i<=end; i++)
 				{
 					QuestEvent qs		= new QuestEvent();
-					qs.eventCode		= QuestEventCode.LockStateData;
+					qs.eventCode		= QuestEventCode.StateData;
 					qs.address.doorNumber= cmd.address.doorNumber;
 					QuestEvent.StateDataDescription addif = new QuestEvent.StateDataDescription();
 					qs.additional		= addif;
@@ -1955,17 +1955,17 @@ namespace Pribeza.Quest2.DeviceServer
 					MemID memId			= ((i==0)?MemID.Key0:MemID.Key1);
 					byte[] buffer		= new byte[1];
 					Read(memId, 0, 1,ref buffer, 0);
-					if(buffer[0] == 0)addif.blocked	= QuestEvent.StateDataDescription.BlockedState.Free;
+					if(buffer[0] == 0)addif.blocked	= QuestEvent.StateDataDescription.BlockedState.Normal;
 					else addif.blocked	= QuestEvent.StateDataDescription.BlockedState.Blocked;
 
 					memId				= MemID.RTC;
 					Read(memId, 0x12, 1,ref buffer, 0);
-					if(buffer[0] == 0xDD)addif.alarmOpen	= QuestEvent.StateDataDescription.AlarmOpenState.Opened;
-					else addif.alarmOpen= QuestEvent.StateDataDescription.AlarmOpenState.Closed;
+					if(buffer[0] == 0xDD)addif.alarmOpen	= QuestEvent.StateDataDescription.AlarmOpenState.Open;
+					else addif.alarmOpen= QuestEvent.StateDataDescription.AlarmOpenState.Normal;
 				
 					DSQuest.SendCommandDone(cmd, 
-						QuestEvent.CommandDoneDescription.ReturnCode.OK, 
-						QuestEvent.CommandDoneDescription.ReturnType.OK);
+						QuestEvent.CommandDoneDescription.ReturnCode.Done, 
+						QuestEvent.CommandDoneDescription.ReturnType.Ok);
 					this.SendEvent(qs);
 				}
 			}
@@ -1973,7 +1973,7 @@ namespace Pribeza.Quest2.DeviceServer
 			{
 				this.OnConnectState(ex.ErrorCode);
 				DSQuest.SendCommandDone(cmd, QuestEvent.CommandDoneDescription.ReturnCode.Error, 
-					QuestEvent.CommandDoneDescription.ReturnType.InternalControllerError);
+					QuestEvent.CommandDoneDescription.ReturnType.ExecutionError);
 			}
 		}
 
@@ -1997,7 +1997,7 @@ namespace Pribeza.Quest2.DeviceServer
 			catch(QuestException ex)
 			{
 				this.OnConnectState(ex.ErrorCode);
-				DSQuest.SendCommandDone(cmd, QuestEvent.CommandDoneDescription.ReturnType.InternalControllerError);
+				DSQuest.SendCommandDone(cmd, QuestEvent.CommandDoneDescription.ReturnType.ExecutionError);
 			}
 			return true;
 		}
@@ -2007,7 +2007,7 @@ namespace Pribeza.Quest2.DeviceServer
 			QuestKey key							= cmd.additional as QuestKey;
 			if(key == null)
 			{
-				DSQuest.SendCommandDone(cmd, QuestEvent.CommandDoneDescription.ReturnType.BadParameter);
+				DSQuest.SendCommandDone(cmd, QuestEvent.CommandDoneDescription.ReturnType.CommandError);
 				return true;
 			}
 
@@ -2016,7 +2016,7 @@ namespace Pribeza.Quest2.DeviceServer
 
 			if(ReadEvents() != (int)QuestException.ErrorCodes.OK)
 			{
-				DSQuest.SendCommandDone(cmd, QuestEvent.CommandDoneDescription.ReturnType.InternalControllerError);
+				DSQuest.SendCommandDone(cmd, QuestEvent.CommandDoneDescription.ReturnType.ExecutionError);
 				return true;
 			}
 
@@ -2042,18 +2042,18 @@ namespace Pribeza.Quest2.DeviceServer
 			}
 			if(memEnd == 0)
 			{
-				DSQuest.SendCommandDone(cmd, QuestEvent.CommandDoneDescription.ReturnType.KeyNotFound);
+				DSQuest.SendCommandDone(cmd, QuestEvent.CommandDoneDescription.ReturnType.NoSuchKey);
 				return true;
 			}
 			try
 			{
-				byte[] buffer	= new byte[] {(byte)(cmd.cmdCode==QuestCmdCode.AntiPassBackOnKey?(byte)MaskAPB.Set:(byte)MaskAPB.Reset)};
+				byte[] buffer	= new byte[] {(byte)(cmd.cmdCode==QuestCmdCode.SetAPBFlag?(byte)MaskAPB.Set:(byte)MaskAPB.Reset)};
 				Write(MemID.Key0, memEnd, 1, buffer, 0);
 				DSQuest.SendCommandDone(cmd);		
 			}
 			catch
 			{
-				DSQuest.SendCommandDone(cmd, QuestEvent.CommandDoneDescription.ReturnType.InternalControllerError);
+				DSQuest.SendCommandDone(cmd, QuestEvent.CommandDoneDescription.ReturnType.ExecutionError);
 			}
 			return true;
 		}
@@ -2065,14 +2065,14 @@ namespace Pribeza.Quest2.DeviceServer
 
 			if(ReadEvents() != (int)QuestException.ErrorCodes.OK)
 			{
-				DSQuest.SendCommandDone(cmd, QuestEvent.CommandDoneDescription.ReturnType.InternalControllerError);
+				DSQuest.SendCommandDone(cmd, QuestEvent.CommandDoneDescription.ReturnType.ExecutionError);
 				return true;
 			}
 
 
 			try
 			{
-				byte[] buffer	= new byte[] {(byte)(cmd.cmdCode==QuestCmdCode.AntiPassBackOnKeyAll?(byte)MaskAPB.Set:(byte)MaskAPB.Reset)};
+				byte[] buffer	= new byte[] {(byte)(cmd.cmdCode==QuestCmdCode.SetAPBFlagAll?(byte)MaskAPB.Set:(byte)MaskAPB.Reset)};
 				int i		= 0;
 				UInt16 wb	= 0xC6;
 
@@ -2087,7 +2087,7 @@ namespace Pribeza.Quest2.DeviceServer
 			}
 			catch
 			{
-				DSQuest.SendCommandDone(cmd, QuestEvent.CommandDoneDescription.ReturnType.InternalControllerError);
+				DSQuest.SendCommandDone(cmd, QuestEvent.CommandDoneDescription.ReturnType.ExecutionError);
 			}
 			return true;
 		}
@@ -2098,7 +2098,7 @@ namespace Pribeza.Quest2.DeviceServer
 			if(dpdes == null)
 			{
 				DSQuest.SendCommandStart(cmd);
-				DSQuest.SendCommandDone(cmd, QuestEvent.CommandDoneDescription.ReturnType.BadParameter);
+				DSQuest.SendCommandDone(cmd, QuestEvent.CommandDoneDescription.ReturnType.CommandError);
 				return;
 			}
 
@@ -2142,7 +2142,7 @@ namespace Pribeza.Quest2.DeviceServer
 						{
 							result				= (int)Quest2Exception.ErrorCodes.ConfigurationError;
 							addif.returnCode	= QuestEvent.CommandDoneDescription.ReturnCode.Error;
-							addif.returnType	= QuestEvent.CommandDoneDescription.ReturnType.ConfigurationError;
+							addif.returnType	= QuestEvent.CommandDoneDescription.ReturnType.RejectedConfig;
 							break;
 						}
 						result					= this.WriteParam(i, buffer[0] == 0?(byte)0:dcond.timeControlImpulse, (byte)dcond.timeWaitOpenDoor, 
@@ -2150,12 +2150,12 @@ namespace Pribeza.Quest2.DeviceServer
 						if(result != 0)
 						{
 							addif.returnCode	= QuestEvent.CommandDoneDescription.ReturnCode.Error;
-							addif.returnType	= QuestEvent.CommandDoneDescription.ReturnType.InternalControllerError;
+							addif.returnType	= QuestEvent.CommandDoneDescription.ReturnType.ExecutionError;
 							break;
 						}
 						this.doorsParamFact[i]	= dcond;
 					}
-					if(result == 0)addif.returnCode	= QuestEvent.CommandDoneDescription.ReturnCode.OK;
+					if(result == 0)addif.returnCode	= QuestEvent.CommandDoneDescription.ReturnCode.Done;
 					qs.additional					= addif;
 					if(cmd.needAnswer)
 					{

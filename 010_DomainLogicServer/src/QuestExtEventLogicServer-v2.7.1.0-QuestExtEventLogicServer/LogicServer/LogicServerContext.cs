@@ -13,7 +13,6 @@ using System.Windows.Forms;
 using System.Runtime.Remoting;
 using System.Runtime.Remoting.Channels;
 using Pribeza.Quest2.CommonLibrary.Interface;
-using CommonFuncs;
 
 
 namespace Pribeza.Quest2.LogicServer
@@ -220,7 +219,7 @@ namespace Pribeza.Quest2.LogicServer
     /// <returns></returns>
     private static OperationResult Init_DMMediator()
     {
-      string appConfig = Application.ExecutablePath + ".config";
+      string appConfig = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile; // <exe>.config, also under mono-service
 
       dmMediator = new DeviceManagerMediator(appConfig, model, versionComponentsData, Licence, HostName);
       if (!(bool)ValidateDSCount())
@@ -246,7 +245,7 @@ namespace Pribeza.Quest2.LogicServer
     /// <returns></returns>
     private static OperationResult Init_Remouting()
     {
-      string appConfig = Application.ExecutablePath + ".config";
+      string appConfig = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile; // <exe>.config, also under mono-service
       RemotingConfiguration.Configure(appConfig);
 
       if (Licence.IsIntegration_VN_Accessible())
@@ -468,7 +467,7 @@ namespace Pribeza.Quest2.LogicServer
 
     protected static OperationResult GetLicenceFromHasp(LicenceDescrition lic)
     {
-      if (!LogicCommonData.ReadKeyData())
+      if (!ReadKeyData())
         return new OperationResult(OperationResultType.LicenceCheckHaspIDFailed);
 
       lic.HaspID = LogicCommonData.GetHaspID();
@@ -481,6 +480,22 @@ namespace Pribeza.Quest2.LogicServer
       lic.DSNumber = (int)LogicCommonData.GetDSLimit();
       lic.PrepareToWork();
       return new OperationResult(true);
+    }
+
+    /// <summary>
+    /// Чтение ключа HASP: false, если ключ не читается (нет ключа или его нативной части)
+    /// </summary>
+    private static bool ReadKeyData()
+    {
+      try
+      {
+        return LogicCommonData.ReadKeyData();
+      }
+      catch (Exception excp)
+      {
+        Quest2Logger.Write(excp.Message, LogEventType.Error);
+        return false;
+      }
     }
 
     private static Random rnd = new Random((int)DateTime.Now.Ticks);

@@ -11,7 +11,7 @@ namespace Pribeza.Quest2.CommonLibrary.Classes
     /// </summary>
     public abstract class ModelBase : IModel
     {
-        public enum en_Type { Unknown, SBL,WS};
+        public enum en_Type { Unknown, SBL,WS, QuestLogicServer = SBL };
 
         public virtual en_Type TypeOfModel { get { return en_Type.Unknown; } }
 

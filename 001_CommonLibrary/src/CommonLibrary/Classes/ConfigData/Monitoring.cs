@@ -6,7 +6,9 @@ namespace Pribeza.Quest2.CommonLibrary.Classes.ConfigData
 		{
 			NotLimiting = 1,
 			CountLimiting,
-			DayPeriodLimiting
+			DayPeriodLimiting,
+			MaximumNumberOfStoredEvents = CountLimiting,
+			TimeIntervalForStoringEvents = DayPeriodLimiting
 		}
 
 		private int monitoringRequestIntrval = 1000; //in millisec

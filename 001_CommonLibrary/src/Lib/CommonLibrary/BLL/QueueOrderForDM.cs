@@ -11,7 +11,8 @@ namespace Pribeza.Quest2.CommonLibrary.Classes
 		{
 			Normal,
 			Resend,
-			Disconnect
+			Disconnect,
+			Busy
 		};
 		protected object ids = null;
 		protected DTreatComand treatComandDelegat = null;

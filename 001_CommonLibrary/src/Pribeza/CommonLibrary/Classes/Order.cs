@@ -364,6 +364,38 @@ namespace Pribeza.Quest2.CommonLibrary.Classes
 			/// Отмена текущей Длительной Операции (такой как, скачка таблиц на контроллер, вычитывание таблиц с него)
 			/// </summary>
 			CancelLongTermOperation = 28,
+			// orders of the logic server (010) and its device manager (005)
+			GetAccessPointState = GetState,
+			LoadData = LoadTables,
+			SetConfig = 29,
+			SetParameters = 30,
+			SetTTime = 31,
+			LoadParameters = 32,
+			GetControllers = 33,
+			GetControllersState = 34,
+			Lock = 35,
+			UnLock = 36,
+			SetAlarm = 37,
+			ResetAlarm = 38,
+			SetWorkType_Card = 39,
+			SetWorkType_Manual = 40,
+			SetWorkType_Lock = 41,
+			SetWorkType_GroupTZ = 42,
+			ResetWorkType = 43,
+			AntipassbackSetInitialState = 44,
+			AntipassbackSetFlag = 45,
+			AntipassbackResetFlag = 46,
+			ResetAPBFlags = 47,
+			DeleteControllersData = 48,
+			RestoreControllers = 49,
+			SetNormalOpenMode = 50,
+			ResetNormalOpenMode = 51,
+			WatchControllers_On = 52,
+			WatchControllers_Off = 53,
+			HardLock = 54,
+			SoftLock = 55,
+			ResetEvents = 56,
+			ResetNorm = 57
 		}
 	}
 }

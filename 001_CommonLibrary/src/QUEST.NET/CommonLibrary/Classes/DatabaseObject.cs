@@ -266,6 +266,10 @@ namespace Pribeza.Quest2.CommonLibrary.Classes {
 		} //end of SetEventEntireID
 
 		#region virtual functions
+		public void PrepareForSendToBD(ObjectOperation objOper) {
+			PrepareForSendToBD(objOper, -1, -1);
+		}
+
 		public virtual void PrepareForSendToBD(ObjectOperation objOper, int operatorId, int extSystemTypeID) {
 			SetEventEntireID();
 			DatabaseObjectType thisType = this.GetDatabaseObjectType();

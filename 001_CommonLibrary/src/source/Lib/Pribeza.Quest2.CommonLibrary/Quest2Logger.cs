@@ -15,7 +15,7 @@ namespace Pribeza.Quest2.CommonLibrary
 
     public enum LogEventId {_0 = 0}
 
-    public enum LogEventCategory {General, Trace, Errors}
+    public enum LogEventCategory {General, Trace, Errors, Error = Errors }
     public enum LogEventStandart { Start, Stop }
 
     public enum LogEventType

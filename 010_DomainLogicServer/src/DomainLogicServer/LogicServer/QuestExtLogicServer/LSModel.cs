@@ -409,6 +409,11 @@ namespace Pribeza.Quest2.LogicServer
       return LogicServerContext.dmMediator.SendCommand(order);
     }
 
+    public OperationResult AddDatabaseObject(DatabaseObject obj)
+    {
+      return AddDatabaseObject(obj, -1, -1);
+    }
+
     public override OperationResult AddDatabaseObject(DatabaseObject obj, int oper_id, int ext_system_type)
     {
       obj.PrepareForSendToBD(ObjectOperation.oAdd, oper_id, ext_system_type);

@@ -3,7 +3,6 @@ using Daldenor.Quest2.QuestExtLanvito;
 using Pribeza.Quest2.LogicCommon;
 using Pribeza.Quest2.CommonLibrary;
 using Pribeza.Quest2.CommonLibrary.Interface;
-using Pribeza.Quest2.CommonLibrary.SpecialProject;
 using Pribeza.Quest2.CommonLibrary.Classes;
 
 namespace Pribeza.Quest2.LogicServer

@@ -2,7 +2,6 @@ using System;
 using Daldenor.Quest2.QuestExtLanvito;
 using Pribeza.Quest2.LogicCommon;
 using Pribeza.Quest2.CommonLibrary;
-using Pribeza.Quest2.CommonLibrary.SpecialProject;
 using Pribeza.Quest2.CommonLibrary.Classes;
 using System.Collections;
 

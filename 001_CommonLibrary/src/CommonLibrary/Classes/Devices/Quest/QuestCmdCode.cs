@@ -27,6 +27,30 @@ namespace Pribeza.Quest2.CommonLibrary.Classes.Devices.Quest
 		ResetAPBFlag,
 		SetAPBFlagAll,
 		ResetAPBFlagAll,
-		CancelLongTermOperation
+		CancelLongTermOperation,
+		Identify,				// device server (007)
+		// commands of the logic server's device manager (005)
+		SetConfigurationRequest,
+		SetParametersRequest,
+		SetKeyTablesRequest,
+		SetDescriptionsRequest,
+		StateRequest,
+		GetPortsConfigurationRequest,
+		GiveControllersData,
+		DeleteAllData,
+		SetGroupTZ,
+		SetCardMode,
+		SetOpenRequestMode,
+		SetClosingMode,
+		ResetDistortion,
+		SetDistortion,
+		LockDoor,
+		UnLockDoor,
+		NormalOpenMode,
+		RestoreControllersFromBackUp,
+		AP_APB_AddFlag,
+		AP_APB_ResetFlag,
+		AP_APB_ResetAllFlags,
+		AP_APB_SetInitialState
 	}
 }

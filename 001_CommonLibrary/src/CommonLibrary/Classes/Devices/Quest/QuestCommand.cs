@@ -146,7 +146,8 @@ namespace Pribeza.Quest2.CommonLibrary.Classes.Devices.Quest
 		public enum ExecType
 		{
 			Now,
-			DelayUntilConnect
+			DelayUntilConnect,
+			Asynchronously
 		};
 		#endregion
 	}

@@ -56,7 +56,9 @@ namespace Pribeza.Quest2.CommonLibrary.Classes.Devices.Quest
 			public enum ReturnCode
 			{
 				Done,
-				Error
+				Error,
+				Ok,
+				CommandNotPerfomed
 			}
 			public enum ReturnType
 			{
@@ -169,6 +171,10 @@ namespace Pribeza.Quest2.CommonLibrary.Classes.Devices.Quest
 				Blocked,
 				APB,
 				UnknownKey,
+				KeyBlock,
+				KeyExpiryDate,
+				IllegalSchedule,
+				NoFreeSpaceAndNoKeys
 			};
 
 			public enum Source
@@ -192,6 +198,9 @@ namespace Pribeza.Quest2.CommonLibrary.Classes.Devices.Quest
 				ByButton,
 				ByKey,
 				ByCommand,
+				Keyboard,
+				RemoteClient,
+				BLS
 			};
 
 			public Source source = Source.Unknown;
@@ -206,6 +215,9 @@ namespace Pribeza.Quest2.CommonLibrary.Classes.Devices.Quest
 				ByButton,
 				ByKey,
 				ByCommand,
+				Keyboard,
+				RemoteClient,
+				BLS
 			};
 
 			public Source source = Source.Unknown;

@@ -20,6 +20,15 @@ namespace Pribeza.Quest2.CommonLibrary.Classes.Devices.Quest
 		ConfigError,
 		PortsData,
 		ControllersData,
-		StateData
+		StateData,
+		LockClosed,				// device server (007)
+		// events of the logic server's device manager (005)
+		GetControllersSignature,
+		APRequest_AccessGranted,
+		APRequest_AccessDenied,
+		APStateChange_Open,
+		APStateChange_CloseTimeout,
+		ControllerBroken,
+		AlarmOfNoResponseDevices
 	}
 }

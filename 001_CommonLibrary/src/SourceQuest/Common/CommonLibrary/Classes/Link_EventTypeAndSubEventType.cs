@@ -15,6 +15,11 @@ namespace Pribeza.Quest2.CommonLibrary.Classes
 		{
 		}
 
+		public Link_EventTypeAndSubEventType(int id)
+		{
+			Id = id;
+		}
+
         [SetToDB, GetFromDB]
 		public int EventTypeId{
 			get{

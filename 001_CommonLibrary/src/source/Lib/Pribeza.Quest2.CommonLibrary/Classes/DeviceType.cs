@@ -2,6 +2,7 @@ namespace Pribeza.Quest2.CommonLibrary.Classes
 {
     public enum DeviceTypeEnum : int
     {
-        Quest = 1
+        Quest = 1,
+        DeviceManagerQuest = Quest
     }
 }

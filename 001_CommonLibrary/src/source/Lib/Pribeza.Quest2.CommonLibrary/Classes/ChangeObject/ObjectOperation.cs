@@ -9,6 +9,10 @@ namespace Pribeza.Quest2.CommonLibrary.Classes
 		Remove,
 		Change,
         None,
-        Refresh
+        Refresh,
+        oAdd = Add,
+        oDelete = Remove,
+        oEdit = Change,
+        Update = Change
 	}
 }
