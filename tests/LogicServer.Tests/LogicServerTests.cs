@@ -1,0 +1,188 @@
+using System;
+using System.Collections;
+using Pribeza.Quest2.CommonLibrary;
+using Pribeza.Quest2.CommonLibrary.Classes;
+using Pribeza.Quest2.CommonLibrary.Classes.ConfigData;
+using Pribeza.Quest2.LogicServer;
+using Xunit;
+
+[Collection("LogicServer")]
+public class LogicServerTests
+{
+	readonly LogicServerFixture ls;
+
+	public LogicServerTests(LogicServerFixture ls)
+	{
+		this.ls = ls;
+	}
+
+	int LastEventId()
+	{
+		DatabaseObjectList events;
+		Assert.True((bool)ls.LS.GetDatabaseObjectListTop(typeof(Event), 1, out events));
+		return events.Count > 0 ? ((Event)events[0]).Id : 0;
+	}
+
+	Event FindEvent(int lastId, EventTypeEnum type, Predicate<Event> match)
+	{
+		DatabaseObjectList events;
+		Assert.True((bool)ls.LS.GetDatabaseObjectListLast(typeof(Event), lastId, out events));
+		foreach (Event ev in events)
+		{
+			ev.Model = LogicServerContext.model;
+			if (ev.EventType == type && match(ev))
+				return ev;
+		}
+		return null;
+	}
+
+	User NewUser(string lastName)
+	{
+		User user = new User();
+		user.LastName = lastName;
+		user.FirstName = "Ivan";
+		return user;
+	}
+
+	[Fact]
+	public void StartRefusesWithoutLicenceKey()
+	{
+		OperationResult res = LogicServerContext.Initialize(null);
+		Assert.False((bool)res);
+		Assert.Equal(OperationResultType.LicenceCheckHaspIDFailed, res.ResultType);
+	}
+
+	[Fact]
+	public void OperatorLogsInPingsAndLogsOff()
+	{
+		int last = LastEventId();
+		AuthorizationInfo info = ls.Login("admin", "admin");
+		Assert.Equal(1, info.OperatorID);
+		Assert.Equal(1, info.RoleID);
+		Assert.True((bool)ls.LS.Ping(Environment.MachineName));
+		LogoffOperatorInfo off = new LogoffOperatorInfo();
+		off.OperatorID = info.OperatorID;
+		off.HostName = Environment.MachineName;
+		Assert.True((bool)ls.LS.Logoff_Operator(off));
+		System.Threading.Thread.Sleep(1500);
+		Assert.NotNull(FindEvent(last, EventTypeEnum.SubsystemManaging, ev => ev.SubEventType == SubEventTypeEnum.Login && ev.OperatorId == 1));
+		Assert.NotNull(FindEvent(last, EventTypeEnum.SubsystemManaging, ev => ev.SubEventType == SubEventTypeEnum.Logout && ev.OperatorId == 1));
+	}
+
+	[Fact]
+	public void WrongPasswordIsRefused()
+	{
+		Assert.Equal(-1, ls.Login("admin", "wrong").OperatorID);
+	}
+
+	[Fact]
+	public void ListsAndObjectsComeFromTheModel()
+	{
+		DatabaseObjectList operators;
+		Assert.True((bool)ls.LS.GetDatabaseObjectList(typeof(Operator), out operators));
+		Assert.True(operators.ContainsId(1));
+		DatabaseObject admin;
+		Assert.True((bool)ls.LS.GetDatabaseObjectById(typeof(Operator), 1, out admin));
+		Assert.Equal("admin", ((Operator)admin).Login);
+	}
+
+	[Fact]
+	public void UserIsAddedChangedAndRemovedWithJournalEvents()
+	{
+		int last = LastEventId();
+		User user = NewUser("Petrov");
+		user.PrepareForSendToBD(ObjectOperation.Add, 1, -1);
+		int id;
+		Assert.True((bool)ls.LS.AddDatabaseObject(user, out id));
+		Assert.True(id > 0);
+
+		DatabaseObject read;
+		Assert.True((bool)ls.LS.GetDatabaseObjectById(typeof(User), id, out read));
+		User changed = (User)read;
+		Assert.Equal("Petrov", changed.LastName);
+		changed.LastName = "Sidorov";
+		changed.PrepareForSendToBD(ObjectOperation.Change, 1, -1);
+		Assert.True((bool)ls.LS.SetDatabaseObjectById(changed));
+		Assert.True((bool)ls.LS.GetDatabaseObjectById(typeof(User), id, out read));
+		Assert.Equal("Sidorov", ((User)read).LastName);
+
+		changed.PrepareForSendToBD(ObjectOperation.Remove, 1, -1);
+		Assert.True((bool)ls.LS.RemoveDatabaseObjectById(typeof(User), id, changed.Event));
+		DatabaseObjectList deleted;
+		Assert.True((bool)ls.LS.GetDatabaseObjectDeletedList(typeof(User), out deleted));
+		Assert.True(deleted.ContainsId(id));
+
+		Assert.NotNull(FindEvent(last, EventTypeEnum.OperatorActionAdd, ev => ev.UserId == id && ev.OperatorId == 1));
+		Assert.NotNull(FindEvent(last, EventTypeEnum.OperatorActionChange, ev => ev.UserId == id));
+		Assert.NotNull(FindEvent(last, EventTypeEnum.OperatorActionRemove, ev => ev.UserId == id));
+	}
+
+	[Fact]
+	public void ChangingARemovedObjectFailsWithTheProcedureResult()
+	{
+		User user = NewUser("Ghost");
+		user.Id = 999999;
+		user.PrepareForSendToBD(ObjectOperation.Change, 1, -1);
+		OperationResult res = ls.LS.SetDatabaseObjectById(user);
+		Assert.False((bool)res);
+		Assert.Equal(StoredProcResult.SetError_NotExist, res.StoredProcResultType);
+	}
+
+	[Fact]
+	public void OperatorWithTakenLoginIsRefused()
+	{
+		Operator op = new Operator();
+		op.Login = "admin";
+		op.Password = "x";
+		op.PrepareForSendToBD(ObjectOperation.Add, 1, -1);
+		int id;
+		OperationResult res = ls.LS.AddDatabaseObject(op, out id);
+		Assert.False((bool)res);
+		Assert.Equal(StoredProcResult.AddOperator_QuestError_LoginExist, res.StoredProcResultType);
+	}
+
+	[Fact]
+	public void JournalIsFilteredByUserAndPeriod()
+	{
+		int idA, idB;
+		User a = NewUser("FilterA"), b = NewUser("FilterB");
+		a.PrepareForSendToBD(ObjectOperation.Add, 1, -1);
+		b.PrepareForSendToBD(ObjectOperation.Add, 1, -1);
+		Assert.True((bool)ls.LS.AddDatabaseObject(a, out idA));
+		Assert.True((bool)ls.LS.AddDatabaseObject(b, out idB));
+
+		Filter_Event filter = new Filter_Event();
+		filter.BeginDateTime = DateTime.Now.AddHours(-1);
+		filter.EndDateTime = DateTime.Now.AddHours(1);
+		filter.ListObjID[typeof(User)] = new ArrayList(new int[] { idA });
+		DatabaseRequest request = new DatabaseRequest();
+		request.Filter = filter;
+		request.DestType = typeof(Event);
+		DatabaseObjectList events;
+		Assert.True((bool)ls.LS.GetObjectListByFilter(request, out events));
+		Assert.NotEmpty(events);
+		foreach (Event ev in events)
+			Assert.Equal(idA, ev.UserId);
+
+		filter.BeginDateTime = DateTime.Now.AddHours(1);
+		filter.EndDateTime = DateTime.Now.AddHours(2);
+		Assert.True((bool)ls.LS.GetObjectListByFilter(request, out events));
+		Assert.Empty(events);
+	}
+
+	[Fact]
+	public void TaskConfigLicenceAndVersionAreServed()
+	{
+		string xml;
+		Assert.True((bool)ls.LS.GetSerializedObjectByType(typeof(TaskConfig), out xml));
+		TaskConfig tc = (TaskConfig)SerializedObject.DeserializeFrom(xml);
+		Assert.NotEmpty(tc.TaskGroupList);
+		LicenceDescrition lic;
+		Assert.True((bool)ls.LS.GetCurrentLicence(out lic));
+		Assert.Equal(0u, lic.HaspID);
+		Assert.Equal(5, lic.WSNumber);
+		VersionComponent ver;
+		Assert.True((bool)ls.LS.GetCurrentVersion(out ver));
+		Assert.True((bool)ls.LS.IsConfigOk());
+	}
+}
