@@ -186,3 +186,92 @@ public class LogicServerTests
 		Assert.True((bool)ls.LS.IsConfigOk());
 	}
 }
+
+[Collection("LogicServer")]
+public class IntegrationTests
+{
+	readonly LogicServerFixture ls;
+
+	public IntegrationTests(LogicServerFixture ls)
+	{
+		this.ls = ls;
+	}
+
+	User FindUser(string lastName)
+	{
+		DatabaseObjectList users;
+		Assert.True((bool)ls.LS.GetDatabaseObjectList(typeof(User), out users));
+		foreach (User u in users)
+			if (u.LastName == lastName)
+				return u;
+		return null;
+	}
+
+	[Fact]
+	public void LanviToHiresAndChangesAUser()
+	{
+		Daldenor.Quest2.QuestExtLanvito.ILSforLanviTo lanviTo = (Daldenor.Quest2.QuestExtLanvito.ILSforLanviTo)Activator.GetObject(
+			typeof(Daldenor.Quest2.QuestExtLanvito.ILSforLanviTo), LogicServerFixture.Url + "LSforLanviTouri");
+		Daldenor.Quest2.QuestExtLanvito.LanviToUser hr = new Daldenor.Quest2.QuestExtLanvito.LanviToUser();
+		string lastName = "Hired" + DateTime.Now.Ticks;
+		hr.LastName = lastName;
+		hr.FirstName = "Anna";
+		hr.MiddleName = "";
+		hr.WID = "W1";
+		hr.Post = "Engineer";
+		hr.OrgUnit = "Laboratory";
+		hr.ChangeDateTicks = DateTime.Now.Ticks;
+		hr.Status = Daldenor.Quest2.QuestExtLanvito.LanviToUserStatus.Hired;
+		Assert.Equal(0, lanviTo.UpdateUser(hr));
+		User user = FindUser(lastName);
+		Assert.NotNull(user);
+		DatabaseObject post;
+		Assert.True((bool)ls.LS.GetDatabaseObjectById(typeof(Post), user.PostId, out post));
+		Assert.Equal("Engineer", ((Post)post).Name);
+
+		hr.QuestUserID = user.Id;
+		hr.LastName = lastName + "-2";
+		hr.Status = Daldenor.Quest2.QuestExtLanvito.LanviToUserStatus.Changed;
+		Assert.Equal(0, lanviTo.UpdateUser(hr));
+		Assert.NotNull(FindUser(lastName + "-2"));
+	}
+
+	[Fact]
+	public void VideoIntegrationListsEventKindsAndAccessPoints()
+	{
+		Pribeza.Quest2.QuestExtCommonLibrary.ILSforES es = (Pribeza.Quest2.QuestExtCommonLibrary.ILSforES)Activator.GetObject(
+			typeof(Pribeza.Quest2.QuestExtCommonLibrary.ILSforES), LogicServerFixture.Url + "LSforESuri");
+		Assert.NotEmpty(es.GetEventKindList().eventKindIdList);
+		Assert.NotEmpty(es.GetQuestOrderList().orderIdList);
+		int last = -1;
+		es.GetQuestEventList(ref last);
+		Assert.True(last >= 0);
+	}
+}
+
+[Collection("LogicServer")]
+public class ServiceCommandTests
+{
+	public ServiceCommandTests(LogicServerFixture ls) { }
+
+	[Fact]
+	public void TaskConfigEditorLoadsAndSavesTheConfig()
+	{
+		TaskConfigEditForm form = new TaskConfigEditForm();
+		System.Windows.Forms.TextBox text = null;
+		System.Windows.Forms.Button ok = null;
+		foreach (System.Windows.Forms.Control c in form.Controls)
+		{
+			if (c is System.Windows.Forms.TextBox) text = (System.Windows.Forms.TextBox)c;
+			if (c is System.Windows.Forms.Button && c.Text == "OK") ok = (System.Windows.Forms.Button)c;
+		}
+		TaskConfig tc = (TaskConfig)SerializedObject.DeserializeFrom(text.Text);
+		Assert.NotEmpty(tc.TaskGroupList);
+		form.Show();
+		ok.PerformClick();
+		Assert.Equal(System.Windows.Forms.DialogResult.OK, form.DialogResult);
+		string saved = null;
+		Assert.True((bool)LogicServerContext.idp.GetSerializedObjectByType(typeof(TaskConfig), ref saved));
+		Assert.Equal(tc.TaskGroupList.Count, ((TaskConfig)SerializedObject.DeserializeFrom(saved)).TaskGroupList.Count);
+	}
+}
