@@ -17,7 +17,7 @@ INSERT INTO SubEventType (Id, Name) VALUES (1,'PingDS_LS'), (2,'User'), (3,'Post
 	(37,'AccessPoint'), (38,'ByCommand'), (39,'APB'), (40,'SendOrder'), (41,'Login'), (42,'Logoff'), (43,'Controller_Quest'),
 	(44,'Device_Quest'), (45,'PortsInfo'), (46,'ItemsInfo'), (47,'QuestConfig'), (48,'Taken'), (49,'NeedRestartDS'),
 	(50,'IncorrectComponentVersion'), (51,'PassageWindow'), (52,'InitFinished'), (53,'AccessPointGroup_APB'), (54,'Badge'),
-	(55,'Firm'), (56,'Car');
+	(55,'Firm'), (56,'Car'), (57,'ServiceStop'), (58,'EventsSnapshot'), (59,'Disallowed_ByValidity_Key');
 UPDATE EventType SET Description = Name;
 UPDATE SubEventType SET Description = Name;
 -- The kinds of event (Id: EventTypeId * 1000 + SubEventTypeId): an operator's Add/Remove/Change of an object of each
@@ -103,3 +103,10 @@ INSERT INTO TaskConfig (Id, TaskConfigXML) SELECT 1, CONCAT(@Soap,
 	@End) FROM QTask t;
 DROP TEMPORARY TABLE QTask;
 DROP FUNCTION QSoap;
+
+-- The device server of this machine (Quest controllers): its Details (host, port 50116, tcp, Quest) in SerializedObject's
+-- form. The logic server knows a device server's events by its host name: db/start-db.sh sets the host on every load.
+INSERT INTO DeviceServer (Id, Name, Description, BusinessLogicServerID, XmlParam, DeviceTypeID) VALUES (1, 'Device server', '', 1,
+	CONCAT(@Soap, '<a1:DeviceServer_x002B_Details id="ref-1"><host id="ref-2">localhost</host><port>50116</port><protocol>tcp</protocol>',
+		'<deviceTypeEnum>Quest</deviceTypeEnum><timePeriod_Normal>2000</timePeriod_Normal><timePeriod_Resend>1000</timePeriod_Resend>',
+		'<timePeriod_Disconnect>5000</timePeriod_Disconnect><resendCount>2</resendCount></a1:DeviceServer_x002B_Details>', @End), 1);

@@ -3,6 +3,7 @@
 # its data in <repo>/.db/, and loads db/ into the database quest2:
 #   schema.sql and seed.sql  when quest2 is new (or with --reset, which drops it first);
 #   procedures.sql and the procedures that crud.sql writes from the tables  every time.
+#   the host of the seeded device server (this machine's name)  every time.
 # Running already: only the loading is done. Port QUEST2_DB_PORT (3307); the programs connect as quest2/quest2:
 #   Server=127.0.0.1;Port=3307;Database=quest2;User ID=quest2;Password=quest2
 # db/start-db.sh --stop stops it.
@@ -51,4 +52,7 @@ sql -N quest2 -e "SELECT CONCAT('DROP ', ROUTINE_TYPE, ' \`', ROUTINE_NAME, '\`;
 sql quest2 <"$db/procedures.sql"
 { echo 'DELIMITER ;;'; sql -N -r quest2 <"$db/crud.sql"; } | sql quest2
 [ -n "$new" ] && sql quest2 <"$db/seed.sql"
+# the seeded device server (Id 1) runs on this machine: its host is this machine's name
+sql quest2 -e "UPDATE DeviceServer SET XmlParam = REGEXP_REPLACE(XmlParam, '<host id=\"ref-2\">[^<]*</host>',
+	'<host id=\"ref-2\">$(hostname)</host>') WHERE Id = 1"
 echo "MariaDB on 127.0.0.1:$port, database quest2 loaded"

@@ -347,6 +347,7 @@ namespace Pribeza.Quest2.DeviceServer
 					break;
 
 				case Quest.QuestCmdCode.GiveControllersData:	// Сообщить связанным логическим устройствам состояние связи с ИУ
+				case Quest.QuestCmdCode.SetDoorsParam:		// Параметры дверей разных ИУ: каждый берет свои (QuestBoard.DoSetDoorsParam)
 					foreach(QuestBoard board in questBoardList)
 					{	board.AddCommand(cmd);
 					}

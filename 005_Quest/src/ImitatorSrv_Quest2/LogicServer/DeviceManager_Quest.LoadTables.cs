@@ -15,7 +15,7 @@ namespace Pribeza.Quest2.LogicServer
 		/// </summary>
 		protected bool PrepareQuestCommand_LoadTables(DeviceManager_Quest.QueueCommand command, bool empty)
 		{
-			command.command.cmdCode = QuestCmdCode.SetKeyTablesRequest;
+			command.command.cmdCode = QuestCmdCode.LoadTables;
 			QuestCommand.KeyAndTimeTable keyAndTimeTable = new QuestCommand.KeyAndTimeTable();
 			command.command.additional = keyAndTimeTable;
 			AccessPointQuest accessPointQuest = this.model.GetDatabaseObjectByID(typeof(AccessPointQuest), command.order.ItemID) as AccessPointQuest;

@@ -35,7 +35,7 @@ namespace Pribeza.Quest2.LogicServer
 				Order.en_Type en_Type = queueCommand.order.CommandType;
 				if (en_Type == Order.en_Type.SetConfig)
 				{
-					Event @event = new Event(EventTypeEnum.TaskCompletion, SubEventTypeEnum.Undefined, this.model);
+					Event @event = new Event(EventTypeEnum.CommandDone, SubEventTypeEnum.NotDefined, this.model);
 					@event.SetEntity(Event.en_EntityType.DeviceServer, queueCommand.order.ItemID);
 					return this.dmMediator.SendEvent(@event);
 				}
@@ -62,29 +62,35 @@ namespace Pribeza.Quest2.LogicServer
 			switch (order.CommandType)
 			{
 			case Order.en_Type.SetWorkType_Card:
-			case Order.en_Type.SetParameters:
+			case Order.en_Type.LoadTables:
 			case Order.en_Type.SetWorkType_Manual:
 			case Order.en_Type.ResetWorkType:
-			case Order.en_Type.SetAlarm:
-			case Order.en_Type.ResetAlarm:
-			case Order.en_Type.Lock:
+			case Order.en_Type.AlarmOpenDoor:
+			case Order.en_Type.CancelAlarmOpenDoor:
+			case Order.en_Type.BlockDoor:
 			case Order.en_Type.SetConfig:
 			case Order.en_Type.ResetNormalOpenMode:
 			case Order.en_Type.WatchControllers_Off:
 			case Order.en_Type.SetWorkType_Lock:
-			case Order.en_Type.GetControllersState:
+			case Order.en_Type.GetState:
 			case Order.en_Type.SetWorkType_GroupTZ:
 			case Order.en_Type.DeleteControllersData:
 			case Order.en_Type.RestoreControllers:
-			case Order.en_Type.GetControllers:
-			case Order.en_Type.UnLock:
-			case Order.en_Type.ResetAPBFlags:
-			case Order.en_Type.AntipassbackSetInitialState:
-			case Order.en_Type.AntipassbackSetFlag:
-			case Order.en_Type.AntipassbackResetFlag:
+			case Order.en_Type.GetItems:
+			case Order.en_Type.UnblockDoor:
+			case Order.en_Type.APBFlag_ResetAll:
+			case Order.en_Type.APB_Off:
+			case Order.en_Type.APBFlag_Set:
+			case Order.en_Type.APBFlag_Reset:
 			case Order.en_Type.SetNormalOpenMode:
 			case Order.en_Type.WatchControllers_On:
-			case Order.en_Type.GetItems:
+			case Order.en_Type.GetPorts:
+			case Order.en_Type.OpenDoor:
+			case Order.en_Type.Test:
+			case Order.en_Type.APB_On:
+			case Order.en_Type.Restart:
+			case Order.en_Type.CancelLongTermOperation:
+			case Order.en_Type.Reset:
 				return true;
 			default:
 				return false;
@@ -93,9 +99,9 @@ namespace Pribeza.Quest2.LogicServer
 
 		protected bool PrepareQuestCommand_APBFlag_SetReset(DeviceManager_Quest.QueueCommand command, bool set_flag)
 		{
-			command.command.cmdCode = (set_flag ? QuestCmdCode.AP_APB_AddFlag : QuestCmdCode.AP_APB_ResetFlag);
+			command.command.cmdCode = (set_flag ? QuestCmdCode.SetAPBFlag : QuestCmdCode.ResetAPBFlag);
 			command.command.address.doorNumber = -1;
-			command.command.execType = QuestCommand.ExecType.Asynchronously;
+			command.command.execType = QuestCommand.ExecType.DelayUntilConnect;
 			QuestKey questKey = new QuestKey();
 			command.command.additional = questKey;
 			Order.Additional_APB_SetReset_Description additional_APB_SetReset_Description = command.order.Additional as Order.Additional_APB_SetReset_Description;
@@ -117,7 +123,7 @@ namespace Pribeza.Quest2.LogicServer
 
 		protected bool PrepareQuestCommand_GetItems(DeviceManager_Quest.QueueCommand command)
 		{
-			command.command.cmdCode = QuestCmdCode.SetDescriptionsRequest;
+			command.command.cmdCode = QuestCmdCode.GetControllers;
 			QuestCommand.GetControllersDescription getControllersDescription = new QuestCommand.GetControllersDescription();
 			command.command.additional = getControllersDescription;
 			Order.Additional_GetItems_Description additional_GetItems_Description = command.order.Additional as Order.Additional_GetItems_Description;
@@ -135,7 +141,7 @@ namespace Pribeza.Quest2.LogicServer
 
 		protected bool PrepareQuestCommand_LoadParams(DeviceManager_Quest.QueueCommand command)
 		{
-			command.command.cmdCode = QuestCmdCode.SetParametersRequest;
+			command.command.cmdCode = QuestCmdCode.SetDoorsParam;
 			QuestCommand.SetDoorsParamDescription setDoorsParamDescription = new QuestCommand.SetDoorsParamDescription();
 			command.command.additional = setDoorsParamDescription;
 			AccessPointQuest accessPointQuest = this.model.GetDatabaseObjectByID(typeof(AccessPointQuest), command.order.ItemID) as AccessPointQuest;
@@ -208,7 +214,7 @@ namespace Pribeza.Quest2.LogicServer
 			}
 			if (queueOrderForDM.State == QueueOrderForDM.en_State.Busy)
 			{
-				Event event_ = new Event(EventTypeEnum.CommandDone, SubEventTypeEnum.GetConfigResult_ConfigError, this.model);
+				Event event_ = new Event(EventTypeEnum.CommandDone, SubEventTypeEnum.Error, this.model);
 				event_.SetEntity(Event.en_EntityType.BLServer, itemID);
 				event_.OrderType = order.CommandType;
 				event_.OrderDoneErrorType = 2;
@@ -222,8 +228,9 @@ namespace Pribeza.Quest2.LogicServer
 			case Order.en_Type.DeleteControllersData:
 				queueCommand.command.cmdCode = QuestCmdCode.DeleteAllData;
 				break;
-			case Order.en_Type.GetControllersState:
-				queueCommand.command.cmdCode = QuestCmdCode.StateRequest;
+			case Order.en_Type.Test:
+			case Order.en_Type.GetState:
+				queueCommand.command.cmdCode = QuestCmdCode.GetState;
 				break;
 			case Order.en_Type.SetWorkType_GroupTZ:
 				queueCommand.command.cmdCode = QuestCmdCode.SetGroupTZ;
@@ -234,26 +241,27 @@ namespace Pribeza.Quest2.LogicServer
 			case Order.en_Type.SetWorkType_Manual:
 				queueCommand.command.cmdCode = QuestCmdCode.SetOpenRequestMode;
 				break;
-			case Order.en_Type.ResetAlarm:
-				queueCommand.command.cmdCode = QuestCmdCode.ResetDistortion;
+			case Order.en_Type.CancelAlarmOpenDoor:
+				queueCommand.command.cmdCode = QuestCmdCode.CancelAlarmOpenDoor;
 				break;
-			case Order.en_Type.Lock:
-				queueCommand.command.cmdCode = QuestCmdCode.LockDoor;
+			case Order.en_Type.BlockDoor:
+				queueCommand.command.cmdCode = QuestCmdCode.BlockDoor;
 				break;
 			case Order.en_Type.ResetWorkType:
 				queueCommand.command.cmdCode = QuestCmdCode.SetClosingMode;
 				break;
-			case Order.en_Type.SetAlarm:
-				queueCommand.command.cmdCode = QuestCmdCode.SetDistortion;
+			case Order.en_Type.AlarmOpenDoor:
+				queueCommand.command.cmdCode = QuestCmdCode.AlarmOpenDoor;
 				break;
-			case Order.en_Type.AntipassbackSetInitialState:
-				queueCommand.command.cmdCode = QuestCmdCode.AP_APB_SetInitialState;
-				queueCommand.command.execType = QuestCommand.ExecType.Asynchronously;
+			case Order.en_Type.APB_On:
+			case Order.en_Type.APB_Off:
+				queueCommand.command.cmdCode = (order.CommandType == Order.en_Type.APB_On) ? QuestCmdCode.AntiPassBackOn : QuestCmdCode.AntiPassBackOff;
+				queueCommand.command.execType = QuestCommand.ExecType.DelayUntilConnect;
 				queueCommand.command.address.doorNumber = -1;
 				break;
-			case Order.en_Type.ResetAPBFlags:
-				queueCommand.command.cmdCode = QuestCmdCode.AP_APB_ResetAllFlags;
-				queueCommand.command.execType = QuestCommand.ExecType.Asynchronously;
+			case Order.en_Type.APBFlag_ResetAll:
+				queueCommand.command.cmdCode = QuestCmdCode.ResetAPBFlagAll;
+				queueCommand.command.execType = QuestCommand.ExecType.DelayUntilConnect;
 				queueCommand.command.address.doorNumber = -1;
 				break;
 			case Order.en_Type.WatchControllers_On:
@@ -264,19 +272,19 @@ namespace Pribeza.Quest2.LogicServer
 				queueCommand.command.cmdCode = QuestCmdCode.NormalOpenMode;
 				queueCommand.command.address.doorNumber = -1;
 				break;
-			case Order.en_Type.AntipassbackSetFlag:
+			case Order.en_Type.APBFlag_Set:
 				if (this.PrepareQuestCommand_APBFlag_SetReset(queueCommand, true))
 				{
 					break;
 				}
 				return new OperationResult(true);
-			case Order.en_Type.AntipassbackResetFlag:
+			case Order.en_Type.APBFlag_Reset:
 				if (this.PrepareQuestCommand_APBFlag_SetReset(queueCommand, false))
 				{
 					break;
 				}
 				return new OperationResult(true);
-			case Order.en_Type.SetParameters:
+			case Order.en_Type.LoadTables:
 			{
 				if (!this.PrepareQuestCommand_LoadTables(queueCommand, false))
 				{
@@ -292,7 +300,7 @@ namespace Pribeza.Quest2.LogicServer
 				}
 				DeviceManager_Quest.QueueCommand queueCommand2 = new DeviceManager_Quest.QueueCommand();
 				queueCommand2.order = (order.Clone() as Order);
-				queueCommand.command.address = accessPointQuest.AddressForDS;
+				queueCommand2.command.address = accessPointQuest.AddressForDS;
 				if (!this.PrepareQuestCommand_LoadParams(queueCommand2))
 				{
 					return new OperationResult(true);
@@ -300,22 +308,38 @@ namespace Pribeza.Quest2.LogicServer
 				queueOrderForDM.AddCommand(queueCommand2);
 				break;
 			}
-			case Order.en_Type.GetControllers:
+			case Order.en_Type.GetItems:
 				if (this.PrepareQuestCommand_GetItems(queueCommand))
 				{
 					break;
 				}
 				return new OperationResult(true);
-			case Order.en_Type.UnLock:
-				queueCommand.command.cmdCode = QuestCmdCode.UnLockDoor;
+			case Order.en_Type.UnblockDoor:
+				queueCommand.command.cmdCode = QuestCmdCode.UnblockDoor;
+				break;
+			case Order.en_Type.OpenDoor:
+				queueCommand.command.cmdCode = QuestCmdCode.OpenDoor;
+				break;
+			case Order.en_Type.Restart:
+				queueCommand.command.cmdCode = QuestCmdCode.Restart;
+				break;
+			case Order.en_Type.Start:
+				queueCommand.command.cmdCode = QuestCmdCode.Start;
+				break;
+			case Order.en_Type.Stop:
+			case Order.en_Type.TreatTrialStop:
+				queueCommand.command.cmdCode = QuestCmdCode.Stop;
+				break;
+			case Order.en_Type.CancelLongTermOperation:
+				queueCommand.command.cmdCode = QuestCmdCode.CancelLongTermOperation;
 				break;
 			case Order.en_Type.RestoreControllers:
 				queueCommand.command.cmdCode = QuestCmdCode.RestoreControllersFromBackUp;
 				break;
-			case Order.en_Type.GetItems:
-				queueCommand.command.cmdCode = QuestCmdCode.GetPortsConfigurationRequest;
+			case Order.en_Type.GetPorts:
+				queueCommand.command.cmdCode = QuestCmdCode.GetPorts;
 				break;
-			case Order.en_Type.LoadParameters:
+			case Order.en_Type.LoadParams:
 				if (this.PrepareQuestCommand_LoadParams(queueCommand))
 				{
 					break;
@@ -323,6 +347,14 @@ namespace Pribeza.Quest2.LogicServer
 				return new OperationResult(true);
 			case Order.en_Type.SetConfig:
 				break;
+			case Order.en_Type.Reset:
+			{
+				// сброс тревоги точки доступа: событие Reset (DatabaseObjectState_Alarm), без команды серверу устройств
+				Event event_reset = new Event(EventTypeEnum.Reset, SubEventTypeEnum.ByCommand, this.model);
+				event_reset.SetEntity(Event.en_EntityType.Item, order.ItemID);
+				event_reset.OperatorId = order.OperatorID;
+				return this.dmMediator.SendEvent(event_reset);
+			}
 			default:
 				Quest2Logger.Write("the command hasnt been implemented in DeviceManager_Quest.PostOrderToQueue()", LogEventCategory.Error);
 				return new OperationResult(false, "the command hasnt been implemented in DeviceManager_Quest.PostOrderToQueue()");
@@ -347,7 +379,7 @@ namespace Pribeza.Quest2.LogicServer
 
 			if(!this.deviceServerVersion.IsEqualGeneralVersionNumber(versionComponent))
 			{
-				Event event_ = new Event(EventTypeEnum.SetConfiguration, SubEventTypeEnum.Code_IncorrectComponentVersion, this.model);
+				Event event_ = new Event(EventTypeEnum.Config, SubEventTypeEnum.IncorrectComponentVersion, this.model);
 				event_.SetEntity(Event.en_EntityType.DeviceServer, queue.ds_id);
 				event_.Time = ev_q.eventTime;
 				this.dmMediator.SendEvent(event_);
@@ -373,7 +405,7 @@ namespace Pribeza.Quest2.LogicServer
 		{
 			QuestCommand questCommand = new QuestCommand();
 			questCommand.needAnswer = false;
-			questCommand.cmdCode = QuestCmdCode.SetParametersRequest;
+			questCommand.cmdCode = QuestCmdCode.SetDoorsParam;
 			DatabaseObjectList databaseObjectList = this.model.GetDatabaseObjectList(typeof(AccessPointQuest));
 			QuestCommand.SetDoorsParamDescription setDoorsParamDescription = new QuestCommand.SetDoorsParamDescription();
 			foreach (AccessPointQuest accessPointQuest in databaseObjectList)
@@ -403,7 +435,7 @@ namespace Pribeza.Quest2.LogicServer
 					queueCommand.order = order;
 					this.PrepareQuestCommand_LoadTables(queueCommand, empty);
 					queueCommand.command.needAnswer = false;
-					queueCommand.command.cmdCode = QuestCmdCode.SetKeyTablesRequest;
+					queueCommand.command.cmdCode = QuestCmdCode.SetTables;
 					queueCommand.command.address = accessPointQuest.AddressForDS;
 					if (immediately)
 					{
@@ -443,7 +475,7 @@ namespace Pribeza.Quest2.LogicServer
 					{
 						QuestCommand questCommand = new QuestCommand();
 						questCommand.needAnswer = true;
-						questCommand.cmdCode = QuestCmdCode.AP_APB_SetInitialState;
+						questCommand.cmdCode = QuestCmdCode.AntiPassBackOff;
 						questCommand.address = accessPointQuest.AddressForDS;
 						questCommand.address.doorNumber = -1;
 						DeviceManager_Quest.QueueCommand obj = new DeviceManager_Quest.QueueCommand();
@@ -458,7 +490,7 @@ namespace Pribeza.Quest2.LogicServer
 		{
 			QuestCommand questCommand = new QuestCommand();
 			questCommand.needAnswer = true;
-			questCommand.cmdCode = QuestCmdCode.SetConfigurationRequest;
+			questCommand.cmdCode = QuestCmdCode.SetConfiguration;
 			DatabaseObjectList databaseObjectList = this.model.GetDatabaseObjectList(typeof(Controller_Quest));
 			QuestCommand.SetConfigurationDescription setConfigurationDescription = new QuestCommand.SetConfigurationDescription();
 			foreach (Controller_Quest controller_Quest in databaseObjectList)
@@ -476,7 +508,7 @@ namespace Pribeza.Quest2.LogicServer
 
 		protected OperationResult TreatQuestEvent_ConnectDisconnec(QuestEvent q_ev, int ds_id, bool connect)
 		{
-			Event @event = new Event(connect ? EventTypeEnum.DS_ConnectedVia232 : EventTypeEnum.DS_DisconnectedVia232, SubEventTypeEnum.Undefined, this.model);
+			Event @event = new Event(connect ? EventTypeEnum.Connect : EventTypeEnum.Disconnect, SubEventTypeEnum.NotDefined, this.model);
 			Item item = this.GetItem(q_ev, ds_id);
 			if (item == null)
 			{
@@ -548,7 +580,7 @@ namespace Pribeza.Quest2.LogicServer
 				Quest2Logger.Write("DM_Quest.TreatQuestEvent_CommandStart : Quest event corrupt!!!\n" + q_ev.ToString(), LogEventCategory.Error);
 				return new OperationResult(false, "Quest event corrupt!!!");
 			}
-			Event @event = new Event(EventTypeEnum.CommandStart, SubEventTypeEnum.GetConfigResult_Success, this.model);
+			Event @event = new Event(EventTypeEnum.CommandStart, SubEventTypeEnum.Ok, this.model);
 			int num = -1;
 			switch (q_ev.address.EntityType)
 			{
@@ -585,11 +617,11 @@ namespace Pribeza.Quest2.LogicServer
 			SubEventTypeEnum eventType;
 			switch (commandDoneDescription.returnCode)
 			{
-			case QuestEvent.CommandDoneDescription.ReturnCode.Ok:
-				eventType = SubEventTypeEnum.GetConfigResult_Success;
+			case QuestEvent.CommandDoneDescription.ReturnCode.Done:
+				eventType = SubEventTypeEnum.Ok;
 				break;
-			case QuestEvent.CommandDoneDescription.ReturnCode.CommandNotPerfomed:
-				eventType = SubEventTypeEnum.GetConfigResult_ConfigError;
+			case QuestEvent.CommandDoneDescription.ReturnCode.Error:
+				eventType = SubEventTypeEnum.Error;
 				break;
 			default:
 				return new OperationResult(false, "TreatQuestEvent_CommandDone : I couldnt recognize descr.returnCode");
@@ -627,7 +659,7 @@ namespace Pribeza.Quest2.LogicServer
 			{
 				return new OperationResult(false);
 			}
-			Event @event = new Event(EventTypeEnum.CardAccess_UnknownCard, SubEventTypeEnum.CardAccess_Granted, this.model);
+			Event @event = new Event(EventTypeEnum.UnknownKey, SubEventTypeEnum.ByKey, this.model);
 			@event.Time = q_ev.eventTime;
 			@event.KeyCode = q_ev.keyInfo.GetAscii();
 			@event.SetEntity(Event.en_EntityType.Item, item.ID);
@@ -654,19 +686,19 @@ namespace Pribeza.Quest2.LogicServer
 			SubEventTypeEnum eventType;
 			switch (accessGrantedDescription.source)
 			{
-			case QuestEvent.AccessGrantedDescription.Source.Keyboard:
-				eventType = SubEventTypeEnum.CardAccess_GrantedByKeyboard;
+			case QuestEvent.AccessGrantedDescription.Source.ByButton:
+				eventType = SubEventTypeEnum.ByButton;
 				break;
-			case QuestEvent.AccessGrantedDescription.Source.RemoteClient:
-				eventType = SubEventTypeEnum.Enter_DM_Remote;
+			case QuestEvent.AccessGrantedDescription.Source.ByCommand:
+				eventType = SubEventTypeEnum.ByCommand;
 				break;
-			case QuestEvent.AccessGrantedDescription.Source.BLS:
-				eventType = SubEventTypeEnum.CardAccess_Granted;
+			case QuestEvent.AccessGrantedDescription.Source.ByKey:
+				eventType = SubEventTypeEnum.ByKey;
 				break;
 			default:
 				return new OperationResult(false, "TreatQuestEvent_AccessGranted:unsupported source");
 			}
-			Event @event = new Event(EventTypeEnum.CardAccess_Granted, eventType, this.model);
+			Event @event = new Event(EventTypeEnum.AccessGranted, eventType, this.model);
 			@event.Time = q_ev.eventTime;
 			@event.SetEntity(Event.en_EntityType.Item, item.ID);
 			@event.UserId = userId;
@@ -695,7 +727,7 @@ namespace Pribeza.Quest2.LogicServer
 			Key key = this.GetKey(q_ev.keyInfo);
 			int userId = (key == null) ? -1 : key.UserID;
 			OperationResult operationResult = null;
-			if (key == null && accessDeniedDescription.reason == QuestEvent.AccessDeniedDescription.Reason.NoFreeSpaceAndNoKeys)
+			if (key == null && accessDeniedDescription.reason == QuestEvent.AccessDeniedDescription.Reason.UnknownKey)
 			{
 				operationResult = this.CreateUnknownKeyEvent(q_ev, item);
 			}
@@ -703,23 +735,27 @@ namespace Pribeza.Quest2.LogicServer
 			SubEventTypeEnum eventSubType;
 			switch (accessDeniedDescription.reason)
 			{
-			case QuestEvent.AccessDeniedDescription.Reason.KeyBlock:
-				eventSubType = SubEventTypeEnum.Code_KeyBanned;
-				eventType = EventTypeEnum.CardAccess_Forbidden;
+			case QuestEvent.AccessDeniedDescription.Reason.Blocked:
+				eventSubType = SubEventTypeEnum.Blocked;
+				eventType = EventTypeEnum.AccessDenied;
 				break;
 			case QuestEvent.AccessDeniedDescription.Reason.KeyExpiryDate:
 				eventSubType = SubEventTypeEnum.Disallowed_ByValidity_Key;
-				eventType = EventTypeEnum.CardAccess_Forbidden;
+				eventType = EventTypeEnum.AccessDenied;
 				break;
-			case QuestEvent.AccessDeniedDescription.Reason.IllegalSchedule:
-				eventSubType = SubEventTypeEnum.Disallowed_ByTimeInterval;
-				eventType = EventTypeEnum.CardAccess_Forbidden;
+			case QuestEvent.AccessDeniedDescription.Reason.Schedule:
+				eventSubType = SubEventTypeEnum.Time;
+				eventType = EventTypeEnum.AccessDenied;
 				break;
-			case QuestEvent.AccessDeniedDescription.Reason.NoFreeSpaceAndNoKeys:
+			case QuestEvent.AccessDeniedDescription.Reason.APB:
+				eventSubType = SubEventTypeEnum.APB;
+				eventType = EventTypeEnum.AccessDenied;
+				break;
+			case QuestEvent.AccessDeniedDescription.Reason.UnknownKey:
 				if (userId == -1)
 				{
-					eventSubType = SubEventTypeEnum.CardAccess_Granted;
-					eventType = EventTypeEnum.CardAccess_UnknownCard;
+					eventSubType = SubEventTypeEnum.ByKey;
+					eventType = EventTypeEnum.UnknownKey;
 					if (operationResult != null)
 					{
 						return operationResult;
@@ -727,8 +763,8 @@ namespace Pribeza.Quest2.LogicServer
 				}
 				else
 				{
-					eventSubType = SubEventTypeEnum.Disallowed_ByDR;
-					eventType = EventTypeEnum.CardAccess_Forbidden;
+					eventSubType = SubEventTypeEnum.AccessPoint;
+					eventType = EventTypeEnum.AccessDenied;
 				}
 				break;
 			default:
@@ -766,15 +802,15 @@ namespace Pribeza.Quest2.LogicServer
 			SubEventTypeEnum eventSubType;
 			switch (doorOpenedDescription.source)
 			{
-			case QuestEvent.DoorOpenedDescription.Source.Keyboard:
-				eventSubType = SubEventTypeEnum.CardAccess_GrantedByKeyboard;
+			case QuestEvent.DoorOpenedDescription.Source.ByButton:
+				eventSubType = SubEventTypeEnum.ByButton;
 				break;
-			case QuestEvent.DoorOpenedDescription.Source.RemoteClient:
-				eventType = EventTypeEnum.DoorOpenedRemote;
-				eventSubType = SubEventTypeEnum.Enter_DM_Remote;
+			case QuestEvent.DoorOpenedDescription.Source.ByCommand:
+				eventType = EventTypeEnum.Pass;
+				eventSubType = SubEventTypeEnum.ByCommand;
 				break;
-			case QuestEvent.DoorOpenedDescription.Source.BLS:
-				eventSubType = SubEventTypeEnum.CardAccess_Granted;
+			case QuestEvent.DoorOpenedDescription.Source.ByKey:
+				eventSubType = SubEventTypeEnum.ByKey;
 				break;
 			default:
 				return new OperationResult(false, "TreatQuestEvent_AccessGranted:unsupported source");
@@ -799,7 +835,7 @@ namespace Pribeza.Quest2.LogicServer
 				Quest2Logger.Write("DM_Quest.TreatQuestEvent_CloseTimeout : Item hasnt been found\n" + q_ev.ToString(), LogEventCategory.Error);
 				return new OperationResult(false, "Item hasnt been found");
 			}
-			Event @event = new Event(EventTypeEnum.LongOpenTimeout, SubEventTypeEnum.Undefined, this.model);
+			Event @event = new Event(EventTypeEnum.LeaveOpen, SubEventTypeEnum.NotDefined, this.model);
 			@event.Time = q_ev.eventTime;
 			@event.SetEntity(Event.en_EntityType.Item, item.ID);
 			return this.dmMediator.SendEvent(@event);
@@ -807,7 +843,7 @@ namespace Pribeza.Quest2.LogicServer
 
 		protected OperationResult TreatQuestEvent_Broken(QuestEvent q_ev, int ds_id)
 		{
-			Event @event = new Event(EventTypeEnum.DS_Malfunction, SubEventTypeEnum.Code_UnknownFailureFirmware, this.model);
+			Event @event = new Event(EventTypeEnum.Alarm, SubEventTypeEnum.Broken, this.model);
 			@event.Time = q_ev.eventTime;
 			Item item = this.GetItem(q_ev, ds_id);
 			if (item == null)
@@ -821,7 +857,7 @@ namespace Pribeza.Quest2.LogicServer
 
 		protected OperationResult TreatQuestEvent_ControllersData(QuestEvent q_ev, int ds_id)
 		{
-			Event @event = new Event(EventTypeEnum.SetConfiguration, SubEventTypeEnum.GetDescriptionsResult_Success, this.model);
+			Event @event = new Event(EventTypeEnum.Config, SubEventTypeEnum.ItemsInfo, this.model);
 			@event.Time = q_ev.eventTime;
 			@event.SetEntity(Event.en_EntityType.DeviceServer, ds_id);
 			Event.ItemsData_Quest_Description itemsData_Quest_Description = new Event.ItemsData_Quest_Description();
@@ -847,7 +883,7 @@ namespace Pribeza.Quest2.LogicServer
 				Quest2Logger.Write("DM_Quest.TreatQuestEvent_ConfigError : Item hasnt been found\n" + q_ev.ToString(), LogEventCategory.Error);
 				return new OperationResult(false, "Item hasnt been found");
 			}
-			Event @event = new Event(EventTypeEnum.SetConfiguration, SubEventTypeEnum.GetConfigResult_ConfigError, this.model);
+			Event @event = new Event(EventTypeEnum.Config, SubEventTypeEnum.Error, this.model);
 			@event.Time = q_ev.eventTime;
 			@event.DeviceServerId = ds_id;
 			@event.SetEntity(Event.en_EntityType.Item, item.ID);
@@ -870,7 +906,7 @@ namespace Pribeza.Quest2.LogicServer
 				Quest2Logger.Write("DM_Quest.TreatQuestEvent_StateData : q_ev_descr == null", LogEventCategory.Error);
 				return new OperationResult(false);
 			}
-			Event @event = new Event(EventTypeEnum.GetStateResult, SubEventTypeEnum.Code_PassageManagment, this.model);
+			Event @event = new Event(EventTypeEnum.State, SubEventTypeEnum.Taken, this.model);
 			@event.Time = q_ev.eventTime;
 			@event.DeviceServerId = ds_id;
 			@event.SetEntity(Event.en_EntityType.Item, item.ID);
@@ -883,7 +919,7 @@ namespace Pribeza.Quest2.LogicServer
 
 		protected OperationResult TreatQuestEvent_PortsData(QuestEvent q_ev, int ds_id)
 		{
-			Event @event = new Event(EventTypeEnum.SetConfiguration, SubEventTypeEnum.GetPortsResult_Success, this.model);
+			Event @event = new Event(EventTypeEnum.Config, SubEventTypeEnum.PortsInfo, this.model);
 			@event.Time = q_ev.eventTime;
 			@event.SetEntity(Event.en_EntityType.DeviceServer, ds_id);
 			Event.PortsData_Description portsData_Description = new Event.PortsData_Description();
@@ -903,7 +939,7 @@ namespace Pribeza.Quest2.LogicServer
 
 		protected OperationResult TreatQuestEvent_SensorAlarm(QuestEvent q_ev, int ds_id)
 		{
-			Event @event = new Event(EventTypeEnum.DS_Malfunction, SubEventTypeEnum.Code_NoAnswerFromSecondaryDevicesMSUGS, this.model);
+			Event @event = new Event(EventTypeEnum.Alarm, SubEventTypeEnum.ByTamper, this.model);
 			@event.Time = q_ev.eventTime;
 			Item item = this.GetItem(q_ev, ds_id);
 			if (item == null)
@@ -929,7 +965,7 @@ namespace Pribeza.Quest2.LogicServer
 			OperationResult result = new OperationResult(true);
 			switch (ev_q.eventCode)
 			{
-			case QuestEventCode.GetControllersSignature:
+			case QuestEventCode.GetConfiguration:
 				result = this.TreatQuestEvent_GetConfiguration(queueOrderForDM, ev_q);
 				break;
 			case QuestEventCode.Connect:
@@ -944,22 +980,22 @@ namespace Pribeza.Quest2.LogicServer
 			case QuestEventCode.CommandDone:
 				this.TreatQuestEvent_CommandDone(ev_q, queueOrderForDM.ds_id);
 				break;
-			case QuestEventCode.APRequest_AccessGranted:
+			case QuestEventCode.AccessGranted:
 				this.TreatQuestEvent_AccessGranted(ev_q, queueOrderForDM.ds_id);
 				break;
-			case QuestEventCode.APRequest_AccessDenied:
+			case QuestEventCode.AccessDenied:
 				this.TreatQuestEvent_AccessDenied(ev_q, queueOrderForDM.ds_id);
 				break;
-			case QuestEventCode.APStateChange_Open:
+			case QuestEventCode.DoorOpened:
 				this.TreatQuestEvent_DoorOpened(ev_q, queueOrderForDM.ds_id);
 				break;
-			case QuestEventCode.APStateChange_CloseTimeout:
+			case QuestEventCode.CloseTimeout:
 				this.TreatQuestEvent_CloseTimeout(ev_q, queueOrderForDM.ds_id);
 				break;
-			case QuestEventCode.ControllerBroken:
+			case QuestEventCode.Broken:
 				this.TreatQuestEvent_Broken(ev_q, queueOrderForDM.ds_id);
 				break;
-			case QuestEventCode.AlarmOfNoResponseDevices:
+			case QuestEventCode.SensorAlarm:
 				this.TreatQuestEvent_SensorAlarm(ev_q, queueOrderForDM.ds_id);
 				break;
 			case QuestEventCode.PortsData:

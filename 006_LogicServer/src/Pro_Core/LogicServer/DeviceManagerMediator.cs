@@ -35,7 +35,7 @@ namespace Pribeza.Quest2.LogicServer
 
 						switch (type.DeviceTypeEnumMy)
 						{
-							case DeviceTypeEnum.DeviceManagerQuest:
+							case DeviceTypeEnum.Quest:
 								param[3] = ver_components.VersionDS_Quest;
 								deviceManager = Activator.CreateInstance(typeof(DeviceManager_Quest), param) as DeviceManager;
 								DMQContext.manager = deviceManager as  DeviceManager_Quest;

@@ -1955,8 +1955,8 @@ namespace Pribeza.Quest2.DeviceServer
 					MemID memId			= ((i==0)?MemID.Key0:MemID.Key1);
 					byte[] buffer		= new byte[1];
 					Read(memId, 0, 1,ref buffer, 0);
-					if(buffer[0] == 0)addif.blocked	= QuestEvent.StateDataDescription.BlockedState.Normal;
-					else addif.blocked	= QuestEvent.StateDataDescription.BlockedState.Blocked;
+					if(buffer[0] == 0)addif.blocked	= QuestEvent.StateDataDescription.BlockedState.Blocked;	// импульс 0: дверь заблокирована (DoBlockDoor)
+					else addif.blocked	= QuestEvent.StateDataDescription.BlockedState.Normal;
 
 					memId				= MemID.RTC;
 					Read(memId, 0x12, 1,ref buffer, 0);

@@ -16,6 +16,8 @@ namespace Pribeza.Quest2.CommonLibrary.Classes
 
 		private TimeControlReport tcReport;
 		private TimeControlParams tcParams;
+		[NonSerialized]
+		private System.Collections.ArrayList reportResult = new System.Collections.ArrayList();
 
 		#endregion конец: поля класса
 
@@ -195,7 +197,17 @@ namespace Pribeza.Quest2.CommonLibrary.Classes
 			this.tcReport.dateEnd = this.DateTo;
 
 			wt_reporter.Settings = this.tcParams;
-			return wt_reporter.MakeReport(this.tcReport);
+			OperationResult result = wt_reporter.MakeReport(this.tcReport);
+			this.reportResult = wt_reporter.Result;
+			return result;
+		}
+
+		/// <summary>
+		/// Строки последнего построенного отчета (cl_TimeControlResource.WorkTimeRecord)
+		/// </summary>
+		public System.Collections.ArrayList ReportResult
+		{
+			get { return reportResult; }
 		}
 
 		/// <summary>

@@ -20,8 +20,8 @@ namespace Pribeza.Quest2.LogicServer
                 return list;
             list.orderIdList = new int[5];
             list.orderNameList = new string[5];
-            list.orderIdList[0] = (int)Order.en_Type.GetAccessPointState;
-            list.orderNameList[0] = Order.GetOrderName(Order.en_Type.GetAccessPointState);
+            list.orderIdList[0] = (int)Order.en_Type.GetState;
+            list.orderNameList[0] = Order.GetOrderName(Order.en_Type.GetState);
             list.orderIdList[1] = (int)Order.en_Type.HardLock;
             list.orderNameList[1] = Order.GetOrderName(Order.en_Type.HardLock);
             list.orderIdList[2] = (int)Order.en_Type.ResetEvents;

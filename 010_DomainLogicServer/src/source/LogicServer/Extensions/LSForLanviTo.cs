@@ -225,7 +225,7 @@ namespace Pribeza.Quest2.LogicServer
 				order.ItemID = acpID;
 				order.ExtSystemTypeID = 1;
 				order.NeedSaveInJournal = true;
-				order.CommandType = Order.en_Type.LoadData;
+				order.CommandType = Order.en_Type.LoadTables;
 				order.EntityType = Event.en_EntityType.AccessPoint;
 				order.HostName = System.Net.Dns.GetHostName();
 

@@ -29,28 +29,14 @@ namespace Pribeza.Quest2.CommonLibrary.Classes.Devices.Quest
 		ResetAPBFlagAll,
 		CancelLongTermOperation,
 		Identify,				// device server (007)
-		// commands of the logic server's device manager (005)
-		SetConfigurationRequest,
-		SetParametersRequest,
-		SetKeyTablesRequest,
-		SetDescriptionsRequest,
-		StateRequest,
-		GetPortsConfigurationRequest,
-		GiveControllersData,
+		GiveControllersData,	// device server (007), logic server's device manager (005)
+		// commands of the logic server's device manager (005) that the device server does not know
 		DeleteAllData,
 		SetGroupTZ,
 		SetCardMode,
 		SetOpenRequestMode,
 		SetClosingMode,
-		ResetDistortion,
-		SetDistortion,
-		LockDoor,
-		UnLockDoor,
 		NormalOpenMode,
-		RestoreControllersFromBackUp,
-		AP_APB_AddFlag,
-		AP_APB_ResetFlag,
-		AP_APB_ResetAllFlags,
-		AP_APB_SetInitialState
+		RestoreControllersFromBackUp
 	}
 }

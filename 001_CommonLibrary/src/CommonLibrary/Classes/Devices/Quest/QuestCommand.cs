@@ -146,8 +146,7 @@ namespace Pribeza.Quest2.CommonLibrary.Classes.Devices.Quest
 		public enum ExecType
 		{
 			Now,
-			DelayUntilConnect,
-			Asynchronously
+			DelayUntilConnect
 		};
 		#endregion
 	}

@@ -56,9 +56,7 @@ namespace Pribeza.Quest2.CommonLibrary.Classes.Devices.Quest
 			public enum ReturnCode
 			{
 				Done,
-				Error,
-				Ok,
-				CommandNotPerfomed
+				Error
 			}
 			public enum ReturnType
 			{
@@ -171,10 +169,7 @@ namespace Pribeza.Quest2.CommonLibrary.Classes.Devices.Quest
 				Blocked,
 				APB,
 				UnknownKey,
-				KeyBlock,
-				KeyExpiryDate,
-				IllegalSchedule,
-				NoFreeSpaceAndNoKeys
+				KeyExpiryDate
 			};
 
 			public enum Source
@@ -198,9 +193,6 @@ namespace Pribeza.Quest2.CommonLibrary.Classes.Devices.Quest
 				ByButton,
 				ByKey,
 				ByCommand,
-				Keyboard,
-				RemoteClient,
-				BLS
 			};
 
 			public Source source = Source.Unknown;
@@ -215,9 +207,6 @@ namespace Pribeza.Quest2.CommonLibrary.Classes.Devices.Quest
 				ByButton,
 				ByKey,
 				ByCommand,
-				Keyboard,
-				RemoteClient,
-				BLS
 			};
 
 			public Source source = Source.Unknown;

@@ -21,14 +21,6 @@ namespace Pribeza.Quest2.CommonLibrary.Classes.Devices.Quest
 		PortsData,
 		ControllersData,
 		StateData,
-		LockClosed,				// device server (007)
-		// events of the logic server's device manager (005)
-		GetControllersSignature,
-		APRequest_AccessGranted,
-		APRequest_AccessDenied,
-		APStateChange_Open,
-		APStateChange_CloseTimeout,
-		ControllerBroken,
-		AlarmOfNoResponseDevices
+		LockClosed				// device server (007)
 	}
 }

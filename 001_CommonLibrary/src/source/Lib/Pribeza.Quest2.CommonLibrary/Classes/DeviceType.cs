@@ -2,7 +2,6 @@ namespace Pribeza.Quest2.CommonLibrary.Classes
 {
     public enum DeviceTypeEnum : int
     {
-        Quest = 1,
-        DeviceManagerQuest = Quest
+        Quest = 1
     }
 }

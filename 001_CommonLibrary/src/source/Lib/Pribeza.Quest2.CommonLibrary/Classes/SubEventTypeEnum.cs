@@ -66,23 +66,8 @@ namespace Pribeza.Quest2.CommonLibrary.Classes
         Common = SendOrder,
         Logout = Logoff,
         BreakCommunication = NeedRestartDS,
-        Undefined = NotDefined,
-        CardAccess_Granted = ByKey,
-        Enter_DM_Remote = ByCommand,
-        GetConfigResult_Success = Ok,
-        GetConfigResult_ConfigError = Error,
-        GetDescriptionsResult_Success = ItemsInfo,
-        GetPortsResult_Success = PortsInfo,
-        Code_IncorrectComponentVersion = IncorrectComponentVersion,
-        Code_PassageManagment = Taken,
-        Code_UnknownFailureFirmware = Broken,
-        Disallowed_ByTimeInterval = Time,
-        Disallowed_ByDR = AccessPoint,
         ServiceStop = 57,
         EventsSnapshot,
-        CardAccess_GrantedByKeyboard,
-        Code_KeyBanned,
-        Disallowed_ByValidity_Key,
-        Code_NoAnswerFromSecondaryDevicesMSUGS
+        Disallowed_ByValidity_Key
     }
 }

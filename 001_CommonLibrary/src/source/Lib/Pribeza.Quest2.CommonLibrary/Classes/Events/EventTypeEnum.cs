@@ -32,17 +32,6 @@ namespace Pribeza.Quest2.CommonLibrary.Classes
         Service = System,
         SubsystemManaging = OperatorAction,
         Configuration = Config,
-        SetConfiguration = Config,
-        ExtSystem = ExtSystemAction,
-        CardAccess_Granted = AccessGranted,
-        CardAccess_Forbidden = AccessDenied,
-        CardAccess_UnknownCard = UnknownKey,
-        DS_ConnectedVia232 = Connect,
-        DS_DisconnectedVia232 = Disconnect,
-        DS_Malfunction = Alarm,
-        DoorOpenedRemote = Pass,
-        GetStateResult = State,
-        LongOpenTimeout = LeaveOpen,
-        TaskCompletion = CommandDone
+        ExtSystem = ExtSystemAction
     }
 }
