@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
-# Builds every project of Quest2.sln and runs the tests (MariaDB is started first when the tests need it).
+# Builds every project of Quest2.sln and runs the tests, on a fresh database (db/start-db.sh --reset).
 set -euo pipefail
 cd "$(dirname "$0")"
-[ -f db/start-db.sh ] && bash db/start-db.sh
+bash db/start-db.sh --reset
 xvfb-run -a dotnet test Quest2.sln

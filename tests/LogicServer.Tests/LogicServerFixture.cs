@@ -16,8 +16,26 @@ public class LogicServerFixture
 	public const string Url = "tcp://127.0.0.1:50115/";
 	public ILogicServerForWorkStation LS;
 
+	public static readonly string Bin = System.IO.Path.GetDirectoryName(AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/'));
+	public static readonly string DeviceServiceDir = System.IO.Path.Combine(Bin, "Pribeza.Quest2.DeviceService");
+	static readonly string dsLock = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "Quest2DeviceService.tests.lock");
+
 	public LogicServerFixture()
 	{
+		// the test hardware, then the device service with its simulated controllers (the logic server finds it on start)
+		Microsoft.Practices.EnterpriseLibrary.Data.Database db = Microsoft.Practices.EnterpriseLibrary.Data.DatabaseFactory.CreateDatabase("Quest2");
+		using (System.Data.IDbConnection conn = db.GetConnection())
+		{
+			conn.Open();
+			System.Data.IDbCommand cmd = conn.CreateCommand();
+			cmd.CommandText = System.IO.File.ReadAllText(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "hardware.sql"));
+			cmd.ExecuteNonQuery();
+		}
+		StopDeviceService();
+		System.IO.File.WriteAllText(System.IO.Path.Combine(DeviceServiceDir, "QuestSim.in"), "");
+		System.Diagnostics.Process.Start("mono-service", "-l:" + dsLock + " -d:" + DeviceServiceDir + " Pribeza.Quest2.DeviceService.exe").WaitForExit();
+		AppDomain.CurrentDomain.ProcessExit += delegate { StopDeviceService(); };
+
 		LicenceDescrition lic = LogicServerContext.Licence;
 		lic.LicenceType = LicenceDescrition.en_Type.Business;
 		lic.WSNumber = 5;
@@ -40,6 +58,16 @@ public class LogicServerFixture
 		LogicServerContext.model.StartWork();
 		typeof(LogicServerContext).GetField("initialized", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, true);
 		LS = (ILogicServerForWorkStation)Activator.GetObject(typeof(ILogicServerForWorkStation), Url + "LSforWSUri");
+	}
+
+	static void StopDeviceService()
+	{
+		if (System.IO.File.Exists(dsLock))
+		{
+			try { System.Diagnostics.Process.GetProcessById(int.Parse(System.IO.File.ReadAllText(dsLock).Trim())).Kill(); }
+			catch (Exception) { }
+			System.IO.File.Delete(dsLock);
+		}
 	}
 
 	/// <summary>Logs the administrator in, as Form_Login does.</summary>
