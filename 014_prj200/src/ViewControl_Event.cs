@@ -9,6 +9,7 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
+using Pribeza.Quest2.CommonLibrary;
 using Pribeza.Quest2.CommonLibrary.Classes;
 
 namespace Pribeza.Quest2.WorkStation
@@ -1675,11 +1676,11 @@ namespace Pribeza.Quest2.WorkStation
 					Order ord = new Order();
 					ord.OperatorID		= WSContext.OperatorID;
 					ord.ItemID			= access_point.Id;
-					ord.CommandType		= Order.en_Type.None;
-					ord.EntityType		= Event.en_EntityType.accessPoint;
+					ord.CommandType		= Order.en_Type.Unknown;
+					ord.EntityType		= Event.en_EntityType.AccessPoint;
 					ord.HostName		= System.Net.Dns.GetHostName();
 
-					ord.CommandType		= Order.en_Type.DoorAlarmOpen;
+					ord.CommandType		= Order.en_Type.AlarmOpenDoor;
 					
 					WSContext.wsModel.SendCommand(ord);
 				}
@@ -1700,37 +1701,37 @@ namespace Pribeza.Quest2.WorkStation
 				Order ord = new Order();
 				ord.OperatorID		= WSContext.OperatorID;
 				ord.ItemID			= access_point.Id;
-				ord.CommandType		= Order.en_Type.None;
-				ord.EntityType		= Event.en_EntityType.accessPoint;
+				ord.CommandType		= Order.en_Type.Unknown;
+				ord.EntityType		= Event.en_EntityType.AccessPoint;
 				ord.HostName		= System.Net.Dns.GetHostName();
 
 				if(e.Button == this.toolBarButton_OpenDoor)
 				{
-					ord.CommandType = Order.en_Type.DoorOpen;
+					ord.CommandType = Order.en_Type.OpenDoor;
 				}
 				else if(e.Button == this.toolBarButton_BlockDoor)
 				{
-					ord.CommandType = Order.en_Type.DoorBloc;
+					ord.CommandType = Order.en_Type.BlockDoor;
 				}
 				else if(e.Button == this.toolBarButton_UnblockDoor)
 				{
-					ord.CommandType = Order.en_Type.DoorUnlock;
+					ord.CommandType = Order.en_Type.UnblockDoor;
 				}
 				else if(e.Button == this.toolBarButton_AlarmOpen)
 				{
-					ord.CommandType = Order.en_Type.DoorAlarmOpen;
+					ord.CommandType = Order.en_Type.AlarmOpenDoor;
 				}
 				else if(e.Button == this.toolBarButton_AlarmClose)
 				{
-					ord.CommandType = Order.en_Type.DoorAlarmClose;
+					ord.CommandType = Order.en_Type.CancelAlarmOpenDoor;
 				}
 				else if(e.Button == this.toolBarButton_Update)
 				{
-					ord.CommandType = Order.en_Type.ForceReload;
+					ord.CommandType = Order.en_Type.LoadTables;
 				}
 				else if(e.Button == this.toolBarButton_Reset)
 				{
-					ord.CommandType = Order.en_Type.AlarmReset;
+					ord.CommandType = Order.en_Type.Reset;
 				}
 				else if(e.Button == this.toolBarButton_Test)
 				{
@@ -1761,13 +1762,13 @@ namespace Pribeza.Quest2.WorkStation
 				Order ord = new Order();
 				ord.OperatorID		= WSContext.OperatorID;
 				ord.ItemID			= controller.Id;
-				ord.CommandType		= Order.en_Type.None;
-				ord.EntityType		= Event.en_EntityType.accessPoint;
+				ord.CommandType		= Order.en_Type.Unknown;
+				ord.EntityType		= Event.en_EntityType.AccessPoint;
 				ord.HostName		= System.Net.Dns.GetHostName();
 
 				if(e.Button == this.toolBarButton_ForcedReloadController)
 				{
-					ord.CommandType = Order.en_Type.ForceReload;
+					ord.CommandType = Order.en_Type.LoadTables;
 				}
 
 				OperationResult r = WSContext.wsModel.SendCommand(ord);
@@ -1794,14 +1795,14 @@ namespace Pribeza.Quest2.WorkStation
 
 				Order ord = new Order();
 
-				ord.EntityType		= Event.en_EntityType.deviceServer;
+				ord.EntityType		= Event.en_EntityType.DeviceServer;
 				ord.ItemID			= dServer.Id;
 				ord.OperatorID		= WSContext.OperatorID;
 				ord.HostName		= System.Net.Dns.GetHostName();
 
 				if(e.Button == this.toolBarButtonRestart)
 				{
-					ord.CommandType = Order.en_Type.SetFlagAutoReload;
+					ord.CommandType = Order.en_Type.Restart;
 				}
 
 				OperationResult r = WSContext.wsModel.SendCommand(ord);

@@ -337,6 +337,17 @@ namespace Pribeza
 					ReleaseExporter();
 				}
 
+				private unsafe void ReleaseExporter()
+				{
+					if (m_pclXLExport != null)
+					{
+						Module1.DestructExporter(m_pclXLExport);
+						Module1.delete(m_pclXLExport);
+						m_pclXLExport = null;
+						count = count - 1;
+					}
+				}
+
 				unsafe private static int count = 0;
 				unsafe private Internal.CExporter *m_pclXLExport;
 			}

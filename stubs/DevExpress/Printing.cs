@@ -158,7 +158,7 @@ namespace DevExpress.XtraPrinting
 	}
 
 	/// <summary>Holds the document (the bricks of the last link that created it), the page settings, and prints or previews it.</summary>
-	public class PrintingSystem : Component
+	public class PrintingSystem : Component, ISupportInitialize
 	{
 		internal List<Brick> Bricks = new List<Brick>();
 		readonly Hashtable commands = new Hashtable();
@@ -166,6 +166,8 @@ namespace DevExpress.XtraPrinting
 		internal PrintingSystem() { PageSettings = new XtraPageSettings(this); Links = new LinkCollection(this); }
 		public PrintingSystem(IContainer container) : this() { if (container != null) container.Add(this); }
 
+		public void BeginInit() { }
+		public void EndInit() { }
 		public XtraPageSettings PageSettings { get; }
 		public LinkCollection Links { get; }
 		public ExportOptions ExportOptions { get; } = new ExportOptions();

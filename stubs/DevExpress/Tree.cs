@@ -496,8 +496,8 @@ namespace DevExpress.XtraTreeList
 			dc.Tag = c;
 			dc.Name = c.Name;
 			dc.HeaderText = c.HeaderText;
-			dc.Width = Math.Max(c.MinWidth, c.Width);
 			dc.MinimumWidth = Math.Max(2, c.MinWidth);
+			dc.Width = Math.Max(dc.MinimumWidth, c.Width);
 			dc.SortMode = DataGridViewColumnSortMode.NotSortable;
 			dc.ReadOnly = !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly;
 			return dc;

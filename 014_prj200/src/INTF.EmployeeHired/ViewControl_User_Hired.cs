@@ -4,7 +4,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Base;
 using Daldenor.Quest2.QuestExtLanvito;
 using QuestExtLanviTo;
-using QuestWindowsControlLibrary;
 
 namespace Pribeza.Quest2.WorkStation
 {

@@ -613,10 +613,10 @@ namespace Pribeza.Quest2.WorkStation
                 = (SecurityPolicy.en_Check)e.Node.GetValue("CurrCheckState");
             switch (curState)
             {
-                case SecurityPolicy.en_Check.CHECKED:
+                case SecurityPolicy.en_Check.Checked:
                     e.NodeImageIndex = 0;
                     break;
-                case SecurityPolicy.en_Check.UNCHECKED:
+                case SecurityPolicy.en_Check.Unchecked:
                     e.NodeImageIndex = 1;
                     break;
                 default:
@@ -653,10 +653,10 @@ namespace Pribeza.Quest2.WorkStation
             SecurityPolicy.en_Check newChecked;
             SecurityPolicy.en_Check oldChecked = (SecurityPolicy.en_Check)node.GetValue("CurrCheckState");
 
-            if (oldChecked == SecurityPolicy.en_Check.INDETERMINATE || oldChecked == SecurityPolicy.en_Check.CHECKED)
-                newChecked = SecurityPolicy.en_Check.UNCHECKED;
+            if (oldChecked == SecurityPolicy.en_Check.Indeterminate || oldChecked == SecurityPolicy.en_Check.Checked)
+                newChecked = SecurityPolicy.en_Check.Unchecked;
             else
-                newChecked = SecurityPolicy.en_Check.CHECKED;
+                newChecked = SecurityPolicy.en_Check.Checked;
 
             treeList.SetFocusedNode(node);
 
@@ -696,7 +696,7 @@ namespace Pribeza.Quest2.WorkStation
                     if (b = (check != (SecurityPolicy.en_Check)node.ParentNode.Nodes[i]["CurrCheckState"]))
                         break;
 
-                node.ParentNode["CurrCheckState"] = b ? SecurityPolicy.en_Check.INDETERMINATE : check;
+                node.ParentNode["CurrCheckState"] = b ? SecurityPolicy.en_Check.Indeterminate : check;
                 SetCheckedParentNodes(node.ParentNode, check);
             }
         }

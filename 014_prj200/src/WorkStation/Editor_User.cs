@@ -8,9 +8,6 @@ using System.Windows.Forms;
 
 using Pribeza.Quest2.CommonLibrary;
 using Pribeza.Quest2.CommonLibrary.Classes;
-using Pribeza.Quest2.QuestControlLibrary;
-using Pribeza.Quest2.QuestControlLibrary.Editors;
-using Pribeza.Quest2.QuestControlLibrary.Components;
 using Pribeza.Quest2.QuestWindowsControlLibrary;
 using Daldenor.Quest2.QuestExtLanvito;
 using DevExpress.XtraBars;

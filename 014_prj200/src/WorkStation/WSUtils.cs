@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Collections;
 
-using CommonControls;
 
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
@@ -549,7 +548,7 @@ namespace Pribeza.Quest2.WorkStation
 		{
 			if (config != null)
 			{
-				string sectionPath = Application.StartupPath + "\\Config\\" + section + ".config";
+				string sectionPath = System.IO.Path.Combine(System.IO.Path.Combine(Application.StartupPath, "Config"), section + ".config");
 
 				try
 				{	

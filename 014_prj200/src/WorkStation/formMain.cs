@@ -27,7 +27,6 @@ using Pribeza.Quest2.CommonLibrary.Interface;
 using System.Globalization;
 
 using Microsoft.Practices.EnterpriseLibrary;
-using Microsoft.Practices.EnterpriseLibrary.Security.Cryptography;
 using Microsoft.Practices.EnterpriseLibrary.Logging; 
 #endregion
 
@@ -1311,7 +1310,7 @@ namespace Pribeza.Quest2.WorkStation
 			{
 				WSContext.BeforeInit();
 				
-				Pribeza.Quest2.CommonLibrary.Quest2Logger.Write(Pribeza.Quest2.CommonLibrary.LogEventStandart.START);			
+				Pribeza.Quest2.CommonLibrary.Quest2Logger.Write(Pribeza.Quest2.CommonLibrary.LogEventStandart.Start);			
 				
 				if (!WSContext.Initialized)
 				{
@@ -1384,7 +1383,7 @@ namespace Pribeza.Quest2.WorkStation
 						MessageBoxIcon.Error);
 				}
 
-				Pribeza.Quest2.CommonLibrary.Quest2Logger.Write(Pribeza.Quest2.CommonLibrary.LogEventStandart.FINISH);
+				Pribeza.Quest2.CommonLibrary.Quest2Logger.Write(Pribeza.Quest2.CommonLibrary.LogEventStandart.Stop);
 			}
 			catch(Exception e)
 			{
@@ -1717,12 +1716,12 @@ namespace Pribeza.Quest2.WorkStation
 
 		private void SaveDesktop()
 		{
-			if (!System.IO.Directory.Exists(Application.StartupPath + @"\Desktop"))
+			if (!System.IO.Directory.Exists(Path.Combine(Application.StartupPath, "Desktop")))
 			{
-				System.IO.Directory.CreateDirectory(Application.StartupPath + @"\Desktop");
+				System.IO.Directory.CreateDirectory(Path.Combine(Application.StartupPath, "Desktop"));
 			}
 
-			dockManagerTaskGroup.SaveToXml(Application.StartupPath + @"\Desktop\dockManager.xml");
+			dockManagerTaskGroup.SaveToXml(Path.Combine(Application.StartupPath, Path.Combine("Desktop", "dockManager.xml")));
 		}
 
 		private void LoadDesktop()
@@ -1730,9 +1729,9 @@ namespace Pribeza.Quest2.WorkStation
 			barTempMenu.Visible = false;
 			try
 			{
-				if (System.IO.Directory.Exists(Application.StartupPath + @"\Desktop"))
+				if (System.IO.Directory.Exists(Path.Combine(Application.StartupPath, "Desktop")))
 				{
-					string filename = Application.StartupPath + @"\Desktop\dockManager.xml";
+					string filename = Path.Combine(Application.StartupPath, Path.Combine("Desktop", "dockManager.xml"));
 					if (File.Exists(filename))
 						dockManagerTaskGroup.RestoreFromXml(filename);
 					barMenuViewCheckPanelControl.Checked = (dockPanelTaskGroup.Visibility == DevExpress.XtraBars.Docking.DockVisibility.Visible);

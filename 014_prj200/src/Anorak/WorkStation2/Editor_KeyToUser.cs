@@ -5,8 +5,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using Pribeza.Quest2.CommonLibrary;
-using Pribeza.Quest2.CommonLibrary.Attributes;
-using Pribeza.Quest2.CommonLibrary.Controls;
 using Pribeza.Quest2.CommonLibrary.Classes;
 
 using DevExpress.XtraGrid.Columns;

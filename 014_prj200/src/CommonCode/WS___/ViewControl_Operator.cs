@@ -3,8 +3,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Pribeza.Quest2.CommonLibrary.Classes;
-using Pribeza.Quest2.CommonLibrary.EnumTypes;
-using Pribeza.Quest2.CommonLibrary.LocalizedObjects;
 
 namespace Pribeza.Quest2.WorkStation
 {

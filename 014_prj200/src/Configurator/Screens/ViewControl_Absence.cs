@@ -6,7 +6,6 @@ using DevExpress.Utils;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using QuestWindowsControlLibrary.Classes;
 using Pribeza.Quest2.CommonLibrary.Classes;
 
 namespace Pribeza.Quest2.WorkStation

@@ -12,7 +12,7 @@ namespace Pribeza.Quest2.WorkStation
 		{
 			InitializeComponent();
 			string cond = "[LanviToUserStatusDescription] = '"
-				+ EnumDescription.GetResourceByEnum(LanviToUserStatus.Used) + "'";
+				+ EnumDescription.GetResourceByEnum(LanviToUserStatus.LastDay) + "'";
 			this.gridView.ActiveFilterString = cond;
 		}
 
@@ -140,7 +140,7 @@ namespace Pribeza.Quest2.WorkStation
 			// 
 			// labelDratenixConfigCaption
 			// 
-			this.labelDratenixConfigCaption.Name = "labelDratenixConfigCaption";
+			this.labelTaslConfigCaption.Name = "labelTaslConfigCaption";
 			// 
 			// tabPageGrid
 			// 

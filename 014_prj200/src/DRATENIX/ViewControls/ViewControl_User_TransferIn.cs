@@ -140,7 +140,7 @@ namespace Pribeza.Quest2.WorkStation
 			// 
 			// labelDratenixConfigCaption
 			// 
-			this.labelDratenixConfigCaption.Name = "labelDratenixConfigCaption";
+			this.labelTaslConfigCaption.Name = "labelTaslConfigCaption";
 			// 
 			// tabPageGrid
 			// 

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using Pribeza.Quest2.CommonLibrary.Classes;
-using Pribeza.Quest2.CommonLibrary.Exceptions;
 using Pribeza.Quest2.WorkStation.Control;
 
 namespace Pribeza.Quest2.WorkStation.Control

@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using Pribeza.Quest2.WorkStation;
 using Pribeza.Quest2.CommonLibrary;
 using Pribeza.Quest2.CommonLibrary.Classes;
-using Pribeza.Quest2.CommonLibrary.Security;
-using Pribeza.Quest2.CommonLibrary.QuestBridge;
 
 namespace Pribeza.Quest2.WorkStation
 {
@@ -426,6 +424,8 @@ namespace Pribeza.Quest2.WorkStation
 
             if (!results)
                 System.Windows.Forms.MessageBox.Show(results.ToString(), this.labelTaslConfigCaption.Text, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+            else
+                Form_WorkTimeReport.ShowReport(curTemplate);
         }
         #endregion
 

@@ -12,7 +12,6 @@ using DevExpress.XtraNavBar;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.Data;
 
-using QDialog = Pribeza.Quest2.CommonLibrary.QDialog;
 using Pribeza.Quest2.CommonLibrary.Classes;
 
 namespace Pribeza.Quest2.WorkStation

@@ -9,13 +9,9 @@ using DevExpress.XtraEditors;
 using DevExpress.Data;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using CommonLibrary.Logger;
 
-using CommonLibrary.Reports;
 
-using CommonLibrary.Classes;
 using Pribeza.Quest2.CommonLibrary.Classes;
-using QuestWindowsControlLibrary;
 
 namespace Pribeza.Quest2.WorkStation
 {

@@ -12,7 +12,6 @@ using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraTreeList.ViewInfo;
 using DevExpress.XtraTreeList.StyleFormatConditions;
 using System.Data;
-using Pribeza.Quest2.LanviToLibrary;
 using Pribeza.Quest2.CommonLibrary.Classes;
 
 namespace Pribeza.Quest2.WorkStation {

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Pribeza.Quest2.QuestWindowsControlLibrary;
 using Pribeza.Quest2.CommonLibrary.Classes;
-using Pribeza.Quest2.CommonLibrary.Common;
 using Pribeza.Quest2.CommonLibrary;
 
 namespace Pribeza.Quest2.WorkStation

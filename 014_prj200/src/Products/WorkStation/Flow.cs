@@ -11,7 +11,7 @@ namespace Pribeza.Quest2.WorkStation
 		private TabPage[] tabPages = null;
 		private int selectedIndex = -1;
 
-		public Flow(TabPage[] tabPages)
+		public Flow(params TabPage[] tabPages)
 		{
 			this.tabPages = tabPages;
 			if(tabPages!=null && tabPages.Length>0)

@@ -16,7 +16,7 @@ namespace Pribeza.Quest2.WorkStation
 		protected override void TreatTimeout()
 		{
 			Pribeza.Quest2.CommonLibrary.OperationResult oResult = this.iping.Ping("");
-			if ( oResult.ResultType == Pribeza.Quest2.CommonLibrary.OperationResultType.Error_ServerDown  )
+			if ( oResult.ResultType == Pribeza.Quest2.CommonLibrary.OperationResultType.SBLIsntFound  )
 				WSContext.CloseWS(oResult);
 		}
 

@@ -11,7 +11,7 @@ namespace Pribeza.Quest2.WorkStation
 		private Flow[] flows = null;
 		private int selectedIndex = -1;
 
-		public Scenario(Flow[] flows)
+		public Scenario(params Flow[] flows)
 		{
 			this.flows = flows;
 			if(flows!=null && flows.Length>0)

@@ -3,7 +3,6 @@ using System.Drawing;
 
 using Pribeza.Quest2.QuestWindowsControlLibrary;
 using Pribeza.Quest2.CommonLibrary.Classes;
-using Pribeza.Quest2.CommonLibrary.Common;
 
 namespace Pribeza.Quest2.WorkStation
 {

@@ -1,9 +1,7 @@
 using System.Data.Common;
 
 using Pribeza.Quest2.CommonLibrary;
-using Pribeza.Quest2.CommonLibrary.Net;
 using Pribeza.Quest2.CommonLibrary.Classes;
-using Pribeza.Quest2.WorkStation.Resources;
 
 namespace Pribeza.Quest2.WorkStation
 {
@@ -136,7 +134,7 @@ namespace Pribeza.Quest2.WorkStation
         /// </summary>
         public override CommonLibrary.Classes.ModelBase.en_Type TypeOfModel
         {
-            get { return CommonLibrary.Classes.ModelBase.en_Type.HardwareU2000_WorkStation; }
+            get { return CommonLibrary.Classes.ModelBase.en_Type.WS; }
         }
 
         #endregion Свойства

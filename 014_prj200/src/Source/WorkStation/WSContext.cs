@@ -1,5 +1,5 @@
 using System;
-using System.Configuration;
+using ConfigurationManager = Microsoft.Practices.EnterpriseLibrary.Configuration.ConfigurationManager;
 using System.Globalization;
 using System.Threading;
 using System.Windows.Forms;

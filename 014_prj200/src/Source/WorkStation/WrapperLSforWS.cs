@@ -33,7 +33,7 @@ namespace Pribeza.Quest2.WorkStation
 			}
 			catch(Exception e)
 			{
-				res=new OperationResult(OperationResultType.Error);
+				res=new OperationResult(OperationResultType.SBLIsntFound);
 				Quest2Logger.Write(e, false);
 			}
 			return res;
@@ -52,7 +52,7 @@ namespace Pribeza.Quest2.WorkStation
 			}
 			catch(Exception e)
 			{
-				res=new OperationResult(OperationResultType.Error);
+				res=new OperationResult(OperationResultType.SBLIsntFound);
 				dbObj=null;
 				Quest2Logger.Write(e, false);
 			}
@@ -69,7 +69,7 @@ namespace Pribeza.Quest2.WorkStation
 			}
 			catch(Exception e)
 			{
-				res=new OperationResult(OperationResultType.Error);
+				res=new OperationResult(OperationResultType.SBLIsntFound);
 				states=null;
 				Quest2Logger.Write(e, false);
 			}
@@ -84,7 +84,7 @@ namespace Pribeza.Quest2.WorkStation
 			}
 			catch(Exception e)
 			{
-				res=new OperationResult(OperationResultType.Error);
+				res=new OperationResult(OperationResultType.SBLIsntFound);
 				Quest2Logger.Write(e, false);
 			}
 			return res;
@@ -99,7 +99,7 @@ namespace Pribeza.Quest2.WorkStation
 			}
 			catch(Exception e)
 			{
-				res=new OperationResult(OperationResultType.Error);
+				res=new OperationResult(OperationResultType.SBLIsntFound);
 				Quest2Logger.Write(e, false);
 			}
 			return res;
@@ -113,7 +113,7 @@ namespace Pribeza.Quest2.WorkStation
 			}
 			catch(Exception e)
 			{
-				res=new OperationResult(OperationResultType.Error);
+				res=new OperationResult(OperationResultType.SBLIsntFound);
 				Quest2Logger.Write(e, false);
 			}
 			return res;
@@ -136,7 +136,7 @@ namespace Pribeza.Quest2.WorkStation
 			}
 			catch(Exception e)
 			{
-				res=new OperationResult(OperationResultType.Error);
+				res=new OperationResult(OperationResultType.SBLIsntFound);
 				dbObjList=null;
 				Quest2Logger.Write(e, false);
 			}
@@ -159,7 +159,7 @@ namespace Pribeza.Quest2.WorkStation
 			}
 			catch(Exception)
 			{
-				res=new OperationResult(OperationResultType.Error);
+				res=new OperationResult(OperationResultType.SBLIsntFound);
 				dbObjList=null;
 			}
 			return res;
@@ -175,7 +175,7 @@ namespace Pribeza.Quest2.WorkStation
 			}
 			catch(Exception e)
 			{
-				res=new OperationResult(OperationResultType.Error);
+				res=new OperationResult(OperationResultType.SBLIsntFound);
 				Quest2Logger.Write(e, false);
 			}
 			return res;
@@ -190,7 +190,7 @@ namespace Pribeza.Quest2.WorkStation
 			}
 			catch(Exception e)
 			{
-				res=new OperationResult(OperationResultType.Error);
+				res=new OperationResult(OperationResultType.SBLIsntFound);
 				Quest2Logger.Write(e, false);
 			}
 			return res;
@@ -206,7 +206,7 @@ namespace Pribeza.Quest2.WorkStation
 			}
 			catch(Exception e)
 			{
-				res=new OperationResult(OperationResultType.Error);
+				res=new OperationResult(OperationResultType.SBLIsntFound);
 				serializedObject=null;
 				Quest2Logger.Write(e, false);
 			}
@@ -221,7 +221,7 @@ namespace Pribeza.Quest2.WorkStation
 			}
 			catch(System.Net.Sockets.SocketException e)
 			{
-				res=new OperationResult(OperationResultType.Error);
+				res=new OperationResult(OperationResultType.SBLIsntFound);
 				id=0;
 				Quest2Logger.Write(e, false);
 			}
@@ -249,7 +249,7 @@ namespace Pribeza.Quest2.WorkStation
 			}
 			catch(Exception e)
 			{
-				res=new OperationResult(OperationResultType.Error);
+				res=new OperationResult(OperationResultType.SBLIsntFound);
 				dbObjList=null;
 				Quest2Logger.Write(e, false);
 			}
@@ -269,7 +269,7 @@ namespace Pribeza.Quest2.WorkStation
 			}
 			catch(Exception e)
 			{
-				res=new OperationResult(OperationResultType.Error);
+				res=new OperationResult(OperationResultType.SBLIsntFound);
 				dbObjList=null;
 				Quest2Logger.Write(e, false);
 			}
@@ -289,7 +289,7 @@ namespace Pribeza.Quest2.WorkStation
 			}
 			catch(Exception e)
 			{
-				res=new OperationResult(OperationResultType.Error);
+				res=new OperationResult(OperationResultType.SBLIsntFound);
 				dbObjList=null;
 				Quest2Logger.Write(e, false);
 			}
@@ -308,7 +308,7 @@ namespace Pribeza.Quest2.WorkStation
 			}
 			catch(Exception e)
 			{
-				res=new OperationResult(OperationResultType.Error);
+				res=new OperationResult(OperationResultType.SBLIsntFound);
 				Quest2Logger.Write(e, false);
 			}
 			return res;
@@ -324,7 +324,7 @@ namespace Pribeza.Quest2.WorkStation
 			}
 			catch(Exception e)
 			{
-				res=new OperationResult(OperationResultType.Error);
+				res=new OperationResult(OperationResultType.SBLIsntFound);
 				Quest2Logger.Write(e, false);
 			}
 				
@@ -344,7 +344,7 @@ namespace Pribeza.Quest2.WorkStation
 			}
 			catch(Exception e)
 			{
-				res=new OperationResult(OperationResultType.Error);
+				res=new OperationResult(OperationResultType.SBLIsntFound);
 				Quest2Logger.Write(e, false);
 			}
 			return res;	
@@ -360,7 +360,7 @@ namespace Pribeza.Quest2.WorkStation
 			}
 			catch(Exception e)
 			{
-				res=new OperationResult(OperationResultType.Error);
+				res=new OperationResult(OperationResultType.SBLIsntFound);
 				Quest2Logger.Write(e, false);
 			}
 			return res;	
@@ -378,7 +378,7 @@ namespace Pribeza.Quest2.WorkStation
 			}
 			catch(Exception e)
 			{
-				res=new OperationResult(OperationResultType.Error);
+				res=new OperationResult(OperationResultType.SBLIsntFound);
 				Quest2Logger.Write(e, false);
 			}
 			return res;	
@@ -401,7 +401,7 @@ namespace Pribeza.Quest2.WorkStation
 			}
 			catch(Exception e)
 			{
-				res=new OperationResult(OperationResultType.Error);
+				res=new OperationResult(OperationResultType.SBLIsntFound);
 				Quest2Logger.Write(e, false);
 			}
 			return res;
@@ -417,7 +417,7 @@ namespace Pribeza.Quest2.WorkStation
 			}
 			catch(Exception e)
 			{
-				res=new OperationResult(OperationResultType.Error);
+				res=new OperationResult(OperationResultType.SBLIsntFound);
 				Quest2Logger.Write(e, false);
 			}
 			return res;

@@ -74,7 +74,7 @@ namespace Pribeza.Quest2.WorkStation
 		/// the contents of this method with the code editor.
 		/// </summary>
 		private void InitializeComponent() {
-			System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(Pribeza.Quest2.WorkStation.ViewControl_BaseWorkSchedule));
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Pribeza.Quest2.WorkStation.ViewControl_BaseWorkSchedule));
 			this.gridControl_BaseWorkSchedule = new DevExpress.XtraGrid.GridControl();
 			this.gridView_BaseWorkSchedule = new DevExpress.XtraGrid.Views.Grid.GridView();
 			this.gridColumnName = new DevExpress.XtraGrid.Columns.GridColumn();

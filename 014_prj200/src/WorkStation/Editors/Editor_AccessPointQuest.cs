@@ -654,7 +654,7 @@ namespace Pribeza.Quest2.WorkStation
                         radioButtonReaderNEnter.Text = string.Format(radioButtonReaderNEnter.Text, ap.ContactNumber);
                         radioButtonReaderNExit.Text = string.Format(radioButtonReaderNExit.Text, ap.ContactNumber);
 
-                        radioButtonReaderNEnter.Checked = (ap.GetPassEventType(ap.ContactNumber) == EventTypeEnum.HeadReaderEnter1Out2);
+                        radioButtonReaderNEnter.Checked = (ap.GetPassEventType(ap.ContactNumber) == EventTypeEnum.Entrance);
                         radioButtonReaderNExit.Checked = !radioButtonReaderNEnter.Checked;
 
                         radioButtonReaderNEnter.BringToFront();
@@ -662,7 +662,7 @@ namespace Pribeza.Quest2.WorkStation
                     }
                     else
                     {
-                        radioButtonReader1EnterReader2Exit.Checked = (ap.GetPassEventType(1) == EventTypeEnum.HeadReaderEnter1Out2);
+                        radioButtonReader1EnterReader2Exit.Checked = (ap.GetPassEventType(1) == EventTypeEnum.Entrance);
                         radioButtonReader1ExitReader2Enter.Checked = !radioButtonReader1EnterReader2Exit.Checked;
 
                         radioButtonReader1EnterReader2Exit.BringToFront();
@@ -714,24 +714,24 @@ namespace Pribeza.Quest2.WorkStation
                 {
                     if (radioButtonReaderNEnter.Checked)
                     {
-                        ap.SetPassEventType(ap.ContactNumber, EventTypeEnum.HeadReaderEnter1Out2);
+                        ap.SetPassEventType(ap.ContactNumber, EventTypeEnum.Entrance);
                     }
                     else
                     {
-                        ap.SetPassEventType(ap.ContactNumber, EventTypeEnum.HeadReaderEnter2Out1);
+                        ap.SetPassEventType(ap.ContactNumber, EventTypeEnum.Exit);
                     }
                 }
                 else
                 {
                     if (radioButtonReader1EnterReader2Exit.Checked)
                     {
-                        ap.SetPassEventType(1, EventTypeEnum.HeadReaderEnter1Out2);
-                        ap.SetPassEventType(2, EventTypeEnum.HeadReaderEnter2Out1);
+                        ap.SetPassEventType(1, EventTypeEnum.Entrance);
+                        ap.SetPassEventType(2, EventTypeEnum.Exit);
                     }
                     else
                     {
-                        ap.SetPassEventType(1, EventTypeEnum.HeadReaderEnter2Out1);
-                        ap.SetPassEventType(2, EventTypeEnum.HeadReaderEnter1Out2);
+                        ap.SetPassEventType(1, EventTypeEnum.Exit);
+                        ap.SetPassEventType(2, EventTypeEnum.Entrance);
                     }
                 }
 

@@ -6,9 +6,7 @@ using Pribeza.Quest2.CommonLibrary.Classes;
 
 using Pribeza.Quest2.CommonLibrary;
 using Pribeza.Quest2.CommonLibrary.Interface;
-using Pribeza.Quest2.CommonLibrary.Messages;
-using Pribeza.Quest2.WorkStation.Forms;
-using Pribeza.Quest2.CommonLibrary.Classes.ConfigData.Monitoring;
+using EventsJournalLimitingType = Pribeza.Quest2.CommonLibrary.Classes.ConfigData.Monitoring.EventsJournalLimitingType;
 
 namespace Pribeza.Quest2.WorkStation
 {
@@ -306,7 +304,7 @@ namespace Pribeza.Quest2.WorkStation
 				Type type = typeof(Event);
 				DatabaseObjectList list;
 
-				OperationResult opres = (bool)WSContext.LSforWS.GetDatabaseObjectListLast(
+				OperationResult opres = WSContext.LSforWS.GetDatabaseObjectListLast(
 						type,
 						WSContext.LastEventID,
 						out list);
@@ -345,9 +343,9 @@ namespace Pribeza.Quest2.WorkStation
 						#region Добавление объектов в hashObjList, у которых обновились данные.
 
 						if (lastEvent.GetObjectOperation == ObjectOperation.Add ||
-						    lastEvent.GetObjectOperation == ObjectOperation.Modify)
+						    lastEvent.GetObjectOperation == ObjectOperation.Change)
 						{
-							if (lastEvent.SubEventType != SubEventTypeEnum.QuestConfigUpdated)
+							if (lastEvent.SubEventType != SubEventTypeEnum.QuestConfig)
 							{
 
 								Type objectType = lastEvent.GetObjectTypeForObjectOperation;
@@ -378,7 +376,7 @@ namespace Pribeza.Quest2.WorkStation
 						#region Копирование объекта для отображения новых данных
 
 						if (lastEvent.GetObjectOperation == ObjectOperation.Add ||
-						    lastEvent.GetObjectOperation == ObjectOperation.Modify)
+						    lastEvent.GetObjectOperation == ObjectOperation.Change)
 						{
 							DatabaseObject obj =
 								GetDatabaseObjectByID(
@@ -420,7 +418,7 @@ namespace Pribeza.Quest2.WorkStation
 						{
 							int obj_id = -1;
 							Type obj_type = null;
-							if(lastEvent.EntityType != EntityTypeEnum.NoUsed)
+							if(lastEvent.EntityType != Event.en_EntityType.Unknown)
 							{
 								DatabaseObject db_object = lastEvent.GetMyDatabaseObject();
 								obj_type = db_object.GetType();
@@ -503,14 +501,14 @@ namespace Pribeza.Quest2.WorkStation
 
 					switch (eventLimitType)
 					{
-						case EventsJournalLimitingType.COUNT:
+						case EventsJournalLimitingType.CountLimiting:
 							int delta = listOfEvent.Count - WSContext.monitoringData.MaxEventsCount ;
 							for (int i = delta; i > 0; --i)
 							{
 								listOfEvent.RemoveAt(0);
 							}
 							break;
-						case EventsJournalLimitingType.TIME:
+						case EventsJournalLimitingType.DayPeriodLimiting:
 							{
 								int months = WSContext.monitoringData.MaxDaysCount;
                                 DateTime maxTime = DateTime.Now - TimeSpan.FromDays(months);
@@ -638,7 +636,7 @@ namespace Pribeza.Quest2.WorkStation
 		{
 			DatabaseObjectList new_list = null;
 
-			OperationResult opres = (bool)WSContext.LSforWS.GetDatabaseObjectList(type, out new_list);
+			OperationResult opres = WSContext.LSforWS.GetDatabaseObjectList(type, out new_list);
 			if (opres == false)
 				return;
 
@@ -804,7 +802,7 @@ namespace Pribeza.Quest2.WorkStation
 					}
 					break;
 
-				case ObjectOperation.Modify:
+				case ObjectOperation.Change:
 					{
 						DatabaseObjectList list = hashObjList[obj.GetType()] as DatabaseObjectList;
 						
@@ -1083,7 +1081,7 @@ namespace Pribeza.Quest2.WorkStation
 			catch (Exception e)
 			{
 				Quest2Logger.Write(e);
-				return new OperationResult(OperationResultType.LogicServerError);
+				return new OperationResult(OperationResultType.SBLIsntFound);
 			}
 
 			return result;
@@ -1099,7 +1097,7 @@ namespace Pribeza.Quest2.WorkStation
 			catch (Exception e)
 			{
 				Quest2Logger.Write(e);
-				return new OperationResult(OperationResultType.LogicServerError);
+				return new OperationResult(OperationResultType.SBLIsntFound);
 			}
 
 			return result;

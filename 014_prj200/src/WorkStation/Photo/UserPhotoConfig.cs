@@ -1,16 +1,10 @@
 using System;
-using System.Configuration;
+using ConfigurationManager = Microsoft.Practices.EnterpriseLibrary.Configuration.ConfigurationManager;
 using System.Xml.Serialization;
 using Microsoft.Practices.EnterpriseLibrary.Configuration;
 using Microsoft.Practices.EnterpriseLibrary.Logging;
-using Microsoft.Practices.EnterpriseLibrary.Logging.Configuration;
-using Pribeza.Quest2.CommonLibrary.Data;
-using Pribeza.Quest2.CommonLibrary.Exceptions;
 using Pribeza.Quest2.CommonLibrary;
 using Pribeza.Quest2.CommonLibrary.Classes;
-using Pribeza.Quest2.CommonLibrary.Classes.Configuration;
-using Microsoft.Practices.EnterpriseLibrary.Security.Cryptography;
-using Pribeza.Quest2.CommonLibrary.Methods;
 
 namespace Pribeza.Quest2.WorkStation
 {
@@ -67,7 +61,7 @@ namespace Pribeza.Quest2.WorkStation
 			}
 			catch (Exception ex)
 			{
-				Quest2Logger.Write(ex.Message, LogEventCategory.QuestWorkStation);
+				Quest2Logger.Write(ex.Message, LogEventCategory.General);
 			}
 			if (config == null)
 			{

@@ -12,8 +12,6 @@ using DevExpress.XtraGrid.Repository;
 using DevExpress.XtraPrinting;
 
 using Pribeza.Quest2.CommonLibrary.Classes;
-using Pribeza.Quest2.CommonLibrary.Lib;
-using Pribeza.Quest2.WorkStation.Source;
 
 
 namespace Pribeza.Quest2.WorkStation

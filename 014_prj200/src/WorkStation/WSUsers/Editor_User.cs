@@ -5,7 +5,6 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Base;
 using Pribeza.Quest2.CommonLibrary.Classes;
-using Pribeza.Quest2.CommonLibrary.Classes.Runtime;
 using DevExpress.Data;
 
 using QuestExtLanviTo.Utils;

@@ -4,10 +4,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Pribeza.Quest2.CommonLibrary;
 using Pribeza.Quest2.CommonLibrary.Classes;
-using Pribeza.Quest2.CommonLibrary.Design;
-using Pribeza.Quest2.CommonLibrary.Security;
 using Pribeza.Quest2.WorkStation.Control;
-using Pribeza.Quest2.WorkStation.Properties;
 
 namespace Pribeza.Quest2.WorkStation
 {
@@ -1139,25 +1136,25 @@ namespace Pribeza.Quest2.WorkStation
 
 			myView = new View_Editor_WorkTimeReportTemplate(WSContext.wsModel);
 			
-			radioButtonWorktimeReport.Text = Utils.GetResourceByEnum(en_TimeControlReportType.Worktime);
-			radioButtonDelayReport.Text = Utils.GetResourceByEnum(en_TimeControlReportType.Delay);
-			radioButtonOvertimeReport.Text = Utils.GetResourceByEnum(en_TimeControlReportType.Overtime);
-			radioButtonMissReport.Text = Utils.GetResourceByEnum(en_TimeControlReportType.Miss);
-			radioButtonT13Report.Text = Utils.GetResourceByEnum(en_TimeControlReportType.T13);
+			radioButtonWorktimeReport.Text = Utils.GetResourceByEnum(en_TimeControlReportType.enWorktimeReport);
+			radioButtonDelayReport.Text = Utils.GetResourceByEnum(en_TimeControlReportType.enDelayReport);
+			radioButtonOvertimeReport.Text = Utils.GetResourceByEnum(en_TimeControlReportType.enOvertimeReport);
+			radioButtonMissReport.Text = Utils.GetResourceByEnum(en_TimeControlReportType.enMissReport);
+			radioButtonT13Report.Text = Utils.GetResourceByEnum(en_TimeControlReportType.enT13Report);
 
-			radioButtonAllUser.Text = Utils.GetResourceByEnum(en_WTReportObject.AllUsers);
-			radioButtonUser.Text = Utils.GetResourceByEnum(en_WTReportObject.User) + ":";
-			radioButtonDepartment.Text = Utils.GetResourceByEnum(en_WTReportObject.Department)+ ":";
-			radioButtonPost.Text = Utils.GetResourceByEnum(en_WTReportObject.Post) + ":";
-			radioButtonWS.Text = Utils.GetResourceByEnum(en_WTReportObject.WorkSchedule) + ":";
+			radioButtonAllUser.Text = Utils.GetResourceByEnum(en_WTReportObject.enWTREveryone);
+			radioButtonUser.Text = Utils.GetResourceByEnum(en_WTReportObject.enWTRPerson) + ":";
+			radioButtonDepartment.Text = Utils.GetResourceByEnum(en_WTReportObject.enWTRDept)+ ":";
+			radioButtonPost.Text = Utils.GetResourceByEnum(en_WTReportObject.enWTRPosition) + ":";
+			radioButtonWS.Text = Utils.GetResourceByEnum(en_WTReportObject.enWTRSchedule) + ":";
 
-			radioButtonCurrentDay.Text = Utils.GetResourceByEnum(PeriodType.Day);
-			radioButtonPreviousDay.Text = Utils.GetResourceByEnum(PeriodType.PreviousDay);
-			radioButtonCurrentWeek.Text = Utils.GetResourceByEnum(PeriodType.Week);
-			radioButtonPreviousWeek.Text = Utils.GetResourceByEnum(PeriodType.PreviousWeek);
-			radioButtonPreviousMonth.Text = Utils.GetResourceByEnum(PeriodType.PreviousMonth);
-			radioButtonSetMonth.Text = Utils.GetResourceByEnum(PeriodType.SetMonth);
-			radioButtonSetPeriod.Text = Utils.GetResourceByEnum(PeriodType.Period);
+			radioButtonCurrentDay.Text = Utils.GetResourceByEnum(PeriodType.CurrentDay);
+			radioButtonPreviousDay.Text = Utils.GetResourceByEnum(PeriodType.PriorDay);
+			radioButtonCurrentWeek.Text = Utils.GetResourceByEnum(PeriodType.CurrentWeek);
+			radioButtonPreviousWeek.Text = Utils.GetResourceByEnum(PeriodType.PriorWeek);
+			radioButtonPreviousMonth.Text = Utils.GetResourceByEnum(PeriodType.PriorMonth);
+			radioButtonSetMonth.Text = Utils.GetResourceByEnum(PeriodType.CustomMonth);
+			radioButtonSetPeriod.Text = Utils.GetResourceByEnum(PeriodType.DateTimeInterval);
 		}
 
 		/// <summary>
@@ -1351,44 +1348,44 @@ namespace Pribeza.Quest2.WorkStation
 			dateEditTo.EditValue = wtTemplate.DateTo;
 			switch (wtTemplate.PeriodType)
 			{
-				case PeriodType.Day : 
+				case PeriodType.CurrentDay : 
 					this.radioButtonCurrentDay.Checked = true;
 					break;
-				case PeriodType.PreviousDay : 
+				case PeriodType.PriorDay : 
 					this.radioButtonPreviousDay.Checked = true;
 					break;
-				case PeriodType.Week : 
+				case PeriodType.CurrentWeek : 
 					this.radioButtonCurrentWeek.Checked = true;
 					break;
-				case PeriodType.PreviousWeek : 
+				case PeriodType.PriorWeek : 
 					this.radioButtonPreviousWeek.Checked = true;
 					break;
-				case PeriodType.PreviousMonth : 
+				case PeriodType.PriorMonth : 
 					this.radioButtonPreviousMonth.Checked = true;
 					break;
-				case PeriodType.Period : 
+				case PeriodType.DateTimeInterval : 
 					this.radioButtonSetPeriod.Checked = true;
 					break;
-				case PeriodType.SetMonth : 
+				case PeriodType.CustomMonth : 
 					this.radioButtonSetMonth.Checked = true;
 					break;
 			}
 			dateMonth.Value = defaultDate;
 			switch (wtTemplate.ReportType)
 			{
-				case en_TimeControlReportType.Worktime :
+				case en_TimeControlReportType.enWorktimeReport :
 					this.radioButtonWorktimeReport.Checked = true;
 					break;
-				case en_TimeControlReportType.Delay :
+				case en_TimeControlReportType.enDelayReport :
 					this.radioButtonDelayReport.Checked = true;
 					break;
-				case en_TimeControlReportType.Overtime :
+				case en_TimeControlReportType.enOvertimeReport :
 					this.radioButtonOvertimeReport.Checked = true;
 					break;
-				case en_TimeControlReportType.Miss :
+				case en_TimeControlReportType.enMissReport :
 					this.radioButtonMissReport.Checked = true;
 					break;
-				case en_TimeControlReportType.T13 :
+				case en_TimeControlReportType.enT13Report :
 					this.radioButtonT13Report.Checked = true;
 					break;
 
@@ -1406,22 +1403,22 @@ namespace Pribeza.Quest2.WorkStation
 				WSContext.wsModel.GetDatabaseObjectList(typeof (WorkSchedule));
 			switch (wtTemplate.EntityType)
 			{
-				case en_WTReportObject.AllUsers :
+				case en_WTReportObject.enWTREveryone :
 					radioButtonAllUser.Checked = true;
 					break;
-				case en_WTReportObject.User : 
+				case en_WTReportObject.enWTRPerson : 
 					selectedUser = wtTemplate.Entity;
 					radioButtonUser.Checked = true;
 					break;
-				case en_WTReportObject.WorkSchedule : 
+				case en_WTReportObject.enWTRSchedule : 
 					selectedWS = wtTemplate.Entity;
 					radioButtonWS.Checked = true;
 					break;
-				case en_WTReportObject.Department : 
+				case en_WTReportObject.enWTRDept : 
 					selectedDepartment = wtTemplate.Entity;
 					radioButtonDepartment.Checked = true;
 					break;
-				case en_WTReportObject.Post : 
+				case en_WTReportObject.enWTRPosition : 
 					selectedPost = wtTemplate.Entity;
 					radioButtonPost.Checked = true;
 					break;
@@ -1435,19 +1432,19 @@ namespace Pribeza.Quest2.WorkStation
 			en_PassCorrectionMode corMode = wtTemplate.Params.worktimeReportCorrectionMode;
 			switch (corMode)
 			{
-				case en_PassCorrectionMode.BeginFirst_EndFirst :
+				case en_PassCorrectionMode.enLeaveFirst :
 					radioButtonBeginFirst.Checked = true;
 					radioButtonEndFirst.Checked = true;
 					break;
-				case en_PassCorrectionMode.BeginLast_EndLast :
+				case en_PassCorrectionMode.enLeaveLast :
 					radioButtonBeginLast.Checked = true;
 					radioButtonEndLast.Checked = true;
 					break;
-				case en_PassCorrectionMode.BeginFirst_EndLast :
+				case en_PassCorrectionMode.enLeaveFirstPlusLastMinus :
 					radioButtonBeginFirst.Checked = true;
 					radioButtonEndLast.Checked = true;
 					break;
-				case en_PassCorrectionMode.BeginLast_EndFirst :
+				case en_PassCorrectionMode.enLeaveLastPlusFirstMinus :
 					radioButtonBeginLast.Checked = true;
 					radioButtonEndFirst.Checked = true;
 					break;
@@ -1489,19 +1486,19 @@ namespace Pribeza.Quest2.WorkStation
 			currentTemplate.Name = textBoxName.Text;
 			currentTemplate.Description = textBoxDescription.Text;
 			if (radioButtonCurrentDay.Checked)
-				currentTemplate.PeriodType = PeriodType.Day;
+				currentTemplate.PeriodType = PeriodType.CurrentDay;
 			else if (radioButtonPreviousDay.Checked)
-				currentTemplate.PeriodType = PeriodType.PreviousDay;
+				currentTemplate.PeriodType = PeriodType.PriorDay;
 			else if (radioButtonCurrentWeek.Checked)
-				currentTemplate.PeriodType = PeriodType.Week;
+				currentTemplate.PeriodType = PeriodType.CurrentWeek;
 			else if (radioButtonPreviousWeek.Checked)
-				currentTemplate.PeriodType = PeriodType.PreviousWeek;
+				currentTemplate.PeriodType = PeriodType.PriorWeek;
 			else if (radioButtonPreviousMonth.Checked)
-				currentTemplate.PeriodType = PeriodType.PreviousMonth;
+				currentTemplate.PeriodType = PeriodType.PriorMonth;
 			else if (radioButtonSetPeriod.Checked)
-				currentTemplate.PeriodType = PeriodType.Period;
+				currentTemplate.PeriodType = PeriodType.DateTimeInterval;
 			else if (radioButtonSetMonth.Checked)
-				currentTemplate.PeriodType = PeriodType.SetMonth;
+				currentTemplate.PeriodType = PeriodType.CustomMonth;
 			currentTemplate.DateFrom = (DateTime)dateEditFrom.EditValue;
 			currentTemplate.DateTo = (DateTime)dateEditTo.EditValue; 
 			if (currentTemplate.DateTo.Hour == 0)
@@ -1513,61 +1510,61 @@ namespace Pribeza.Quest2.WorkStation
 			currentTemplate.QueryTimeout = decimal.ToInt32(numQueryTimeout.Value);
 			if (radioButtonWorktimeReport.Checked)
 			{
-				currentTemplate.ReportType = en_TimeControlReportType.Worktime;
+				currentTemplate.ReportType = en_TimeControlReportType.enWorktimeReport;
 			} else if (radioButtonDelayReport.Checked)
 			{
-				currentTemplate.ReportType = en_TimeControlReportType.Delay;
+				currentTemplate.ReportType = en_TimeControlReportType.enDelayReport;
 			} else if (radioButtonOvertimeReport.Checked)
 			{
-				currentTemplate.ReportType = en_TimeControlReportType.Overtime;
+				currentTemplate.ReportType = en_TimeControlReportType.enOvertimeReport;
 			} else if (radioButtonMissReport.Checked)
 			{
-				currentTemplate.ReportType = en_TimeControlReportType.Miss;
+				currentTemplate.ReportType = en_TimeControlReportType.enMissReport;
 			} else if (radioButtonT13Report.Checked)
 			{
-				currentTemplate.ReportType = en_TimeControlReportType.T13;
+				currentTemplate.ReportType = en_TimeControlReportType.enT13Report;
 			}
 		
 			if (radioButtonAllUser.Checked)
 			{
-				currentTemplate.EntityType = en_WTReportObject.AllUsers;
+				currentTemplate.EntityType = en_WTReportObject.enWTREveryone;
 			} else if (radioButtonUser.Checked)
 			{
-				currentTemplate.EntityType = en_WTReportObject.User;
+				currentTemplate.EntityType = en_WTReportObject.enWTRPerson;
 			} 			
 			else if (radioButtonWS.Checked)
 			{
-				currentTemplate.EntityType = en_WTReportObject.WorkSchedule;
+				currentTemplate.EntityType = en_WTReportObject.enWTRSchedule;
 			}			
 			else if (radioButtonDepartment.Checked)
 			{
-				currentTemplate.EntityType = en_WTReportObject.Department;
+				currentTemplate.EntityType = en_WTReportObject.enWTRDept;
 			} 			
 			else if (radioButtonPost.Checked)
 			{
-				currentTemplate.EntityType = en_WTReportObject.Post;
+				currentTemplate.EntityType = en_WTReportObject.enWTRPosition;
 			}
 			switch (currentTemplate.EntityType)
 			{
-				case en_WTReportObject.AllUsers :
+				case en_WTReportObject.enWTREveryone :
 					currentTemplate.EntityId = -1;
 					break;
-				case en_WTReportObject.User :
+				case en_WTReportObject.enWTRPerson :
                     currentTemplate.EntityId = 
                         this.questPopupControlGridUser.EditValue is DatabaseObject ? 
                         (this.questPopupControlGridUser.EditValue as DatabaseObject).Id : -1;
 					break;
-				case en_WTReportObject.WorkSchedule :
+				case en_WTReportObject.enWTRSchedule :
                     currentTemplate.EntityId =
                         this.questPopupControlGridWS.EditValue is DatabaseObject ?
                         (this.questPopupControlGridWS.EditValue as DatabaseObject).Id : -1;
                     break;
-				case en_WTReportObject.Department : 
+				case en_WTReportObject.enWTRDept : 
                     currentTemplate.EntityId =
                         this.questPopupControlTreeListDepart.EditValue is DatabaseObject ?
                         (this.questPopupControlTreeListDepart.EditValue as DatabaseObject).Id : -1;
                     break;
-				case en_WTReportObject.Post : 
+				case en_WTReportObject.enWTRPosition : 
                     currentTemplate.EntityId =
                         this.questPopupControlGridPost.EditValue is DatabaseObject ?
                         (this.questPopupControlGridPost.EditValue as DatabaseObject).Id : -1;
@@ -1580,13 +1577,13 @@ namespace Pribeza.Quest2.WorkStation
 
 			currentTemplate.Params.worktimeReportCorrectInvalidData = checkBoxCorrectInvalidData.Checked; 
 			if (radioButtonBeginFirst.Checked && radioButtonEndFirst.Checked)
-				currentTemplate.Params.worktimeReportCorrectionMode = en_PassCorrectionMode.BeginFirst_EndFirst;
+				currentTemplate.Params.worktimeReportCorrectionMode = en_PassCorrectionMode.enLeaveFirst;
 			else if (radioButtonBeginLast.Checked && radioButtonEndLast.Checked)
-				currentTemplate.Params.worktimeReportCorrectionMode = en_PassCorrectionMode.BeginLast_EndLast;
+				currentTemplate.Params.worktimeReportCorrectionMode = en_PassCorrectionMode.enLeaveLast;
 			else if (radioButtonBeginFirst.Checked && radioButtonEndLast.Checked)
-				currentTemplate.Params.worktimeReportCorrectionMode = en_PassCorrectionMode.BeginFirst_EndLast;
+				currentTemplate.Params.worktimeReportCorrectionMode = en_PassCorrectionMode.enLeaveFirstPlusLastMinus;
 			else if (radioButtonBeginLast.Checked && radioButtonEndFirst.Checked)
-				currentTemplate.Params.worktimeReportCorrectionMode = en_PassCorrectionMode.BeginLast_EndFirst;
+				currentTemplate.Params.worktimeReportCorrectionMode = en_PassCorrectionMode.enLeaveLastPlusFirstMinus;
  			
 			currentTemplate.Params.worktimeReportCorrectionOffsetCheck = checkBoxCorrectionOffsetCheck.Checked; 
 			currentTemplate.Params.worktimeReportCorrectionOffhourAdventCheck = checkBoxCorrectionOffhourAdventCheck.Checked; 
@@ -1608,19 +1605,19 @@ namespace Pribeza.Quest2.WorkStation
 		private void radioButtonCurrentWeek_CheckedChanged(object sender, System.EventArgs e)
 		{			
 			if (radioButtonCurrentDay.Checked) 
-				wtTemplate.PeriodType = PeriodType.Day;
+				wtTemplate.PeriodType = PeriodType.CurrentDay;
 			else if (radioButtonPreviousDay.Checked)
-				wtTemplate.PeriodType = PeriodType.PreviousDay;
+				wtTemplate.PeriodType = PeriodType.PriorDay;
 			else if (radioButtonCurrentWeek.Checked)
-				wtTemplate.PeriodType = PeriodType.Week;
+				wtTemplate.PeriodType = PeriodType.CurrentWeek;
 			else if (radioButtonPreviousWeek.Checked)
-				wtTemplate.PeriodType = PeriodType.PreviousWeek;
+				wtTemplate.PeriodType = PeriodType.PriorWeek;
 			else if (radioButtonPreviousMonth.Checked)
-				wtTemplate.PeriodType = PeriodType.PreviousMonth;
+				wtTemplate.PeriodType = PeriodType.PriorMonth;
 			else if (radioButtonSetPeriod.Checked)
-				wtTemplate.PeriodType = PeriodType.Period;
+				wtTemplate.PeriodType = PeriodType.DateTimeInterval;
 			else if (radioButtonSetMonth.Checked)
-				wtTemplate.PeriodType = PeriodType.SetMonth;
+				wtTemplate.PeriodType = PeriodType.CustomMonth;
 
 			if (radioButtonSetMonth.Checked)
 			{
@@ -1664,6 +1661,7 @@ namespace Pribeza.Quest2.WorkStation
 				Cursor.Current = Cursors.WaitCursor;
 				or = wtTemplate.MakeReport();
                 Cursor.Current = Cursors.Default;
+				if (or) Form_WorkTimeReport.ShowReport(wtTemplate);
             }
 			if (!or)
 			{

@@ -5,9 +5,6 @@ using System.Collections;
 
 using Pribeza.Quest2.CommonLibrary;
 using Pribeza.Quest2.CommonLibrary.Classes;
-using Pribeza.Quest2.CommonLibrary.Net;
-using Pribeza.Quest2.CommonLibrary.DataBase;
-using Pribeza.Quest2.WorkStation.Resources;
 
 using DevExpress.XtraTreeList;
 using DevExpress.XtraGrid;
@@ -392,7 +389,7 @@ namespace Pribeza.Quest2.WorkStation
             }
             else
             {
-                Quest2Logger.Write("View_BaseControl_ItemsList different length of DatabaseObjectList[] and Control[]", LogEventCategory.Exception);
+                Quest2Logger.Write("View_BaseControl_ItemsList different length of DatabaseObjectList[] and Control[]", LogEventCategory.Errors);
             }
         }
 
@@ -420,7 +417,7 @@ namespace Pribeza.Quest2.WorkStation
             }
             else
             {
-                Quest2Logger.Write("View_BaseControl_ItemsList different length of DatabaseObjectList[] and Control[]", LogEventCategory.Exception);
+                Quest2Logger.Write("View_BaseControl_ItemsList different length of DatabaseObjectList[] and Control[]", LogEventCategory.Errors);
             }
         }
 
@@ -464,7 +461,7 @@ namespace Pribeza.Quest2.WorkStation
                     }
                     else
                     {
-                        Quest2Logger.Write("View_BaseControl_ItemsList.Fill() unknown Control: " + itemListsAndControl[dol].GetType().Name + " in itemListsAndControl", LogEventCategory.Exception);
+                        Quest2Logger.Write("View_BaseControl_ItemsList.Fill() unknown Control: " + itemListsAndControl[dol].GetType().Name + " in itemListsAndControl", LogEventCategory.Errors);
                     }
                 }
 
@@ -495,7 +492,7 @@ namespace Pribeza.Quest2.WorkStation
                 }
                 else
                 {
-                    Quest2Logger.Write("View_BaseControl_ItemsList.ItemsListRefresh() unknown Control: " + itemListsAndControl[dol].GetType().Name + " in itemListsAndControl", LogEventCategory.Exception);
+                    Quest2Logger.Write("View_BaseControl_ItemsList.ItemsListRefresh() unknown Control: " + itemListsAndControl[dol].GetType().Name + " in itemListsAndControl", LogEventCategory.Errors);
                 }
             }
 
@@ -533,7 +530,7 @@ namespace Pribeza.Quest2.WorkStation
                     }
                     else
                     {
-                        Quest2Logger.Write("View_BaseControl_ItemsList.ItemsListRefresh() unknown Control: " + itemListsAndControl[dol].GetType().Name + " in itemListsAndControl", LogEventCategory.Exception);
+                        Quest2Logger.Write("View_BaseControl_ItemsList.ItemsListRefresh() unknown Control: " + itemListsAndControl[dol].GetType().Name + " in itemListsAndControl", LogEventCategory.Errors);
                     }
                 }
             }
@@ -551,7 +548,7 @@ namespace Pribeza.Quest2.WorkStation
         {
             bool refreshDone = false;
 
-            if (oper == ObjectOperation.Delete)
+            if (oper == ObjectOperation.Remove)
             {
                 foreach (DatabaseObjectList dol in itemListsAndControl.Keys)
                 {
@@ -575,7 +572,7 @@ namespace Pribeza.Quest2.WorkStation
                         }
                         else
                         {
-                            Quest2Logger.Write("View_BaseControl_ItemsList.ItemsListRefresh() unknown Control: " + itemListsAndControl[dol].GetType().Name + " in itemListsAndControl", LogEventCategory.Exception);
+                            Quest2Logger.Write("View_BaseControl_ItemsList.ItemsListRefresh() unknown Control: " + itemListsAndControl[dol].GetType().Name + " in itemListsAndControl", LogEventCategory.Errors);
                         }
                     }
                 }

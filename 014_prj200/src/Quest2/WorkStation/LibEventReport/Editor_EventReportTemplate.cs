@@ -135,15 +135,15 @@ namespace Pribeza.Quest2.WorkStation
                 if (obj == null) continue;
                 // В режиме "Число проходов" включаются только типы событий прохода и подтип прохода
                 if (eventTypeFlag &&
-                    report_sub_type == Pribeza.Quest2.CommonLibrary.Classes.EventReportTemplate.en_ReportSubType.REPORT_SUB_TYPE_PASSCOUNT &&
-                    obj.ID != (int)en_EventType.EntryPassed &&
-                    obj.ID != (int)en_EventType.ExitPassed)
+                    report_sub_type == Pribeza.Quest2.CommonLibrary.Classes.EventReportTemplate.en_ReportSubType.PassageCount &&
+                    obj.ID != (int)EventTypeEnum.Entrance &&
+                    obj.ID != (int)EventTypeEnum.Exit)
                 {
                     continue;
                 }
                 if (!eventTypeFlag &&
-                    report_sub_type == Pribeza.Quest2.CommonLibrary.Classes.EventReportTemplate.en_ReportSubType.REPORT_SUB_TYPE_PASSCOUNT &&
-                    obj.ID != (int)en_SubEventType.PassedInOut )
+                    report_sub_type == Pribeza.Quest2.CommonLibrary.Classes.EventReportTemplate.en_ReportSubType.PassageCount &&
+                    obj.ID != (int)SubEventTypeEnum.ByKey )
                 {
                     continue;
                 }
@@ -160,9 +160,9 @@ namespace Pribeza.Quest2.WorkStation
                     Pribeza.Quest2.CommonLibrary.Classes.Link_EventTypeAndSubEventType eh = link as Pribeza.Quest2.CommonLibrary.Classes.Link_EventTypeAndSubEventType;
 
                     // В режиме "Число проходов" отображаются только связи типов EntryPassed и ExitPassed с подтипом PassedInOut
-                    if ( report_sub_type == Pribeza.Quest2.CommonLibrary.Classes.EventReportTemplate.en_ReportSubType.REPORT_SUB_TYPE_PASSCOUNT &&
-                        ( eh.EventTypeId != (int)en_EventType.EntryPassed && eh.EventTypeId !=(int)en_EventType.ExitPassed || 
-                          eh.SubEventTypeId != (int)en_SubEventType.PassedInOut )
+                    if ( report_sub_type == Pribeza.Quest2.CommonLibrary.Classes.EventReportTemplate.en_ReportSubType.PassageCount &&
+                        ( eh.EventTypeId != (int)EventTypeEnum.Entrance && eh.EventTypeId !=(int)EventTypeEnum.Exit || 
+                          eh.SubEventTypeId != (int)SubEventTypeEnum.ByKey )
                        )
                     {
                         continue;
@@ -190,7 +190,7 @@ namespace Pribeza.Quest2.WorkStation
                     eChild.IdLink = eh.ID;
                     if (eRTemplate.FindObjectById(typeof (Pribeza.Quest2.CommonLibrary.Classes.Link_EventTypeAndSubEventType), eh.ID))
                     {
-                        eChild.CheckFlag = en_Check.Selected;
+                        eChild.CheckFlag = en_Check.Checked;
                         flagUnCheck = true;
                     }
                     else
@@ -201,15 +201,15 @@ namespace Pribeza.Quest2.WorkStation
                 }
                 if (flagUnCheck && flagCheck != false)
                 {
-                    eHead.CheckFlag = en_Check.Selected;
+                    eHead.CheckFlag = en_Check.Checked;
                 }
                 else if (flagUnCheck && flagCheck == false)
                 {
-                    eHead.CheckFlag = en_Check.IncompletelySelected;
+                    eHead.CheckFlag = en_Check.Indeterminate;
                 }
                 else if (flagUnCheck == false)
                 {
-                    eHead.CheckFlag = en_Check.UnSelected;
+                    eHead.CheckFlag = en_Check.Unchecked;
                 }
             }
             if (!(eRTemplate.Filter.ListObjID[typeof(Pribeza.Quest2.CommonLibrary.Classes.Link_EventTypeAndSubEventType)]
@@ -219,7 +219,7 @@ namespace Pribeza.Quest2.WorkStation
             {
                 foreach (MyEvent eHead in arrEventTypeAndSubEventType)
                 {
-                    eHead.CheckFlag = en_Check.Selected;
+                    eHead.CheckFlag = en_Check.Checked;
                 }
             }
 			return arrEventTypeAndSubEventType;
@@ -260,10 +260,10 @@ namespace Pribeza.Quest2.WorkStation
 
 			switch( eRTemplate.ReportSubType )
 			{
-				case Pribeza.Quest2.CommonLibrary.Classes.EventReportTemplate.en_ReportSubType.REPORT_SUB_TYPE_EVENT:
+				case Pribeza.Quest2.CommonLibrary.Classes.EventReportTemplate.en_ReportSubType.Normal:
 					radioButtonReportSubtype_Event.Checked = true;
 					break;
-				case Pribeza.Quest2.CommonLibrary.Classes.EventReportTemplate.en_ReportSubType.REPORT_SUB_TYPE_PASSCOUNT:
+				case Pribeza.Quest2.CommonLibrary.Classes.EventReportTemplate.en_ReportSubType.PassageCount:
 					radioButtonReportSubtype_PassageCount.Checked = true;
 					break;
 			}
@@ -275,25 +275,25 @@ namespace Pribeza.Quest2.WorkStation
 
 			switch (eRTemplate.PeriodType)
 			{
-				case Pribeza.Quest2.CommonLibrary.Classes.PeriodType.DAY_CURRENT:
+				case Pribeza.Quest2.CommonLibrary.Classes.PeriodType.CurrentDay:
 					radioButtonCurrentDay.Checked = true;
 					break;
-				case Pribeza.Quest2.CommonLibrary.Classes.PeriodType.DAY_PREV:
+				case Pribeza.Quest2.CommonLibrary.Classes.PeriodType.PriorDay:
 					radioButtonPreviousDay.Checked =true;
 					break;
-				case Pribeza.Quest2.CommonLibrary.Classes.PeriodType.WEEK_CURRENT:
+				case Pribeza.Quest2.CommonLibrary.Classes.PeriodType.CurrentWeek:
 					radioButtonCurrentWeek.Checked = true;
 					break;
-				case Pribeza.Quest2.CommonLibrary.Classes.PeriodType.WEEK_PREV:
+				case Pribeza.Quest2.CommonLibrary.Classes.PeriodType.PriorWeek:
 					radioButtonPreviousWeek.Checked = true;
 					break;
-				case Pribeza.Quest2.CommonLibrary.Classes.PeriodType.MONTH_PREV:
+				case Pribeza.Quest2.CommonLibrary.Classes.PeriodType.PriorMonth:
 					radioButtonPreviousMonth.Checked = true;
 					break;
-				case Pribeza.Quest2.CommonLibrary.Classes.PeriodType.TIME_SET:
+				case Pribeza.Quest2.CommonLibrary.Classes.PeriodType.DateTimeInterval:
 					radioButtonSetPeriod.Checked = true;
 					break;
-				case Pribeza.Quest2.CommonLibrary.Classes.PeriodType.MONTH_BY_SET:
+				case Pribeza.Quest2.CommonLibrary.Classes.PeriodType.CustomMonth:
 					radioButtonSetMonth.Checked = true;
 					break;
 			}
@@ -373,7 +373,7 @@ namespace Pribeza.Quest2.WorkStation
 
             foreach (ConfigElement node in arrItems)
             {
-                if (node.CheckFlag == en_Check.Selected)
+                if (node.CheckFlag == en_Check.Checked)
                     rep.GetRequestLinkByType(node.Element.GetType()).Add(node.Element.ID);
             }
         }
@@ -416,7 +416,7 @@ namespace Pribeza.Quest2.WorkStation
 		{
 			foreach (ConfigElement node in arrItems) //Пометка всех элементов как НЕвыделенные
             {
-                node.CheckFlag = en_Check.UnSelected;
+                node.CheckFlag = en_Check.Unchecked;
             }
 
             Type[] typeConfigElement = { typeof(Pribeza.Quest2.CommonLibrary.Classes.DeviceServer), 
@@ -437,7 +437,7 @@ namespace Pribeza.Quest2.WorkStation
                             {
                                 if (node.Element.ID == link)
                                 {
-                                    node.CheckFlag = en_Check.Selected;
+                                    node.CheckFlag = en_Check.Checked;
                                     break;
                                 }
                             }
@@ -465,11 +465,11 @@ namespace Pribeza.Quest2.WorkStation
 			//Период времени
             if (radioButtonReportSubtype_PassageCount.Checked)
             {
-                eRTemplate.ReportSubType = Pribeza.Quest2.CommonLibrary.Classes.EventReportTemplate.en_ReportSubType.REPORT_SUB_TYPE_PASSCOUNT;
+                eRTemplate.ReportSubType = Pribeza.Quest2.CommonLibrary.Classes.EventReportTemplate.en_ReportSubType.PassageCount;
             }
             else if (radioButtonReportSubtype_Event.Checked)
             {
-                eRTemplate.ReportSubType = Pribeza.Quest2.CommonLibrary.Classes.EventReportTemplate.en_ReportSubType.REPORT_SUB_TYPE_EVENT;
+                eRTemplate.ReportSubType = Pribeza.Quest2.CommonLibrary.Classes.EventReportTemplate.en_ReportSubType.Normal;
             }
 			if (radioButtonCurrentDay.Checked)
 			{
@@ -499,7 +499,7 @@ namespace Pribeza.Quest2.WorkStation
 			}
 			else if (radioButtonSetMonth.Checked)
 			{
-                eRTemplate.PeriodType = PeriodType.MONTH_BY_SET;
+                eRTemplate.PeriodType = PeriodType.CustomMonth;
 				eRTemplate.DateFrom = eRTemplate.DateTo = dateMonth.Value;
 			}
 			eRTemplate.QueryTimeout = Decimal.ToInt32( numQueryTimeout.Value);
@@ -507,7 +507,7 @@ namespace Pribeza.Quest2.WorkStation
 			eRTemplate.GetRequestLinkByType(typeof(Pribeza.Quest2.CommonLibrary.Classes.Link_EventTypeAndSubEventType)).Clear();
             foreach (MyEvent node in arrEventTypeAndSubEventType)
             {
-                if (node.CheckFlag == en_Check.Selected &&
+                if (node.CheckFlag == en_Check.Checked &&
                     node.IdLink != -1)
                 {
                     eRTemplate.GetRequestLinkByType(typeof(Pribeza.Quest2.CommonLibrary.Classes.Link_EventTypeAndSubEventType)).Add(
@@ -546,11 +546,11 @@ namespace Pribeza.Quest2.WorkStation
 
             switch (eRTemplate.ReportSubType)
             {
-                case Pribeza.Quest2.CommonLibrary.Classes.EventReportTemplate.en_ReportSubType.REPORT_SUB_TYPE_PASSCOUNT:
+                case Pribeza.Quest2.CommonLibrary.Classes.EventReportTemplate.en_ReportSubType.PassageCount:
                     EditorToData_APList(eRTemplate);
                     break;
 
-                case Pribeza.Quest2.CommonLibrary.Classes.EventReportTemplate.en_ReportSubType.REPORT_SUB_TYPE_EVENT:
+                case Pribeza.Quest2.CommonLibrary.Classes.EventReportTemplate.en_ReportSubType.Normal:
                     EditorToData_DeviceAndItems(eRTemplate);
                     break;
             }
@@ -1694,31 +1694,31 @@ namespace Pribeza.Quest2.WorkStation
 		{
 			if (radioButtonCurrentDay.Checked)
 			{
-				eRTemplate.PeriodType = PeriodType.DAY_CURRENT;
+				eRTemplate.PeriodType = PeriodType.CurrentDay;
 			} 
 			else if (radioButtonPreviousDay.Checked)
 			{
-				eRTemplate.PeriodType = PeriodType.DAY_PREV;
+				eRTemplate.PeriodType = PeriodType.PriorDay;
 			}
 			else if (radioButtonCurrentWeek.Checked)
 			{
-				eRTemplate.PeriodType = PeriodType.WEEK_CURRENT;
+				eRTemplate.PeriodType = PeriodType.CurrentWeek;
 			}
 			else if (radioButtonPreviousWeek.Checked)
 			{
-				eRTemplate.PeriodType = PeriodType.WEEK_PREV;
+				eRTemplate.PeriodType = PeriodType.PriorWeek;
 			}
 			else if (radioButtonPreviousMonth.Checked)
 			{
-				eRTemplate.PeriodType = PeriodType.MONTH_PREV;
+				eRTemplate.PeriodType = PeriodType.PriorMonth;
 			}
 			else if (radioButtonSetPeriod.Checked)
 			{
-				eRTemplate.PeriodType = PeriodType.TIME_SET;
+				eRTemplate.PeriodType = PeriodType.DateTimeInterval;
 			}
 			else if (radioButtonSetMonth.Checked)
 			{
-				eRTemplate.PeriodType = PeriodType.MONTH_BY_SET;
+				eRTemplate.PeriodType = PeriodType.CustomMonth;
 			}
 
 			//Обновление контрола времени
@@ -1764,11 +1764,11 @@ namespace Pribeza.Quest2.WorkStation
 		{
 
 			Pribeza.Quest2.CommonLibrary.Classes.en_Check checkFlag = (Pribeza.Quest2.CommonLibrary.Classes.en_Check)e.Node.GetValue("CheckFlag");
-			if (checkFlag == Pribeza.Quest2.CommonLibrary.Classes.en_Check.UnSelected)
+			if (checkFlag == Pribeza.Quest2.CommonLibrary.Classes.en_Check.Unchecked)
 			{
 				e.NodeImageIndex = 0;
 			}
-			else if (checkFlag == Pribeza.Quest2.CommonLibrary.Classes.en_Check.Selected)
+			else if (checkFlag == Pribeza.Quest2.CommonLibrary.Classes.en_Check.Checked)
 			{
 				e.NodeImageIndex = 1;
 			}
@@ -1793,13 +1793,13 @@ namespace Pribeza.Quest2.WorkStation
 		private void SetCheckedNode(DevExpress.XtraTreeList.Nodes.TreeListNode node)
 		{
 			Pribeza.Quest2.CommonLibrary.Classes.en_Check check = (Pribeza.Quest2.CommonLibrary.Classes.en_Check)node.GetValue("CheckFlag");
-			if (check == Pribeza.Quest2.CommonLibrary.Classes.en_Check.IncompletelySelected || check == Pribeza.Quest2.CommonLibrary.Classes.en_Check.UnSelected)
+			if (check == Pribeza.Quest2.CommonLibrary.Classes.en_Check.Indeterminate || check == Pribeza.Quest2.CommonLibrary.Classes.en_Check.Unchecked)
 			{
-				check = Pribeza.Quest2.CommonLibrary.Classes.en_Check.Selected;
+				check = Pribeza.Quest2.CommonLibrary.Classes.en_Check.Checked;
 			}
 			else
 			{
-				check = Pribeza.Quest2.CommonLibrary.Classes.en_Check.UnSelected;
+				check = Pribeza.Quest2.CommonLibrary.Classes.en_Check.Unchecked;
 			}
 			node.TreeList.SetFocusedNode(node);
 			node.TreeList.BeginUpdate();
@@ -1832,7 +1832,7 @@ namespace Pribeza.Quest2.WorkStation
 					if (b = (check != (Pribeza.Quest2.CommonLibrary.Classes.en_Check)node.ParentNode.Nodes[i].GetValue("CheckFlag")))
 						break;
 				}
-				node.ParentNode.SetValue("CheckFlag", b ? Pribeza.Quest2.CommonLibrary.Classes.en_Check.IncompletelySelected : check);
+				node.ParentNode.SetValue("CheckFlag", b ? Pribeza.Quest2.CommonLibrary.Classes.en_Check.Indeterminate : check);
 				SetCheckedParentNodes(node.ParentNode, check);
 			}
 		}
@@ -1912,7 +1912,7 @@ namespace Pribeza.Quest2.WorkStation
 			protected int idLink = -1;
 			public WSDatabaseObject obj = null;
 			
-			private en_Check checkFlag = en_Check.UnSelected;
+			private en_Check checkFlag = en_Check.Unchecked;
             
 			public MyEvent() { }
 
@@ -1972,7 +1972,7 @@ namespace Pribeza.Quest2.WorkStation
             {
                 foreach (MyEvent eHead in this.arrEventTypeAndSubEventType)
                 {
-                    if (eHead.CheckFlag != en_Check.UnSelected)
+                    if (eHead.CheckFlag != en_Check.Unchecked)
                     {
                         bNext = true;
                         break;
@@ -2001,7 +2001,7 @@ namespace Pribeza.Quest2.WorkStation
             {
                 foreach (MyEvent eHead in this.arrEventTypeAndSubEventType)
                 {
-                    if (eHead.CheckFlag != en_Check.UnSelected)
+                    if (eHead.CheckFlag != en_Check.Unchecked)
                     {
                         bNext = true;
                         break;
@@ -2027,7 +2027,7 @@ namespace Pribeza.Quest2.WorkStation
         {
             foreach (MyEvent eHead in this.arrEventTypeAndSubEventType)
             {
-                eHead.CheckFlag = (sel ? en_Check.Selected : en_Check.UnSelected);
+                eHead.CheckFlag = (sel ? en_Check.Checked : en_Check.Unchecked);
             }
             this.treeListEvent.Refresh();
         }

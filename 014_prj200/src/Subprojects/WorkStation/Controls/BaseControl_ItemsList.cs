@@ -16,10 +16,7 @@ using DevExpress.Data;
 using DevExpress.XtraGrid.Views.Card;
 using Pribeza.Quest2;
 using Pribeza.Quest2.CommonLibrary.Classes;
-using Pribeza.Quest2.CommonLibrary.Controls;
 using Pribeza.Quest2.CommonLibrary;
-using Pribeza.Quest2.CommonLibrary.DBUtils;
-using Pribeza.Quest2.CommonLibrary.Logging;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraPrinting;
@@ -186,7 +183,6 @@ namespace Pribeza.Quest2.WorkStation {
 			this.tabControlItemList.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("tabControlItemList.Dock")));
 			this.tabControlItemList.Enabled = ((bool)(resources.GetObject("tabControlItemList.Enabled")));
 			this.tabControlItemList.Font = ((System.Drawing.Font)(resources.GetObject("tabControlItemList.Font")));
-			this.tabControlItemList.ImageIndex = ((int)(resources.GetObject("tabControlItemList.ImageIndex")));
 			this.tabControlItemList.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("tabControlItemList.ImeMode")));
 			this.tabControlItemList.ItemSize = ((System.Drawing.Size)(resources.GetObject("tabControlItemList.ItemSize")));
 			this.tabControlItemList.Location = ((System.Drawing.Point)(resources.GetObject("tabControlItemList.Location")));

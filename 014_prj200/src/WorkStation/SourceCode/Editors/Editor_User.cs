@@ -12,11 +12,9 @@ using DevExpress.XtraGrid.Repository;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraPrinting;
 using Pribeza.Quest2.QuestWindowsControlLibrary;
-using Pribeza.Quest2.Security;
 using Pribeza.Quest2.WorkStation.Control;
 using Pribeza.Quest2.WorkStation;
 using System.Linq;
-using Pribeza.Quest2.DataBase;
 
 
 

@@ -5,13 +5,8 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data;
 using System.Threading;
-using Pribeza.Quest2.CommonLibrary.Utils;
 using Pribeza.Quest2.CommonLibrary.Classes;
-using Pribeza.Quest2.CommonLibrary.Controls;
 using Pribeza.Quest2.QuestWindowsControlLibrary;
-using Pribeza.Quest2.QuestWindowsControlLibrary.Dialogs;
-using Pribeza.Quest2.QuestWindowsControlLibrary.Enums;
-using Pribeza.Quest2.QuestWindowsControlLibrary.Controls;
 using DevExpress.XtraBars;
 using DevExpress.Utils;
 using DevExpress.Utils.Menu;
@@ -22,7 +17,6 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraPrintingLinks;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraGrid.Columns;
-using Pribeza.Quest2.WorkStation.ReportViews;
 
 namespace Pribeza.Quest2.WorkStation
 {
@@ -42,7 +36,7 @@ namespace Pribeza.Quest2.WorkStation
 		private static Label currentLabel = null;
 		private static ProgressBarControl currentProgressBarControlForming = null;
 		private static bool reportHasBeenBuilt = false;
-		private static BaseReportTemplate.en_ReportSubType curReportType = BaseReportTemplate.en_ReportSubType.List;
+		private static BaseReportTemplate.en_ReportSubType curReportType = BaseReportTemplate.en_ReportSubType.Normal;
 		private GridColumn gridColumnEventReportName;
 		private GridColumn gridColumnEventReportDescription;
 		private GridColumn gridColumnEventReportDateCreation;
@@ -1287,10 +1281,10 @@ namespace Pribeza.Quest2.WorkStation
 
 			switch(eventReportTemplate.ReportSubType)
 			{
-				case BaseReportTemplate.en_ReportSubType.PassCount:
+				case BaseReportTemplate.en_ReportSubType.PassageCount:
 					currentReportControl = currentGridControl_PassCount;
 					break;
-				case BaseReportTemplate.en_ReportSubType.List:
+				case BaseReportTemplate.en_ReportSubType.Normal:
 					currentReportControl = currentGridControl;
 					break;
 			}
@@ -1303,10 +1297,20 @@ namespace Pribeza.Quest2.WorkStation
 
 			Cursor.Current = Cursors.WaitCursor;
 			Pribeza.Quest2.CommonLibrary.Classes.DatabaseObjectList events = WSContext.wsModel.GetFiltredObjectList(databaseRequest);
+			if (events == null)
+			{
+				Cursor.Current = Cursors.Default;
+				currentLabel.Text = WSContext.wsResourse.Res_ReportNotBuild;
+				stopForming();
+				return;
+			}
+			// события журнала показывают имена своих объектов через модель
+			foreach (Pribeza.Quest2.CommonLibrary.Classes.DatabaseObject ev in events)
+				ev.Model = WSContext.wsModel;
 
 			object result = events;
 
-			if (eventReportTemplate.ReportSubType == BaseReportTemplate.en_ReportSubType.PassCount)
+			if (eventReportTemplate.ReportSubType == BaseReportTemplate.en_ReportSubType.PassageCount)
 			{
 				result = CalculateReport_PassCount(eventReportTemplate, events);				
 			}
@@ -1376,11 +1380,11 @@ namespace Pribeza.Quest2.WorkStation
 			{
 				switch(curReportType)
 				{
-					case BaseReportTemplate.en_ReportSubType.PassCount:
+					case BaseReportTemplate.en_ReportSubType.PassageCount:
 						questPrintPreviewControlReport.PrintableComponentLink.Component = gridControlReportResult_PassageCount; break;
 					// Тип отчет пока не определен
 					default:
-					case BaseReportTemplate.en_ReportSubType.List:
+					case BaseReportTemplate.en_ReportSubType.Normal:
 						questPrintPreviewControlReport.PrintableComponentLink.Component = gridControlEventReport; break;
 				}
 

@@ -111,7 +111,7 @@ namespace Pribeza.Quest2.WorkStation
             this.gridViewEventReport.GroupPanelText = resources.GetString("gridViewEventReport.GroupPanelText");
             this.gridViewEventReport.GroupSummary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
             new DevExpress.XtraGrid.GridGroupSummaryItem(DevExpress.Data.SummaryItemType.Count, "", null, "(Кол-во: {0})")});
-            ((System.Windows.Forms.Control)(this.gridViewEventReport)).Name = "gridViewEventReport";
+            this.gridViewEventReport.Name = "gridViewEventReport";
             this.gridViewEventReport.NewItemRowText = resources.GetString("gridViewEventReport.NewItemRowText");
             this.gridViewEventReport.OptionsBehavior.AllowIncrementalSearch = true;
             this.gridViewEventReport.OptionsView.ShowAutoFilterRow = true;
@@ -125,7 +125,7 @@ namespace Pribeza.Quest2.WorkStation
             this.gridColumnEventReportName.CustomizationCaption = resources.GetString("gridColumnEventReportName.CustomizationCaption");
             this.gridColumnEventReportName.DisplayFormat.FormatString = "d";
             this.gridColumnEventReportName.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
-            this.gridColumnEventReportName.FieldName = "Name";
+            this.gridColumnEventReportName.FieldName = "EventTypeName";
             this.gridColumnEventReportName.Fixed = ((DevExpress.XtraGrid.Columns.FixedStyle)(resources.GetObject("gridColumnEventReportName.Fixed")));
             this.gridColumnEventReportName.ImageAlignment = ((System.Drawing.StringAlignment)((System.Drawing.StringAlignment)(resources.GetObject("gridColumnEventReportName.ImageAlignment"))));
             this.gridColumnEventReportName.ImageIndex = ((int)(resources.GetObject("gridColumnEventReportName.ImageIndex")));
@@ -144,7 +144,7 @@ namespace Pribeza.Quest2.WorkStation
             this.gridColumnEventReportDescription.CustomizationCaption = resources.GetString("gridColumnEventReportDescription.CustomizationCaption");
             this.gridColumnEventReportDescription.DisplayFormat.FormatString = "T";
             this.gridColumnEventReportDescription.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
-            this.gridColumnEventReportDescription.FieldName = "GridDescription";
+            this.gridColumnEventReportDescription.FieldName = "Description";
             this.gridColumnEventReportDescription.Fixed = ((DevExpress.XtraGrid.Columns.FixedStyle)(resources.GetObject("gridColumnEventReportDescription.Fixed")));
             this.gridColumnEventReportDescription.ImageAlignment = ((System.Drawing.StringAlignment)((System.Drawing.StringAlignment)(resources.GetObject("gridColumnEventReportDescription.ImageAlignment"))));
             this.gridColumnEventReportDescription.ImageIndex = ((int)(resources.GetObject("gridColumnEventReportDescription.ImageIndex")));
@@ -163,7 +163,7 @@ namespace Pribeza.Quest2.WorkStation
             this.gridColumnEventReportDateCreation.CustomizationCaption = resources.GetString("gridColumnEventReportDateCreation.CustomizationCaption");
             this.gridColumnEventReportDateCreation.DisplayFormat.FormatString = "G";
             this.gridColumnEventReportDateCreation.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
-            this.gridColumnEventReportDateCreation.FieldName = "DateCreation";
+            this.gridColumnEventReportDateCreation.FieldName = "Time";
             this.gridColumnEventReportDateCreation.Fixed = ((DevExpress.XtraGrid.Columns.FixedStyle)(resources.GetObject("gridColumnEventReportDateCreation.Fixed")));
             this.gridColumnEventReportDateCreation.ImageAlignment = ((System.Drawing.StringAlignment)((System.Drawing.StringAlignment)(resources.GetObject("gridColumnEventReportDateCreation.ImageAlignment"))));
             this.gridColumnEventReportDateCreation.ImageIndex = ((int)(resources.GetObject("gridColumnEventReportDateCreation.ImageIndex")));
@@ -197,7 +197,7 @@ namespace Pribeza.Quest2.WorkStation
             // 
             this.gridColumnEventReportPeriodName.Caption = resources.GetString("gridColumnEventReportPeriodName.Caption");
             this.gridColumnEventReportPeriodName.CustomizationCaption = resources.GetString("gridColumnEventReportPeriodName.CustomizationCaption");
-            this.gridColumnEventReportPeriodName.FieldName = "PeriodName";
+            this.gridColumnEventReportPeriodName.FieldName = "EventReportTemplateName";
             this.gridColumnEventReportPeriodName.Fixed = ((DevExpress.XtraGrid.Columns.FixedStyle)(resources.GetObject("gridColumnEventReportPeriodName.Fixed")));
             this.gridColumnEventReportPeriodName.ImageAlignment = ((System.Drawing.StringAlignment)((System.Drawing.StringAlignment)(resources.GetObject("gridColumnEventReportPeriodName.ImageAlignment"))));
             this.gridColumnEventReportPeriodName.ImageIndex = ((int)(resources.GetObject("gridColumnEventReportPeriodName.ImageIndex")));

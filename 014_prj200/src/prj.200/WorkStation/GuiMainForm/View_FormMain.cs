@@ -1,7 +1,6 @@
 using System.Windows.Forms; 
 using Pribeza.Quest2.CommonLibrary.Classes;
 using DevExpress.XtraBars;
-using mvc = QuestWindowsControlLibrary.MVC; 
 namespace Pribeza.Quest2.WorkStation
 {
 	/// <summary>
@@ -18,7 +17,7 @@ namespace Pribeza.Quest2.WorkStation
 		public override void TreatEvent(Event ev)
 		{
 			base.TreatEvent (ev);
-			if(ev.EventType == EventTypeEnum.ET_LocalChange && ev.SubEventType == SubEventTypeEnum.LC_OperatorChanged)
+			if(ev.EventType == EventTypeEnum.OperatorActionChange && ev.SubEventType == SubEventTypeEnum.Operator)
 			{
 				Operator currOper = WSContext.wsModel.GetDatabaseObjectByID(typeof(Operator), WSContext.OperatorID) as Operator;
 				if(currOper == null)

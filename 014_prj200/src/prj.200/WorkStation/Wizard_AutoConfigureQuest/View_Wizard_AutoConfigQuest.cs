@@ -44,18 +44,18 @@ namespace Pribeza.Quest2.WorkStation
 				return;
 			}
 
-            if(ev.EventType==EventTypeEnum.ET_Info)
+            if(ev.EventType==EventTypeEnum.Config)
 			{
                 switch(ev.SubEventType)
                 {
-                    case SubEventTypeEnum.IT_PortsData:
+                    case SubEventTypeEnum.PortsInfo:
                         Event.PortsData_Description pd_desc = ev.Additional as Event.PortsData_Description;
                         if(pd_desc==null)
                             break;
                         myWizard.PortsInfo = pd_desc.ports;
                         break;
 
-                    case SubEventTypeEnum.IT_ItemsData_Quest:
+                    case SubEventTypeEnum.ItemsInfo:
                         Event.ItemsData_Quest_Description id_desc = ev.Additional as Event.ItemsData_Quest_Description;
                         if(id_desc==null)
                             break;

@@ -24,7 +24,7 @@ namespace Pribeza.Quest2.WorkStation
 
         public override OperationResult Add(DatabaseObject dbObj)
         {
-            dbObj.PrepareForSendToBD(ObjectOperation.ooInsert, WSContext.OperatorID, -1);
+            dbObj.PrepareForSendToBD(ObjectOperation.Add, WSContext.OperatorID, -1);
             int dbObjid;
             OperationResult res = WSContext.LSforWS.AddDatabaseObject(dbObj, out dbObjid);
             dbObj.Id = dbObjid;
@@ -37,7 +37,7 @@ namespace Pribeza.Quest2.WorkStation
 
         public override OperationResult Remove(DatabaseObject dbObj)
         {
-            dbObj.PrepareForSendToBD(ObjectOperation.ooDelete, WSContext.OperatorID, -1);
+            dbObj.PrepareForSendToBD(ObjectOperation.Remove, WSContext.OperatorID, -1);
             OperationResult result = WSContext.LSforWS.RemoveDatabaseObjectById(dbObj.GetType(), dbObj.Id, dbObj.Event);
             if (result.Result && model != null)
             {
@@ -52,7 +52,7 @@ namespace Pribeza.Quest2.WorkStation
             Type dbObjType = null;
             foreach (DatabaseObject dbObj in dbObjList)
 			{
-				dbObj.PrepareForSendToBD(ObjectOperation.ooDelete, WSContext.OperatorID, -1);
+				dbObj.PrepareForSendToBD(ObjectOperation.Remove, WSContext.OperatorID, -1);
 				RemoveItem ri = new RemoveItem();
 				ri.event_descr = dbObj.Event;
 				ri.item_id = dbObj.ID;
@@ -64,7 +64,7 @@ namespace Pribeza.Quest2.WorkStation
             OperationResult result = WSContext.LSforWS.RemoveDatabaseObjectList(removeList);
 			if (result.Result && model != null)
             {
-                model.RefreshDbObjList(dbObjType, ObjectOperation.ooDelete, removeList);
+                model.RefreshDbObjList(dbObjType, ObjectOperation.Remove, removeList);
 			}
             WSContext.eventRequestThread.Resume();
             WSContext.eventRequestThread.ForceTimeout();
@@ -73,7 +73,7 @@ namespace Pribeza.Quest2.WorkStation
 
 		public override OperationResult Change(DatabaseObject dbObj)
 		{
-            dbObj.PrepareForSendToBD(ObjectOperation.ooUpdate, WSContext.OperatorID, -1);
+            dbObj.PrepareForSendToBD(ObjectOperation.Change, WSContext.OperatorID, -1);
 			OperationResult res = WSContext.LSforWS.SetDatabaseObjectById(dbObj);
             if (res.Result && model != null)
             {
@@ -87,14 +87,14 @@ namespace Pribeza.Quest2.WorkStation
             Type dbObjType = null;
             foreach (DatabaseObject dbObj in dbObjList)
             {
-                dbObj.PrepareForSendToBD(ObjectOperation.ooUpdate, WSContext.OperatorID, -1);
+                dbObj.PrepareForSendToBD(ObjectOperation.Change, WSContext.OperatorID, -1);
                 dbObjType = dbObj.GetType();
             }
             WSContext.eventRequestThread.Suspend();
 			OperationResult res = WSContext.LSforWS.SetDatabaseObjectById(dbObjList);
 			if (res.Result && model != null)
             {
-                model.RefreshDbObjList(dbObjType, ObjectOperation.ooUpdate);
+                model.RefreshDbObjList(dbObjType, ObjectOperation.Change);
 			}
             WSContext.eventRequestThread.Resume();
             WSContext.eventRequestThread.ForceTimeout();

@@ -2,8 +2,6 @@
 
 using System.Windows.Forms;
 using System.Data;
-using Pribeza.QuestWindows;
-using Daldenor.Quest2.QuestExtDAL;
 using System.Resources;
 using Daldenor.Quest2.QuestExtLanvito;
 

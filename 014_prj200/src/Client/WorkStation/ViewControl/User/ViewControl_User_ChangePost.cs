@@ -2,8 +2,6 @@
 
 using System.Windows.Forms;
 using System.Data;
-using Pribeza.QuestWindows;
-using Daldenor.Quest2.QuestExtDAL;
 using System.Resources;
 using Daldenor.Quest2.QuestExtLanvito;
 
@@ -19,7 +17,7 @@ namespace Pribeza.Quest2.WorkStation
 		{
 			InitializeComponent();
 
-			string filter = "[LanviToUserStatusDescription] = '" + QuestExtLanviTo.Utils.EnumDescription.GetResourceByEnum(LanviToUserStatus.ChangedPost) + "'";
+			string filter = "[LanviToUserStatusDescription] = '" + QuestExtLanviTo.Utils.EnumDescription.GetResourceByEnum(LanviToUserStatus.ChangePost) + "'";
 			this.gridView.ActiveFilterString = filter;
 		}
 

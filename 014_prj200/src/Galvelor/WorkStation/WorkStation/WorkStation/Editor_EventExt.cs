@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Data;
 using Pribeza.Quest2.WorkStation.Control;
 using Pribeza.Quest2.CommonLibrary.Classes;
-using Pribeza.Quest2.CommonLibrary.Common;
 using Pribeza.Quest2.CommonLibrary.Interface;
 using Pribeza.Quest2.WorkStation;
 

@@ -128,6 +128,7 @@ namespace Pribeza.Quest2.WorkStation
 		
 		private ArrayList controllersLost = new ArrayList();	
 		private QuestConfig configLost = null;
+		private View_Wizard_AutoConfigQuest myEditView = null;
 		
 		public WizardAutoConfigQuest(DeviceServer ds)
 		{
@@ -198,13 +199,13 @@ namespace Pribeza.Quest2.WorkStation
 			repositoryItemComboBox_RateRus.Items.Clear();
 			foreach(PortInfo.AccessRate rateRace in Enum.GetValues(typeof(PortInfo.AccessRate)))
 			{
-				if(rateRace == PortInfo.AccessRate.NotFound) continue;
+				if(rateRace == PortInfo.AccessRate.NotAvailable) continue;
 				repositoryItemComboBox_RateRus.Items.Add(Utils.GetResourceByEnum(rateRace));
 			}
 
 			repositoryItemComboBoxSDC_DoorCount.Items.Clear();
-			repositoryItemComboBoxSDC_DoorCount.Items.Add(Utils.GetResourceByEnum(ControllerInfo.DoorCountType._8DoorCount));
-			repositoryItemComboBoxSDC_DoorCount.Items.Add(Utils.GetResourceByEnum(ControllerInfo.DoorCountType._2DoorCount));		
+			repositoryItemComboBoxSDC_DoorCount.Items.Add(Utils.GetResourceByEnum(ControllerInfo.DoorCountType.Single));
+			repositoryItemComboBoxSDC_DoorCount.Items.Add(Utils.GetResourceByEnum(ControllerInfo.DoorCountType.Twin));		
 			
 			progressBarControl_FindItems.Properties.Step = timerFindItems.Interval;
 			
@@ -1171,7 +1172,7 @@ namespace Pribeza.Quest2.WorkStation
 			bool ret = true;
 			if(waitPortsInfo == false)
 			{
-				ret = (bool)sendCommand(Order.en_Type.GetPortsInfo);
+				ret = (bool)sendCommand(Order.en_Type.GetPorts);
 				if(ret == true) startWaitPorts();
 			}
 			return ret;
@@ -1192,7 +1193,7 @@ namespace Pribeza.Quest2.WorkStation
 				ret = true;
 				if(waitItemsInfo == false)
 				{
-					ret = (bool)sendCommand(Order.en_Type.GetItemsInfo);
+					ret = (bool)sendCommand(Order.en_Type.GetItems);
 					if(ret == true) startWaitItems();
 				}
 			}
@@ -1229,7 +1230,7 @@ namespace Pribeza.Quest2.WorkStation
 				ArrayList infoControllers = selectedItems;
 				foreach(ControllerInfo info in infoControllers)
 				{
-					if(info.controllerType == ControllerInfo.ControllerType._12AReader) continue;
+					if(info.controllerType == ControllerInfo.ControllerType.Unknown) continue;
 					controllers.Add(info);
 				}
 				return controllers;
@@ -1270,11 +1271,11 @@ namespace Pribeza.Quest2.WorkStation
 				{
 					switch(info.accessRate)
 					{
-						case PortInfo.AccessRate._19200:
-						case PortInfo.AccessRate._57600:
+						case PortInfo.AccessRate.Rate19200:
+						case PortInfo.AccessRate.Rate57600:
 							exist19200 = true;
 							break;
-						case PortInfo.AccessRate.undefined:
+						case PortInfo.AccessRate.RateAuto:
 							exist57600 = true;
 							break;
 					}
@@ -1300,11 +1301,11 @@ namespace Pribeza.Quest2.WorkStation
 			order.EntityType = Event.en_EntityType.DeviceServer;
 			order.HostName = System.Net.Dns.GetHostName();
 
-			if(order.CommandType == Order.en_Type.GetItemsInfo)
+			if(order.CommandType == Order.en_Type.GetItems)
 			{
 				order.Additional = selectedPorts;
 			}
-			if(order.CommandType == Order.en_Type.Base_CancelCommand)
+			if(order.CommandType == Order.en_Type.CancelLongTermOperation)
 			{
 				order.CanBeRejected = false;
 			}
@@ -1519,7 +1520,7 @@ namespace Pribeza.Quest2.WorkStation
 			timerFullWait.Stop();
 			if(waitPortsInfo == true) stopWaitPorts();
 			if(waitItemsInfo == true) stopWaitItems();
-			sendCommand(Order.en_Type.Base_CancelCommand);
+			sendCommand(Order.en_Type.CancelLongTermOperation);
 		}
 		
 		private void UpdateConfig()
@@ -1546,9 +1547,9 @@ namespace Pribeza.Quest2.WorkStation
 			foreach(object o in info)
 			{
 				PortInfo port = o as PortInfo;
-				if(port.accessRate != PortInfo.AccessRate.NotFound)
+				if(port.accessRate != PortInfo.AccessRate.NotAvailable)
 				{
-					port.accessRate = PortInfo.AccessRate.undefined;
+					port.accessRate = PortInfo.AccessRate.RateAuto;
 				}
 				portsInfoGot.Add(o);
 			}
@@ -1616,7 +1617,7 @@ namespace Pribeza.Quest2.WorkStation
 			
 			foreach(ControllerInfo controller in info_in)
 			{
-				controller.doorCount = ControllerInfo.DoorCountType._8DoorCount;
+				controller.doorCount = ControllerInfo.DoorCountType.Single;
 			}
 			
 			if(!newConfig)
@@ -1625,7 +1626,7 @@ namespace Pribeza.Quest2.WorkStation
 				{
 					if(!curConfig.IsExist(controller))
 					{
-						controller.doorCount = ControllerInfo.DoorCountType._8DoorCount;
+						controller.doorCount = ControllerInfo.DoorCountType.Single;
 						info.Add(controller);
 					}
 				}

@@ -174,7 +174,8 @@ namespace Pribeza.Quest2.WorkStation {
 		#endregion
 
 		protected override DatabaseObject CreateNewObject(){
-			return null;
+			// пустой элемент (без объекта): добавлять можно только в выбранную ветку, SetViewParam читает его CanAdd
+			return new ConfigElement();
 		}
 
 		protected override void buttonChange_Click(object sender, System.EventArgs e) {
@@ -189,7 +190,7 @@ namespace Pribeza.Quest2.WorkStation {
 				case DatabaseObjectType.AccessPointQuest:
 					curEditor = new Editor_AccessPointQuest();
 					break;
-				case DatabaseObjectType.BusinessLogicServer:                    
+				case DatabaseObjectType.BusinessLogicalServer:                    
 					curEditor = new Editor_BusinessLogicServer();
 					break;
 				case DatabaseObjectType.DeviceServer:                    
@@ -235,7 +236,7 @@ namespace Pribeza.Quest2.WorkStation {
 			DatabaseObjectWithName newItem = null;
 			BaseEditor curEditor = null;
 			switch (owner.GetDatabaseObjectType()){
-				case DatabaseObjectType.BusinessLogicServer:                    
+				case DatabaseObjectType.BusinessLogicalServer:                    
 					curEditor = new Editor_DeviceServer();
 					newItem = new DeviceServer(owner as BusinessLogicalServer);
 					break;
@@ -294,7 +295,7 @@ namespace Pribeza.Quest2.WorkStation {
 				}
 			}
 
-			if (myView.mainList.Count == 0){
+			if (mainList.Count == 0){
 				toolBarButtonRemove.Enabled = false;
 				toolBarButtonChange.Enabled = false;
 			}else if (treeListItems != null) {

@@ -12,7 +12,6 @@ using DevExpress.Data;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraEditors.Repository;
 
-using Pribeza.Quest2.CommonLibrary.Facade;
 
 
 namespace Pribeza.Quest2.WorkStation

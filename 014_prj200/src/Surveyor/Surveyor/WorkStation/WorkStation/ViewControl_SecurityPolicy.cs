@@ -6,7 +6,6 @@ using System.Data;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
 
-using Pribeza.Quest2.CommonLibrary.Facade;
 
 namespace Pribeza.Quest2.WorkStation
 {
@@ -39,6 +38,8 @@ namespace Pribeza.Quest2.WorkStation
 			// Задаем параметры базового контрола.
 			myEditorType = typeof(Editor_SecurityPolicy);
 			itemsType = typeof(Pribeza.Quest2.CommonLibrary.Classes.SecurityPolicy);
+			// политики задаются конфигурацией задач: добавлять их нельзя (SecurityPolicy.CanAdd)
+			defaultCanAdd = false;
 			SetViewParam();
 		}
 

@@ -9,8 +9,6 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraVerticalGrid.Rows;
 using Pribeza.Quest2.CommonLibrary.Classes;
-using Pribeza.Quest2.CommonLibrary.Classes.Dictionaries;
-using Pribeza.Quest2.WorkStation.Properties;
 
 namespace Pribeza.Quest2.WorkStation
 {

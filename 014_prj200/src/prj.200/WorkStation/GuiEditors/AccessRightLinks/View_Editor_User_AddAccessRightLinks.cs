@@ -1,6 +1,5 @@
 using System;
 using Pribeza.Quest2.CommonLibrary.Classes;
-using mvc = QuestWindowsControlLibrary.MVC;
 namespace Pribeza.Quest2.WorkStation
 {
 	/// <summary>

@@ -71,7 +71,7 @@ namespace Pribeza.Quest2.WorkStation
                 SecurityPolicy obj_sp = dbObj_sp as SecurityPolicy;
                 if (dbObj_sp == null)
                     continue;
-                obj_sp.CurrCheckState = SecurityPolicy.en_Check.EN_UNCHECKED;
+                obj_sp.CurrCheckState = SecurityPolicy.en_Check.Unchecked;
             }   
             
             foreach (DatabaseObject dbObj_l in lstLinkSPAndR)
@@ -88,7 +88,7 @@ namespace Pribeza.Quest2.WorkStation
 
                     lst3.Clear();
                     spIt.GetAllChild(lst3);
-                    spIt.CurrCheckState = SecurityPolicy.en_Check.EN_CHECKED;
+                    spIt.CurrCheckState = SecurityPolicy.en_Check.Checked;
 
                     foreach(DatabaseObject unCheckSp in lst3)
                     {
@@ -107,7 +107,7 @@ namespace Pribeza.Quest2.WorkStation
                         }
                         if(!unCheck)
                         {
-                            spIt.CurrCheckState = SecurityPolicy.en_Check.EN_INDETERMINATE;
+                            spIt.CurrCheckState = SecurityPolicy.en_Check.Indeterminate;
                             break;
                         }
                     }

@@ -1,5 +1,4 @@
 using Pribeza.Quest2.CommonLibrary.Classes;
-using mvc = QuestWindowsControlLibrary.MVC;
 namespace Pribeza.Quest2.WorkStation
 {
 	/// <summary>

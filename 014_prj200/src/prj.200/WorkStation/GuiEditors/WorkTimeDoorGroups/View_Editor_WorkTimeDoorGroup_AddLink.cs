@@ -1,4 +1,3 @@
-using mvc = QuestWindowsControlLibrary.MVC;
 namespace Pribeza.Quest2.WorkStation
 {
 	/// <summary>

@@ -9,7 +9,6 @@ using DevExpress.XtraVerticalGrid;
 using Pribeza.Quest2.CommonLibrary;
 using Pribeza.Quest2.CommonLibrary.Classes;
 using Pribeza.Quest2.QuestWindowsControlLibrary;
-using Pribeza.Quest2.CommonLibrary.BLL;
 
 
 namespace Pribeza.Quest2.WorkStation

@@ -5,7 +5,6 @@ namespace Pribeza.Quest2.WorkStation
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
-    using Utils;
 
     public class Editor_AccessRight_AddLink : BaseEditor
     {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Pribeza.Quest2.CommonLibrary;
 using Pribeza.Quest2.CommonLibrary.Classes;
-using Pribeza.Quest2.QuestControl;
 using DevExpress.XtraGrid.Columns;
 
 

@@ -1,0 +1,104 @@
+using System;
+using System.Windows.Forms;
+
+using Pribeza.Quest2.CommonLibrary.Classes;
+
+namespace Pribeza.Quest2.WorkStation
+{
+	/// <summary>
+	/// Редактор организации: наименование на русском и английском
+	/// </summary>
+	public class Editor_Firm : BaseEditor
+	{
+		private System.Windows.Forms.Label labelName;
+		private System.Windows.Forms.Label labelNameEng;
+		private System.Windows.Forms.TextBox textBoxName;
+		private System.Windows.Forms.TextBox textBoxNameEng;
+		protected View_Editor_Firm myView;
+
+		public Editor_Firm()
+		{
+			InitializeComponent();
+			myView = new View_Editor_Firm(WSContext.wsModel);
+			myView.MyEditor = this;
+		}
+
+		#region Windows Form Designer generated code
+		private void InitializeComponent()
+		{
+			this.labelName = new System.Windows.Forms.Label();
+			this.labelNameEng = new System.Windows.Forms.Label();
+			this.textBoxName = new System.Windows.Forms.TextBox();
+			this.textBoxNameEng = new System.Windows.Forms.TextBox();
+			this.SuspendLayout();
+			// 
+			// labelName
+			// 
+			this.labelName.Location = new System.Drawing.Point(12, 19);
+			this.labelName.Name = "labelName";
+			this.labelName.Size = new System.Drawing.Size(140, 16);
+			this.labelName.Text = "&Наименование:";
+			// 
+			// textBoxName
+			// 
+			this.textBoxName.Location = new System.Drawing.Point(156, 16);
+			this.textBoxName.MaxLength = 255;
+			this.textBoxName.Name = "textBoxName";
+			this.textBoxName.Size = new System.Drawing.Size(300, 20);
+			this.textBoxName.TabIndex = 1;
+			// 
+			// labelNameEng
+			// 
+			this.labelNameEng.Location = new System.Drawing.Point(12, 51);
+			this.labelNameEng.Name = "labelNameEng";
+			this.labelNameEng.Size = new System.Drawing.Size(140, 16);
+			this.labelNameEng.Text = "Company (&English):";
+			// 
+			// textBoxNameEng
+			// 
+			this.textBoxNameEng.Location = new System.Drawing.Point(156, 48);
+			this.textBoxNameEng.MaxLength = 255;
+			this.textBoxNameEng.Name = "textBoxNameEng";
+			this.textBoxNameEng.Size = new System.Drawing.Size(300, 20);
+			this.textBoxNameEng.TabIndex = 2;
+			// 
+			// Editor_Firm
+			// 
+			this.ClientSize = new System.Drawing.Size(472, 136);
+			this.Controls.Add(this.labelName);
+			this.Controls.Add(this.textBoxName);
+			this.Controls.Add(this.labelNameEng);
+			this.Controls.Add(this.textBoxNameEng);
+			this.Name = "Editor_Firm";
+			this.Text = "Организация";
+			this.ResumeLayout(false);
+			this.PerformLayout();
+
+		}
+		#endregion
+
+		protected override View GetCurrentView()
+		{
+			return myView;
+		}
+
+		protected override void DataToEditor(DatabaseObject dbObj)
+		{
+			Firm firm = dbObj as Firm;
+			if (firm == null)
+				return;
+			textBoxName.Text = firm.Name;
+			textBoxNameEng.Text = firm.NameEng;
+			textBoxName.SelectAll();
+		}
+
+		protected override void EditorToData(DatabaseObject dbObj)
+		{
+			Firm firm = dbObj as Firm;
+			if (firm == null)
+				return;
+			firm.Name = textBoxName.Text.Trim();
+			firm.NameEng = textBoxNameEng.Text.Trim();
+		}
+	}
+}
