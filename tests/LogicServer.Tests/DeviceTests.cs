@@ -41,7 +41,7 @@ public class DeviceTests
 
 	void Simulate(string line)
 	{
-		File.AppendAllText(Path.Combine(LogicServerFixture.DeviceServiceDir, "QuestSim.in"), line + "\n");
+		File.AppendAllText(Path.Combine(LogicServerHost.DeviceServiceDir, "QuestSim.in"), line + "\n");
 	}
 
 	OperationResult Send(Order.en_Type type, int itemId)

@@ -1,0 +1,118 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Runtime.Remoting;
+using System.Threading;
+using System.Windows.Forms;
+using Pribeza.Quest2.WorkStation;
+using Xunit;
+
+/// <summary>
+/// The workstation as formMain.Main starts it, logged in as the administrator through Form_Login, its main window
+/// running on a thread of its own, against the logic server of LogicServerHost (a process of its own).
+/// </summary>
+public class WorkStationFixture : IDisposable
+{
+	readonly Process host;
+	public formMain Main;
+
+	public WorkStationFixture()
+	{
+		string bin = Path.GetDirectoryName(AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/'));
+		ProcessStartInfo psi = new ProcessStartInfo("mono", Path.Combine(bin, "LogicServerHost", "LogicServerHost.exe"));
+		psi.UseShellExecute = false;
+		psi.RedirectStandardInput = true;
+		psi.RedirectStandardOutput = true;
+		psi.WorkingDirectory = Path.Combine(bin, "LogicServerHost");
+		host = Process.Start(psi);
+		Assert.Equal("ready", host.StandardOutput.ReadLine());
+
+		WSContext.BeforeInit();
+		WSTimeControlContext.Init();
+		RemotingConfiguration.Configure(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
+		Assert.True(WSContext.Init());
+
+		Exception error = null;
+		ManualResetEvent shown = new ManualResetEvent(false);
+		Thread ui = new Thread(delegate()
+		{
+			try
+			{
+				Form_Login login = new Form_Login();
+				login.Show();
+				Control(login, "textBoxLogin").Text = "admin";
+				Control(login, "textBoxPassword").Text = "admin";
+				((Button)Control(login, "buttonOK")).PerformClick();
+				Main = WSContext.formMainExec;
+				Assert.NotNull(Main);
+				WSContext.StartEventRequest();
+				Main.Shown += delegate { shown.Set(); };
+			}
+			catch (Exception e)
+			{
+				error = e;
+				shown.Set();
+				return;
+			}
+			Application.Run(Main);
+		});
+		ui.SetApartmentState(ApartmentState.STA);
+		ui.IsBackground = true;
+		ui.Start();
+		shown.WaitOne(TimeSpan.FromMinutes(2));
+		if (error != null)
+			throw error;
+	}
+
+	public static Control Control(Control parent, string name)
+	{
+		Control[] found = parent.Controls.Find(name, true);
+		return found.Length > 0 ? found[0] : null;
+	}
+
+	/// <summary>Runs on the workstation's thread and waits for it.</summary>
+	public T Ui<T>(Func<T> f)
+	{
+		return (T)Main.Invoke(f);
+	}
+
+	public void Ui(Action a)
+	{
+		Main.Invoke(a);
+	}
+
+	/// <summary>Starts on the workstation's thread without waiting (for what opens a modal dialog).</summary>
+	public void UiAsync(Action a)
+	{
+		Main.BeginInvoke(a);
+	}
+
+	/// <summary>Waits for a visible form of the type (a dialog that the workstation opened).</summary>
+	public F WaitForm<F>() where F : Form
+	{
+		DateTime end = DateTime.Now.AddSeconds(30);
+		while (DateTime.Now < end)
+		{
+			F form = Ui(delegate
+			{
+				foreach (Form f in Application.OpenForms)
+					if (f is F && f.Visible)
+						return (F)f;
+				return null;
+			});
+			if (form != null)
+				return form;
+			Thread.Sleep(200);
+		}
+		throw new TimeoutException(typeof(F).Name + " did not open");
+	}
+
+	public void Dispose()
+	{
+		host.StandardInput.Close();
+		host.WaitForExit(20000);
+	}
+}
+
+[CollectionDefinition("WorkStation")]
+public class WorkStationCollection : ICollectionFixture<WorkStationFixture> { }
