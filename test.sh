@@ -3,4 +3,5 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 bash db/start-db.sh --reset
-xvfb-run -a dotnet test Quest2.sln
+dotnet build Quest2.sln
+xvfb-run -a dotnet test Quest2.sln --no-build -m:1

@@ -72,5 +72,6 @@ public static class LogicServerHost
 		Console.WriteLine("ready");
 		Console.In.ReadToEnd();
 		StopDeviceService();
+		Environment.Exit(0);
 	}
 }

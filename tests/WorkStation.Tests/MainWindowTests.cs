@@ -26,3 +26,32 @@ public class MainWindowTests
 		Assert.True(ws.Ui(() => WorkStationFixture.Control(ws.Main, "ViewControl_User").Visible));
 	}
 }
+
+[Collection("WorkStation")]
+public class DialogTests
+{
+	readonly WorkStationFixture ws;
+
+	public DialogTests(WorkStationFixture ws)
+	{
+		this.ws = ws;
+	}
+
+	void Click(string handler)
+	{
+		System.Reflection.MethodInfo m = typeof(formMain).GetMethod(handler, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+		ws.UiAsync(() => m.Invoke(ws.Main, new object[] { null, null }));
+	}
+
+	[Fact]
+	public void LicenceAndAboutDialogsShowTheServersAnswers()
+	{
+		Click("m_bbLicence_ItemClick");
+		Form_Licence licence = ws.WaitForm<Form_Licence>();
+		Assert.Equal("Business", ws.Ui(() => WorkStationFixture.Control(licence, "labelTypeValue").Text));
+		ws.Ui(() => licence.Close());
+		Click("m_bbAbout_ItemClick");
+		Form_About about = ws.WaitForm<Form_About>();
+		ws.Ui(() => about.Close());
+	}
+}
