@@ -28,7 +28,7 @@ INSERT INTO Link_EventTypeAndSubEventType (Id, EventTypeId, SubEventTypeId)
 
 INSERT INTO DeviceType (Id, Name, Description) VALUES (1, 'Quest', 'Quest controllers');
 INSERT INTO KeyType (Id, Name, Description) VALUES (1, 'Touch Memory', ''), (2, 'Wiegand 26', ''), (3, 'Magnetic', '');
-INSERT INTO ScheduleType (Id, Name, Description) VALUES (1, 'Quest schedule', '');
+INSERT INTO ScheduleType (Id, Name, Description) VALUES (1, 'Quest schedule', 'Quest schedule');
 INSERT INTO BusinessLogicalServer (Id, Name, Description) VALUES (1, 'Logic server', '');
 
 -- The administrator: login admin, password admin, with a role holding every security policy.

@@ -143,8 +143,8 @@ namespace Pribeza.Quest2.WorkStation
 			this.Name = "Editor_MonitoringParam";
 			this.Text = "Параметры мониторинга";
 			this.Controls.SetChildIndex(this.groupBox1, 0);
-			this.Controls.SetChildIndex(this.groupBoxLimiting, 0);
 			this.Controls.SetChildIndex(this.groupBoxRequest, 0);
+			this.Controls.SetChildIndex(this.groupBoxLimiting, 0);
 			this.groupBoxRequest.ResumeLayout(false);
 			this.groupBoxLimiting.ResumeLayout(false);
 			this.ResumeLayout(false);

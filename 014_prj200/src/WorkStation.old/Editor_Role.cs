@@ -139,12 +139,12 @@ namespace Pribeza.Quest2.WorkStation
             // 
             // buttonCancel
             // 
-            this.buttonCancel.Location = new System.Drawing.Point(552, 413);
+            this.buttonCancel.Location = new System.Drawing.Point(552, 10);
             this.buttonCancel.Name = "buttonCancel";
             // 
             // buttonOK
             // 
-            this.buttonOK.Location = new System.Drawing.Point(464, 413);
+            this.buttonOK.Location = new System.Drawing.Point(464, 10);
             this.buttonOK.Name = "buttonOK";
             // 
             // tabControl1

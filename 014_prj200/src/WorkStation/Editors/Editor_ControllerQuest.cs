@@ -239,8 +239,8 @@ namespace Pribeza.Quest2.WorkStation
 			this.Name = "Editor_ControllerQuest";
 			this.Text = "Контроллер Quest";
 			this.Controls.SetChildIndex(this.groupBox1, 0);
-			this.Controls.SetChildIndex(this.groupBoxParam, 0);
 			this.Controls.SetChildIndex(this.groupBoxName, 0);
+			this.Controls.SetChildIndex(this.groupBoxParam, 0);
 			this.groupBoxName.ResumeLayout(false);
 			this.groupBoxParam.ResumeLayout(false);
 			this.ResumeLayout(false);

@@ -161,8 +161,8 @@ namespace Pribeza.Quest2.WorkStation
 			this.Name = "Editor_DeviceQuest";
 			this.Text = "Линия контроллеров Quest";
 			this.Controls.SetChildIndex(this.groupBox1, 0);
-			this.Controls.SetChildIndex(this.groupBoxPort, 0);
 			this.Controls.SetChildIndex(this.groupBoxName, 0);
+			this.Controls.SetChildIndex(this.groupBoxPort, 0);
 			this.groupBoxName.ResumeLayout(false);
 			this.groupBoxPort.ResumeLayout(false);
 			this.ResumeLayout(false);

@@ -286,9 +286,9 @@ namespace Pribeza.Quest2.WorkStation
 			this.Name = "Editor_DeviceServer";
 			this.Text = "Сервер устройств";
 			this.Controls.SetChildIndex(this.groupBox1, 0);
-			this.Controls.SetChildIndex(this.groupBoxConnect, 0);
-			this.Controls.SetChildIndex(this.groupBoxAddress, 0);
 			this.Controls.SetChildIndex(this.groupBoxName, 0);
+			this.Controls.SetChildIndex(this.groupBoxAddress, 0);
+			this.Controls.SetChildIndex(this.groupBoxConnect, 0);
 			this.groupBoxName.ResumeLayout(false);
 			this.groupBoxAddress.ResumeLayout(false);
 			this.groupBoxConnect.ResumeLayout(false);
