@@ -54,4 +54,37 @@ public class DialogTests
 		Form_About about = ws.WaitForm<Form_About>();
 		ws.Ui(() => about.Close());
 	}
+
+	[Fact]
+	public void DiagnosticsTestRunsItsStepsAgainstTheServer()
+	{
+		Click("barButtonItemDiagnosticsTest_ItemClick");
+		FormDiagnosticsTest test = ws.WaitForm<FormDiagnosticsTest>();
+		ListView steps = ws.Ui(() =>
+		{
+			((Button)WorkStationFixture.Control(test, "buttonStart")).PerformClick();
+			return (ListView)WorkStationFixture.Control(test, "listViewTest");
+		});
+		Assert.Equal(6, ws.Ui(() => steps.Items.Count));
+		ws.Ui(() => test.Close());
+	}
+}
+
+[Collection("WorkStation")]
+public class LiveRefreshTests
+{
+	[Fact]
+	public void ObjectAddedElsewhereReachesTheModelByTheEventPoll()
+	{
+		User user = new User();
+		user.LastName = "Elsewhere";
+		user.FirstName = "Olga";
+		user.PrepareForSendToBD(ObjectOperation.Add, 1, -1);
+		int id;
+		Assert.True((bool)WSContext.LSforWS.AddDatabaseObject(user, out id));
+		DateTime end = DateTime.Now.AddSeconds(20);
+		while (WSContext.wsModel.GetDatabaseObjectByID(typeof(User), id) == null && DateTime.Now < end)
+			System.Threading.Thread.Sleep(300);
+		Assert.NotNull(WSContext.wsModel.GetDatabaseObjectByID(typeof(User), id));
+	}
 }

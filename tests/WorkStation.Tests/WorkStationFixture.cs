@@ -14,6 +14,7 @@ using Xunit;
 public class WorkStationFixture : IDisposable
 {
 	readonly Process host;
+	readonly Thread ui;
 	public formMain Main;
 
 	public WorkStationFixture()
@@ -34,7 +35,7 @@ public class WorkStationFixture : IDisposable
 
 		Exception error = null;
 		ManualResetEvent shown = new ManualResetEvent(false);
-		Thread ui = new Thread(delegate()
+		ui = new Thread(delegate()
 		{
 			try
 			{
@@ -107,8 +108,11 @@ public class WorkStationFixture : IDisposable
 		throw new TimeoutException(typeof(F).Name + " did not open");
 	}
 
+	/// <summary>Exits as File/Exit does (the operator is logged off), then stops the logic server.</summary>
 	public void Dispose()
 	{
+		UiAsync(() => Main.Close());
+		ui.Join(30000);
 		host.StandardInput.Close();
 		host.WaitForExit(20000);
 	}
