@@ -65,7 +65,7 @@ public class AccessTests
 		ws.Ui(() => WorkStationFixture.Control(f, name).Text = text);
 	}
 
-	static T Wait<T>(Func<T> f) where T : class
+	T Wait<T>(Func<T> f) where T : class
 	{
 		for (DateTime end = DateTime.Now.AddSeconds(20); DateTime.Now < end; Thread.Sleep(200))
 		{
@@ -73,7 +73,7 @@ public class AccessTests
 			if (t != null)
 				return t;
 		}
-		throw new TimeoutException();
+		throw new TimeoutException(string.Join(" | ", ws.Ui(() => Application.OpenForms.Cast<Form>().Where(x => x.Visible).Select(x => x.GetType().Name + ":" + x.Text + ":" + (x.GetType().GetField("msgbox_text", Any) == null ? "" : x.GetType().GetField("msgbox_text", Any).GetValue(x))).ToArray())));
 	}
 
 	static T[] Server<T>()
@@ -83,7 +83,7 @@ public class AccessTests
 		return list.Cast<T>().ToArray();
 	}
 
-	static T Named<T>(string name) where T : DatabaseObjectWithName
+	T Named<T>(string name) where T : DatabaseObjectWithName
 	{
 		return Wait(() => Server<T>().FirstOrDefault(o => o.Name == name));
 	}

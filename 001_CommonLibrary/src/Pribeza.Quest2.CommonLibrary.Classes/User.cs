@@ -80,6 +80,23 @@ namespace Pribeza.Quest2.CommonLibrary.Classes
 		protected string carLinks;
 		protected string аccessRightLinks;
 
+		/// <summary>
+		/// Новый сотрудник: пустые строки, ссылки не заданы (-1), предельные длины полей - как в БД
+		/// </summary>
+		public User()
+		{
+			lastName = firstName = lastNameEng = firstNameEng = middleName = userNumber = description = wid = "";
+			comment1 = comment2 = comment3 = comment4 = comment5 = comment6 = comment7 = comment8 = comment9 = comment10 = comment11 = comment12 = "";
+			passportSerial = passportNumber = passportProvider = passportProviderCode = "";
+			pnoneNumberWork = pnoneNumberPersonal = pnoneNumberAdditional1 = pnoneNumberAdditional2 = "";
+			departmentId = postId = badgeId = workTimeDoorGroupId = workScheduleId = firmId = companyID = workTypeID = -1;
+			lanviToStatus = LanviToUserStatus.Unknown;
+			passportReceiptDate = accessTimeLimited_From = accessTimeLimited_Till = DateTime.Today;
+			dateChange = lastTimePhotoModification = DateTime.Now;
+			max_len_fio = max_len_passport_serial = max_len_passport_number = max_len_passport_provider_code = max_len_phone = 255;
+			max_len_desc = max_len_passport_provider = 1024;
+		}
+
 		private string GetDefaultName(string propname)
 		{
 			PropertyInfo property = this.GetType().GetProperty(propname);

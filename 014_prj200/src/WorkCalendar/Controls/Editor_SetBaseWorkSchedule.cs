@@ -127,7 +127,9 @@ namespace Pribeza.Quest2.WorkStation
 			// первый пункт - без календаря (выходные - суббота и воскресенье)
 			comboBoxCalendar.Items.Clear();
 			comboBoxCalendar.Items.Add("");
-			ArrayList calendars = new ArrayList(WSContext.wsModel.GetDatabaseObjectList(typeof(Calendar)));
+			ArrayList calendars = new ArrayList();
+			foreach (Calendar calendar in WSContext.wsModel.GetDatabaseObjectList(typeof(Calendar)))
+				calendars.Add(calendar);
 			calendars.Sort(new CalendarYearComparer());
 			comboBoxCalendar.Items.AddRange(calendars.ToArray());
 			comboBoxCalendar.SelectedIndex = 0;

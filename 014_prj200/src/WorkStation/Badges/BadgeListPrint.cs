@@ -86,7 +86,7 @@ namespace Pribeza.Quest2.WorkStation
 			PrepareImageValues(badge);
 			int width = (int)Math.Ceiling(badge.badgeData.Width * Dpi / 25.4f);
 			int height = (int)Math.Ceiling(badge.badgeData.Height * Dpi / 25.4f);
-			Bitmap bitmap = new Bitmap(width + 1, height + 1);
+			Bitmap bitmap = new Bitmap(width, height);
 			bitmap.SetResolution(Dpi, Dpi);
 			using (Graphics g = Graphics.FromImage(bitmap))
 			{
@@ -95,6 +95,11 @@ namespace Pribeza.Quest2.WorkStation
 				g.SmoothingMode = SmoothingMode.AntiAlias;
 				g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
 				BadgeControl.DrawBadge(g, new RectangleF(0, 0, width, height), badge);
+				// рамка пропуска (линия реза) толщиной 0,25 мм, внутри картинки
+				using (Pen pen = new Pen(Color.Black, 3))
+				{
+					g.DrawRectangle(pen, 1.5f, 1.5f, width - 3, height - 3);
+				}
 			}
 			return bitmap;
 		}

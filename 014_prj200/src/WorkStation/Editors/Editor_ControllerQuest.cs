@@ -262,6 +262,8 @@ namespace Pribeza.Quest2.WorkStation
 			comboBoxReaderType.SelectedIndex = Array.IndexOf(readerTypes, controller.ReaderType);
 			comboBoxBankSize.SelectedIndex = Array.IndexOf(bankSizes, controller.BankSize);
 			comboBoxDoorCount.SelectedIndex = Array.IndexOf(doorCounts, (ControllerInfo.DoorCountType)controller.DoorCount);
+			if (comboBoxDoorCount.SelectedIndex < 0 && currentOperation == EditorOperation.Add)
+				comboBoxDoorCount.SelectedIndex = 0;
 			// точки доступа контроллера заведены по числу его дверей: после добавления оно не меняется
 			comboBoxDoorCount.Enabled = (currentOperation == EditorOperation.Add);
 

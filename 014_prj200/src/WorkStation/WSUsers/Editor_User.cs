@@ -42,7 +42,7 @@ namespace Pribeza.Quest2.WorkStation {
       textBoxPassportSerial.Text = editUser.PassportSerial;
       textBoxPassportNumber.Text = editUser.PassportNumber;
       textBoxPassportProvider.Text = editUser.PassportProvider;
-      dateTimePassportDate.Value = editUser.PassportReceiptDate;
+      dateTimePassportDate.Value = (editUser.PassportReceiptDate < dateTimePassportDate.MinDate) ? DateTime.Today : editUser.PassportReceiptDate;
       textBoxPassportProviderCode.Text = editUser.PassportProviderCode;
 
       textBoxPhoneWork.Text = editUser.PnoneNumberWork;

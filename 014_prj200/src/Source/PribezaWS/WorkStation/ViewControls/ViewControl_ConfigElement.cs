@@ -133,6 +133,7 @@ namespace Pribeza.Quest2.WorkStation {
 			this.treeListConfig.OptionsSelection.UseIndicatorForSelection = true;
 			this.treeListConfig.OptionsView.ShowHorzLines = false;
 			this.treeListConfig.OptionsView.ShowVertLines = false;
+			this.treeListConfig.RootValue = -1;
 			this.treeListConfig.SelectImageList = this.imageCollectionConfig;
 			this.treeListConfig.Size = new System.Drawing.Size(912, 426);
 			this.treeListConfig.TabIndex = 18;
@@ -149,6 +150,7 @@ namespace Pribeza.Quest2.WorkStation {
 			this.treeListColumnConfig.SortOrder = System.Windows.Forms.SortOrder.Ascending;
 			this.treeListColumnConfig.SummaryFooter = DevExpress.XtraTreeList.SummaryItemType.Count;
 			this.treeListColumnConfig.VisibleIndex = 0;
+			this.treeListColumnConfig.Width = 400;
 			// 
 			// imageCollectionConfig
 			// 
