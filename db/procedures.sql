@@ -236,6 +236,22 @@ BEGIN
 		ORDER BY v.Id;
 END;;
 
+-- The access points of a new controller, one for each of its doors (Integer_01: door 1 or 2, as the device server
+-- numbers them), each with its journal event if journal (AddController_Quest: QType.Links; AddQuestConfig journals the
+-- whole configuration).
+CREATE PROCEDURE QControllerDoors(IN controller INT, IN name VARCHAR(255), IN device INT, IN doors INT, IN journal BOOL)
+BEGIN
+	DECLARE door INT DEFAULT 1;
+	WHILE door <= IFNULL(doors, 1) DO
+		INSERT INTO Item (TypeName, Name, Description, ItemTypeId, DeviceID, ParentID, Integer_01)
+			VALUES ('AccessPointQuest', CONCAT(name, ' / ', door), '', 1, device, controller, door);
+		IF journal THEN
+			CALL QJournal('AccessPointQuest', 2, LAST_INSERT_ID(), NULL);
+		END IF;
+		SET door = door + 1;
+	END WHILE;
+END;;
+
 -- The configuration that the controller search of a device server found (QuestConfig, Id: the device server):
 -- ports (Device_QuestList: Integer_01 port, Integer_02 baud rate, TempDeviceID its number in the list) are found or added,
 -- controllers (Controller_QuestList: Integer_05 number in line, Integer_07 doors, DeviceID or TempDeviceID its port)
@@ -247,7 +263,7 @@ BEGIN
 	DECLARE i INT DEFAULT 1;
 	DECLARE n INT DEFAULT ExtractValue(DeviceListXML, 'count(/Root/*/*)');
 	DECLARE p VARCHAR(64);
-	DECLARE device, controller, door INT;
+	DECLARE device INT;
 	SET Id = IFNULL(Id, QEvent(Event, 'DeviceServerId'));
 	CREATE TEMPORARY TABLE IF NOT EXISTS QPort (TempDeviceID INT, DeviceID INT);
 	DELETE FROM QPort;
@@ -277,13 +293,8 @@ BEGIN
 				QXml(ControllerListXML, CONCAT(p, 'Integer_01')), QXml(ControllerListXML, CONCAT(p, 'Integer_02')),
 				QXml(ControllerListXML, CONCAT(p, 'Integer_03')), QXml(ControllerListXML, CONCAT(p, 'Integer_05')),
 				QXml(ControllerListXML, CONCAT(p, 'Integer_07')));
-			SET controller = LAST_INSERT_ID(), door = 0;
-			WHILE door < IFNULL(QXml(ControllerListXML, CONCAT(p, 'Integer_07')), 1) DO
-				INSERT INTO Item (TypeName, Name, Description, ItemTypeId, DeviceID, ParentID, Integer_01)
-					VALUES ('AccessPointQuest', CONCAT(QXml(ControllerListXML, CONCAT(p, 'Name')), ' / ', door + 1), '', 1,
-					device, controller, door);
-				SET door = door + 1;
-			END WHILE;
+			CALL QControllerDoors(LAST_INSERT_ID(), QXml(ControllerListXML, CONCAT(p, 'Name')), device,
+				QXml(ControllerListXML, CONCAT(p, 'Integer_07')), 0);
 		END IF;
 		SET i = i + 1;
 	END WHILE;

@@ -40,7 +40,8 @@ UPDATE QType SET Extra = 'IN Links MEDIUMTEXT', Links = CONCAT('CALL QLinks(''',
 UPDATE QType SET Extra = 'IN UserPhotoStream LONGBLOB, IN GroupUpdateFlag INT, IN KeyLinks MEDIUMTEXT, IN CarLinks MEDIUMTEXT, IN AccessRightLinks MEDIUMTEXT',
 	Links = 'CALL QUserLinks(Id, UserPhotoStream, GroupUpdateFlag, KeyLinks, CarLinks, AccessRightLinks)' WHERE Name = 'User';
 UPDATE QType SET `Check` = 'CALL QCheckOperator(Id, Login)' WHERE Name = 'Operator';
-UPDATE QType SET `Check` = 'CALL QCheckController(DeviceID, Integer_05)' WHERE Name = 'Controller_Quest';
+UPDATE QType SET `Check` = 'CALL QCheckController(DeviceID, Integer_05)', Links = 'CALL QControllerDoors(Id, Name, DeviceID, Integer_07, 1)'
+	WHERE Name = 'Controller_Quest';
 UPDATE QType SET `Check` = 'CALL QCheckPassageWindow(Id, ItemId)' WHERE Name = 'PassageWindow';
 
 CREATE TABLE DBVersion (Major INT, Minor INT, Build INT, Revision INT);

@@ -90,7 +90,7 @@ namespace Pribeza.Quest2.WorkStation
 			// tabControlItemList
 			// 
 			this.tabControlItemList.Name = "tabControlItemList";
-			this.tabControlItemList.SelectedIndex = 1;
+			this.tabControlItemList.SelectedIndex = 0;
 			// 
 			// toolBar
 			// 

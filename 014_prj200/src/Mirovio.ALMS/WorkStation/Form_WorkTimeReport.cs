@@ -23,12 +23,12 @@ namespace Pribeza.Quest2.WorkStation
 		{
 			InitializeComponent();
 
-			// колонки: поле строки отчета - заголовок
+			// колонки: поле строки отчета - заголовок - ширина
 			string[,] columns = {
-				{"UserName", "Сотрудник"}, {"UserNumber", "Таб. номер"}, {"DepartmentName", "Подразделение"},
-				{"Date", "Дата"}, {"DayTypeName", "Тип дня"}, {"DueTime", "По графику"},
-				{"ActualTime", "Фактически"}, {"CalculatedTime", "Зачтено"}, {"MissTime", "Недоработка"},
-				{"FirstEntranceTime", "Приход"}, {"LastExitTime", "Уход"}, {"Absence", "Отсутствие"} };
+				{"UserName", "Сотрудник", "150"}, {"UserNumber", "Таб. номер", "70"}, {"DepartmentName", "Подразделение", "110"},
+				{"Date", "Дата", "75"}, {"DayTypeName", "Тип дня", "100"}, {"DueTime", "По графику", "70"},
+				{"ActualTime", "Фактически", "70"}, {"CalculatedTime", "Зачтено", "60"}, {"MissTime", "Недоработка", "75"},
+				{"FirstEntranceTime", "Приход", "60"}, {"LastExitTime", "Уход", "60"}, {"Absence", "Отсутствие", "70"} };
 			for (int i = 0; i < columns.GetLength(0); i++)
 			{
 				DevExpress.XtraGrid.Columns.GridColumn column = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -37,6 +37,7 @@ namespace Pribeza.Quest2.WorkStation
 				column.OptionsColumn.AllowEdit = false;
 				column.Visible = true;
 				column.VisibleIndex = i;
+				column.Width = int.Parse(columns[i, 2]);
 				if (column.FieldName == "Date")
 				{
 					column.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
@@ -105,7 +106,7 @@ namespace Pribeza.Quest2.WorkStation
 			// 
 			// Form_WorkTimeReport
 			// 
-			this.ClientSize = new System.Drawing.Size(900, 560);
+			this.ClientSize = new System.Drawing.Size(1000, 560);
 			this.Controls.Add(this.tabControlReport);
 			this.Name = "Form_WorkTimeReport";
 			this.ShowInTaskbar = false;

@@ -67,7 +67,7 @@ namespace Pribeza.Quest2.WorkStation
 			// 
 			// groupBox1
 			// 
-			this.groupBox1.Location = new System.Drawing.Point(0, 719);
+			this.groupBox1.Location = new System.Drawing.Point(0, 844);
 			this.groupBox1.Size = new System.Drawing.Size(494, 48);
 			// 
 			// panelName
@@ -99,7 +99,7 @@ namespace Pribeza.Quest2.WorkStation
 			this.groupBox_YearSchedule.Controls.Add(this.calendarTimeControl1);
 			this.groupBox_YearSchedule.Dock = System.Windows.Forms.DockStyle.Top;
 			this.groupBox_YearSchedule.Name = "groupBox_YearSchedule";
-			this.groupBox_YearSchedule.Size = new System.Drawing.Size(494, 592);
+			this.groupBox_YearSchedule.Size = new System.Drawing.Size(494, 736);
 			this.groupBox_YearSchedule.TabIndex = 1;
 			this.groupBox_YearSchedule.TabStop = false;
 			this.groupBox_YearSchedule.Text = "&График на {0} год (тип дня - в контекстном меню):";
@@ -124,7 +124,7 @@ namespace Pribeza.Quest2.WorkStation
 			// 
 			// Editor_BaseWorkSchedule
 			// 
-			this.ClientSize = new System.Drawing.Size(494, 767);
+			this.ClientSize = new System.Drawing.Size(494, 892);
 			this.Controls.Add(this.groupBoxLegend);
 			this.Controls.Add(this.groupBox_YearSchedule);
 			this.Controls.Add(this.panelName);

@@ -28,6 +28,7 @@ namespace Pribeza.Quest2.WorkStation
 		private System.Windows.Forms.Label labelOffhourAdvent;
 		private System.Windows.Forms.NumericUpDown numericOffhourAdvent;
 		private System.Windows.Forms.GroupBox groupBoxDay;
+		private System.Windows.Forms.Panel panelDay;
 		private System.Windows.Forms.Label labelYear;
 		private System.Windows.Forms.ComboBox comboBoxYear;
 		private System.Windows.Forms.Button buttonAddYear;
@@ -77,6 +78,7 @@ namespace Pribeza.Quest2.WorkStation
 			this.labelOffhourAdvent = new System.Windows.Forms.Label();
 			this.numericOffhourAdvent = new System.Windows.Forms.NumericUpDown();
 			this.groupBoxDay = new System.Windows.Forms.GroupBox();
+			this.panelDay = new System.Windows.Forms.Panel();
 			this.labelYear = new System.Windows.Forms.Label();
 			this.comboBoxYear = new System.Windows.Forms.ComboBox();
 			this.buttonAddYear = new System.Windows.Forms.Button();
@@ -86,6 +88,7 @@ namespace Pribeza.Quest2.WorkStation
 			this.gridIntervals = new System.Windows.Forms.DataGridView();
 			this.groupBoxCommon.SuspendLayout();
 			this.groupBoxDay.SuspendLayout();
+			this.panelDay.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.numericIgnoreDelay)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.numericIgnoreOvertime)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.numericOffhourAdvent)).BeginInit();
@@ -172,21 +175,29 @@ namespace Pribeza.Quest2.WorkStation
 			// groupBoxDay
 			// 
 			this.groupBoxDay.Controls.Add(this.gridIntervals);
-			this.groupBoxDay.Controls.Add(this.labelYear);
-			this.groupBoxDay.Controls.Add(this.comboBoxYear);
-			this.groupBoxDay.Controls.Add(this.buttonAddYear);
-			this.groupBoxDay.Controls.Add(this.buttonRemoveYear);
-			this.groupBoxDay.Controls.Add(this.labelDayType);
-			this.groupBoxDay.Controls.Add(this.comboBoxDayType);
+			this.groupBoxDay.Controls.Add(this.panelDay);
 			this.groupBoxDay.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.groupBoxDay.Name = "groupBoxDay";
 			this.groupBoxDay.TabIndex = 1;
 			this.groupBoxDay.TabStop = false;
 			this.groupBoxDay.Text = "&Интервалы рабочего дня";
 			// 
+			// panelDay
+			// 
+			this.panelDay.Controls.Add(this.labelYear);
+			this.panelDay.Controls.Add(this.comboBoxYear);
+			this.panelDay.Controls.Add(this.buttonAddYear);
+			this.panelDay.Controls.Add(this.buttonRemoveYear);
+			this.panelDay.Controls.Add(this.labelDayType);
+			this.panelDay.Controls.Add(this.comboBoxDayType);
+			this.panelDay.Dock = System.Windows.Forms.DockStyle.Top;
+			this.panelDay.Name = "panelDay";
+			this.panelDay.Size = new System.Drawing.Size(628, 64);
+			this.panelDay.TabIndex = 0;
+			// 
 			// labelYear
 			// 
-			this.labelYear.Location = new System.Drawing.Point(16, 27);
+			this.labelYear.Location = new System.Drawing.Point(16, 11);
 			this.labelYear.Name = "labelYear";
 			this.labelYear.Size = new System.Drawing.Size(96, 16);
 			this.labelYear.Text = "Год:";
@@ -195,7 +206,7 @@ namespace Pribeza.Quest2.WorkStation
 			// 
 			this.comboBoxYear.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.comboBoxYear.FormattingEnabled = true;
-			this.comboBoxYear.Location = new System.Drawing.Point(120, 24);
+			this.comboBoxYear.Location = new System.Drawing.Point(120, 8);
 			this.comboBoxYear.Name = "comboBoxYear";
 			this.comboBoxYear.Size = new System.Drawing.Size(264, 21);
 			this.comboBoxYear.TabIndex = 5;
@@ -204,7 +215,7 @@ namespace Pribeza.Quest2.WorkStation
 			// 
 			// buttonAddYear
 			// 
-			this.buttonAddYear.Location = new System.Drawing.Point(392, 23);
+			this.buttonAddYear.Location = new System.Drawing.Point(392, 7);
 			this.buttonAddYear.Name = "buttonAddYear";
 			this.buttonAddYear.Size = new System.Drawing.Size(108, 23);
 			this.buttonAddYear.TabIndex = 6;
@@ -213,7 +224,7 @@ namespace Pribeza.Quest2.WorkStation
 			// 
 			// buttonRemoveYear
 			// 
-			this.buttonRemoveYear.Location = new System.Drawing.Point(508, 23);
+			this.buttonRemoveYear.Location = new System.Drawing.Point(508, 7);
 			this.buttonRemoveYear.Name = "buttonRemoveYear";
 			this.buttonRemoveYear.Size = new System.Drawing.Size(108, 23);
 			this.buttonRemoveYear.TabIndex = 7;
@@ -222,7 +233,7 @@ namespace Pribeza.Quest2.WorkStation
 			// 
 			// labelDayType
 			// 
-			this.labelDayType.Location = new System.Drawing.Point(16, 56);
+			this.labelDayType.Location = new System.Drawing.Point(16, 40);
 			this.labelDayType.Name = "labelDayType";
 			this.labelDayType.Size = new System.Drawing.Size(96, 16);
 			this.labelDayType.Text = "Тип дня:";
@@ -230,7 +241,7 @@ namespace Pribeza.Quest2.WorkStation
 			// comboBoxDayType
 			// 
 			this.comboBoxDayType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.comboBoxDayType.Location = new System.Drawing.Point(120, 53);
+			this.comboBoxDayType.Location = new System.Drawing.Point(120, 37);
 			this.comboBoxDayType.Name = "comboBoxDayType";
 			this.comboBoxDayType.Size = new System.Drawing.Size(264, 21);
 			this.comboBoxDayType.TabIndex = 8;
@@ -240,13 +251,9 @@ namespace Pribeza.Quest2.WorkStation
 			// 
 			// gridIntervals
 			// 
-			this.gridIntervals.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
-				| System.Windows.Forms.AnchorStyles.Left) 
-				| System.Windows.Forms.AnchorStyles.Right)));
 			this.gridIntervals.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
-			this.gridIntervals.Location = new System.Drawing.Point(16, 82);
+			this.gridIntervals.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.gridIntervals.Name = "gridIntervals";
-			this.gridIntervals.Size = new System.Drawing.Size(600, 180);
 			this.gridIntervals.TabIndex = 9;
 			// 
 			// Editor_WorkSchedule
@@ -261,6 +268,7 @@ namespace Pribeza.Quest2.WorkStation
 			this.Controls.SetChildIndex(this.groupBoxDay, 0);
 			this.groupBoxCommon.ResumeLayout(false);
 			this.groupBoxDay.ResumeLayout(false);
+			this.panelDay.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.numericIgnoreDelay)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.numericIgnoreOvertime)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.numericOffhourAdvent)).EndInit();

@@ -1424,6 +1424,12 @@ namespace Pribeza.Quest2.WorkStation
 		}
 
 		
+		// вид мастера передает ему текущую конфигурацию (PrepareDataForTransmiteToDialog)
+		protected override View GetCurrentView()
+		{
+			return myEditView;
+		}
+
 		protected override void EditorToData(DatabaseObject dbObj)
 		{
 			QuestConfig config = dbObj as QuestConfig;

@@ -102,7 +102,7 @@ namespace Pribeza.Quest2.WorkStation
 			// 
 			// groupBox1
 			// 
-			this.groupBox1.Location = new System.Drawing.Point(0, 655);
+			this.groupBox1.Location = new System.Drawing.Point(0, 799);
 			this.groupBox1.Name = "groupBox1";
 			this.groupBox1.Size = new System.Drawing.Size(494, 48);
 			// 
@@ -120,7 +120,7 @@ namespace Pribeza.Quest2.WorkStation
 			this.groupBox_YearCalendar.Dock = System.Windows.Forms.DockStyle.Top;
 			this.groupBox_YearCalendar.Location = new System.Drawing.Point(0, 0);
 			this.groupBox_YearCalendar.Name = "groupBox_YearCalendar";
-			this.groupBox_YearCalendar.Size = new System.Drawing.Size(494, 592);
+			this.groupBox_YearCalendar.Size = new System.Drawing.Size(494, 736);
 			this.groupBox_YearCalendar.TabIndex = 3;
 			this.groupBox_YearCalendar.TabStop = false;
 			this.groupBox_YearCalendar.Text = "&Календарь за {0} год:";
@@ -135,7 +135,7 @@ namespace Pribeza.Quest2.WorkStation
 			this.calendarTimeControl1.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.calendarTimeControl1.Location = new System.Drawing.Point(3, 16);
 			this.calendarTimeControl1.Name = "calendarTimeControl1";
-			this.calendarTimeControl1.Size = new System.Drawing.Size(488, 573);
+			this.calendarTimeControl1.Size = new System.Drawing.Size(488, 717);
 			this.calendarTimeControl1.TabIndex = 0;
 			this.calendarTimeControl1.UseClearTypeDay = true;
 			this.calendarTimeControl1.СontextMenuVisible = true;
@@ -153,7 +153,7 @@ namespace Pribeza.Quest2.WorkStation
 			this.groupBox2.Controls.Add(this.pictureBox2);
 			this.groupBox2.Controls.Add(this.pictureBox5);
 			this.groupBox2.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.groupBox2.Location = new System.Drawing.Point(0, 592);
+			this.groupBox2.Location = new System.Drawing.Point(0, 736);
 			this.groupBox2.Name = "groupBox2";
 			this.groupBox2.Size = new System.Drawing.Size(494, 111);
 			this.groupBox2.TabIndex = 5;
@@ -247,7 +247,7 @@ namespace Pribeza.Quest2.WorkStation
 			// Editor_Calendar
 			// 
 			this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
-			this.ClientSize = new System.Drawing.Size(494, 703);
+			this.ClientSize = new System.Drawing.Size(494, 847);
 			this.Controls.Add(this.groupBox2);
 			this.Controls.Add(this.groupBox_YearCalendar);
 			this.Name = "Editor_Calendar";
