@@ -114,7 +114,9 @@ public class WorkStationFixture : IDisposable
 		UiAsync(() => Main.Close());
 		ui.Join(30000);
 		host.StandardInput.Close();
-		host.WaitForExit(20000);
+		// a logic server that does not stop (a failed test left its workstation logged on) would hold the next run's port
+		if (!host.WaitForExit(20000))
+			host.Kill();
 	}
 }
 

@@ -660,6 +660,12 @@ namespace Pribeza.Quest2.CommonLibrary.Classes
             return status;
         }
 
+        // событие, добавленное оператором (Editor_EventExt), само запись журнала: события о его добавлении нет
+        public override void PrepareForSendToBD(ObjectOperation objOper, int operatorId, int extSystemTypeID)
+        {
+            OperatorId = operatorId;
+        }
+
         public int MyDatabaseObjectID
         {
             get

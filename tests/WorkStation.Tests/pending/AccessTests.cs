@@ -19,20 +19,21 @@ public class AccessTests
 	readonly WorkStationFixture ws;
 	readonly string tag = (DateTime.Now.Ticks / 10000 % 1000000).ToString();
 
+	static System.Collections.Generic.List<DateTime> ticks;
 	public AccessTests(WorkStationFixture ws)
 	{
 		this.ws = ws;
+		if (ticks == null) { ticks = new System.Collections.Generic.List<DateTime>(); ws.Ui(() => { System.Windows.Forms.Timer t = new System.Windows.Forms.Timer(); t.Interval = 200; t.Tick += delegate { lock (ticks) ticks.Add(DateTime.Now); }; t.Start(); }); }
 	}
 
-	/// <summary>Opens the screen from the navigation bar and presses its button (buttonAdd_Click, buttonChange_Click).</summary>
-	BaseControl_ItemsList Press(string screen, string button, Func<DatabaseObject, bool> select = null)
+	/// <summary>Opens the screen from the navigation bar, selects its rows and presses its button (buttonAdd_Click, buttonChange_Click).</summary>
+	void Press(string screen, string button, Action<BaseControl_ItemsList> select = null)
 	{
 		ws.Ui(() => ws.Main.ActivateViewControlByExecuterName(screen));
 		BaseControl_ItemsList c = ws.Ui(() => (BaseControl_ItemsList)WorkStationFixture.Control(ws.Main, screen));
 		if (select != null)
-			ws.Ui(() => Select(c.gridItemView, select));
+			ws.Ui(() => select(c));
 		ws.UiAsync(() => c.GetType().GetMethod(button, Any).Invoke(c, new object[] { null, EventArgs.Empty }));
-		return c;
 	}
 
 	static void Select(GridView view, Func<DatabaseObject, bool> select)
@@ -56,7 +57,7 @@ public class AccessTests
 	void Ok(Form f)
 	{
 		Button ok = (Button)WorkStationFixture.Control(f, "buttonOK");
-		Wait(() => ws.Ui(() => ok.Enabled) ? ok : null);
+		Until(() => ws.Ui(() => ok.Enabled));
 		ws.UiAsync(() => ok.PerformClick());
 	}
 
@@ -65,15 +66,22 @@ public class AccessTests
 		ws.Ui(() => WorkStationFixture.Control(f, name).Text = text);
 	}
 
+	void Until(Func<bool> f)
+	{
+		Wait(() => f() ? "" : null);
+	}
+
 	T Wait<T>(Func<T> f) where T : class
 	{
+		DateTime st = DateTime.Now;
 		for (DateTime end = DateTime.Now.AddSeconds(20); DateTime.Now < end; Thread.Sleep(200))
 		{
 			T t = f();
 			if (t != null)
 				return t;
 		}
-		throw new TimeoutException(string.Join(" | ", ws.Ui(() => Application.OpenForms.Cast<Form>().Where(x => x.Visible).Select(x => x.GetType().Name + ":" + x.Text + ":" + (x.GetType().GetField("msgbox_text", Any) == null ? "" : x.GetType().GetField("msgbox_text", Any).GetValue(x))).ToArray())));
+		string tk; lock (ticks) tk = " ticks since start " + ticks.Count(x => x > st) + " last " + ticks.LastOrDefault().ToString("HH:mm:ss.fff") + " now " + DateTime.Now.ToString("HH:mm:ss.fff");
+		throw new TimeoutException(tk + " open: " + string.Join(", ", ws.Ui(() => Application.OpenForms.Cast<Form>().Where(x => x.Visible).Select(x => x.Text).ToArray())));
 	}
 
 	static T[] Server<T>()
@@ -91,7 +99,7 @@ public class AccessTests
 	/// <summary>Waits for the workstation's model to hold the object (the event poll brings it).</summary>
 	void InModel(Type type, int id)
 	{
-		Wait(() => ws.Ui(() => WSContext.wsModel.GetDatabaseObjectList(type).GetById(id)));
+		Until(() => ws.Ui(() => WSContext.wsModel.GetDatabaseObjectByID(type, id) != null));
 	}
 
 	[Fact]
@@ -112,23 +120,28 @@ public class AccessTests
 				}
 		});
 		Ok(add);
-		Wait(() => ws.Ui(() => editor.gridViewLinks.RowCount == 2 ? editor : null));
+		Until(() => ws.Ui(() => editor.gridViewLinks.RowCount == 2));
+		DateTime clicked = DateTime.MinValue, dlgEnd = DateTime.MinValue;
+		ws.Ui(() => { WorkStationFixture.Control(editor, "buttonOK").Click += delegate { clicked = DateTime.Now; }; editor.VisibleChanged += delegate { dlgEnd = DateTime.Now; }; });
+		DateTime okAt = DateTime.Now;
 		Ok(editor);
-
-		AccessRight right = Named<AccessRight>("Doors " + tag);
+		AccessRight right;
+		try { right = Named<AccessRight>("Doors " + tag); }
+		catch (Exception e) { throw new Exception("ok at " + okAt.ToString("HH:mm:ss.fff") + " clicked " + clicked.ToString("HH:mm:ss.fff") + " closed " + dlgEnd.ToString("HH:mm:ss.fff") + " dr " + editor.DialogResult + " " + e.Message); }
 		Assert.Equal(new[] { "2:1", "3:1" }, Server<Link_ScheduleAndItem>().Where(l => l.AccessRightID == right.Id)
 			.Select(l => l.ItemID + ":" + l.ScheduleID).OrderBy(s => s));
 
 		InModel(typeof(AccessRight), right.Id);
-		Press("ViewControl_User", "buttonChange_Click", u => u.Id == 1);
+		Press("ViewControl_User", "buttonChange_Click", c => Select(c.gridItemView, u => u.Id == 1));
 		Editor_User user = ws.WaitForm<Editor_User>();
 		Tool(user, "toolBarAccessRights", "toolBarButton_AddAccessRight");
 		Editor_User_AddAccessRightLinks free = ws.WaitForm<Editor_User_AddAccessRightLinks>();
 		ws.Ui(() => Select(free.gridViewFreeAR, r => r.Id == right.Id));
 		Ok(free);
-		Wait(() => ws.Ui(() => free.Visible ? null : free));
+		Until(() => !ws.Ui(() => free.Visible));
 		Ok(user);
-		Wait(() => Server<Link_AccessRightAndUser>().FirstOrDefault(l => l.GroupId == right.Id && l.EntityId == 1));
+		// the user's group of rights: GroupId the user, EntityId the right
+		Wait(() => Server<Link_AccessRightAndUser>().FirstOrDefault(l => l.GroupId == 1 && l.EntityId == right.Id));
 	}
 
 	[Fact]
@@ -162,7 +175,7 @@ public class AccessTests
 			foreach (DatabaseObject g in WSContext.wsModel.GetDatabaseObjectList(typeof(AccessPointGroup_APB)).Cast<DatabaseObject>().ToArray())
 				WSContext.wsModel.controller.Remove(g);
 		});
-		Wait(() => Server<AccessPointGroup_APB>().Length == 0 && ws.Ui(() => WSContext.wsModel.GetDatabaseObjectList(typeof(AccessPointGroup_APB)).Count) == 0 ? "" : null);
+		Until(() => ws.Ui(() => WSContext.wsModel.GetDatabaseObjectList(typeof(AccessPointGroup_APB)).Count) == 0);
 
 		Press("ViewControl_AccessPointGroup_APB", "buttonAdd_Click");
 		Editor_AccessPointGroup_APB editor = ws.WaitForm<Editor_AccessPointGroup_APB>();
@@ -171,7 +184,7 @@ public class AccessTests
 		Editor_AccessPointGroup_APB_AddLinks add = ws.WaitForm<Editor_AccessPointGroup_APB_AddLinks>();
 		ws.Ui(() => Select(add.gridViewFreeAP, ap => ap.Id == 2 || ap.Id == 3));
 		Ok(add);
-		Wait(() => ws.Ui(() => editor.gridViewAP.RowCount == 2 ? editor : null));
+		Until(() => ws.Ui(() => editor.gridViewAP.RowCount == 2));
 		Ok(editor);
 
 		AccessPointGroup_APB group = Named<AccessPointGroup_APB>("Turnstiles " + tag);
@@ -189,20 +202,17 @@ public class AccessTests
 		InModel(typeof(Role), guards.Id);
 
 		// policy 9: the "Access schedules" screen, under policy 102 of the "Access" group
-		ws.Ui(() => ws.Main.ActivateViewControlByExecuterName("ViewControl_SecurityPolicy"));
-		BaseControl_ItemsList screen = ws.Ui(() => (BaseControl_ItemsList)WorkStationFixture.Control(ws.Main, "ViewControl_SecurityPolicy"));
-		ws.Ui(() =>
+		Press("ViewControl_SecurityPolicy", "buttonChange_Click", c =>
 		{
-			DevExpress.XtraTreeList.TreeList tree = (DevExpress.XtraTreeList.TreeList)WorkStationFixture.Control(screen, "treeListPolicies");
+			DevExpress.XtraTreeList.TreeList tree = (DevExpress.XtraTreeList.TreeList)WorkStationFixture.Control(c, "treeListPolicies");
 			tree.Selection.Clear();
 			tree.Selection.Add(tree.FindNodeByKeyID(9));
 		});
-		ws.UiAsync(() => screen.GetType().GetMethod("buttonChange_Click", Any).Invoke(screen, new object[] { null, EventArgs.Empty }));
 		Editor_SecurityPolicy editor = ws.WaitForm<Editor_SecurityPolicy>();
 		ws.Ui(() => ((Role)WSContext.wsModel.GetDatabaseObjectByID(typeof(Role), guards.Id)).Check = true);
 		Ok(editor);
 
-		Wait(() => Server<Link_SecurityPolicyAndRole>().Count(l => l.RoleID == guards.Id && (l.SecurityPolicyID == 9 || l.SecurityPolicyID == 102)) == 2 ? "" : null);
+		Until(() => Server<Link_SecurityPolicyAndRole>().Count(l => l.RoleID == guards.Id && (l.SecurityPolicyID == 9 || l.SecurityPolicyID == 102)) == 2);
 	}
 
 	[Fact]
@@ -216,8 +226,8 @@ public class AccessTests
 		Ok(editor);
 
 		Role role = Named<Role>("Access keepers " + tag);
-		Assert.Equal(new[] { 8, 9, 10, 102 }, Wait(() => Server<Link_SecurityPolicyAndRole>().Where(l => l.RoleID == role.Id)
-			.Select(l => l.SecurityPolicyID).OrderBy(i => i).ToArray()));
+		Assert.Equal(new[] { 8, 9, 10, 102 }, Server<Link_SecurityPolicyAndRole>().Where(l => l.RoleID == role.Id)
+			.Select(l => l.SecurityPolicyID).OrderBy(i => i));
 	}
 
 	[Fact]

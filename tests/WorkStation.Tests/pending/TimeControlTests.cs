@@ -1,0 +1,293 @@
+using System;
+using System.Collections;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Pribeza.Quest2.CommonLibrary.Classes;
+using Pribeza.Quest2.QuestWindowsControlLibrary;
+using Pribeza.Quest2.WorkStation;
+using Xunit;
+
+/// <summary>
+/// Time control: a calendar, a base work schedule and a work schedule on it, a work-time door group, absences and the
+/// work-time report, each made through its screen and editor and read back from the logic server. The calendar's year
+/// is the one its first editor offers (the first without a calendar), the chain is made once for the tests that need it.
+/// </summary>
+[Collection("WorkStation")]
+public class TimeControlTests
+{
+	const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+	readonly WorkStationFixture ws;
+	static readonly string tag = (DateTime.Now.Ticks / 10000 % 1000000).ToString();
+	static Calendar calendar;
+	static WorkSchedule schedule;
+	static WorkTimeDoorGroup doors;
+
+	public TimeControlTests(WorkStationFixture ws)
+	{
+		this.ws = ws;
+	}
+
+	static object F(object o, string name)
+	{
+		for (Type t = o.GetType(); t != null; t = t.BaseType)
+		{
+			FieldInfo f = t.GetField(name, Any | BindingFlags.DeclaredOnly);
+			if (f != null)
+				return f.GetValue(o);
+		}
+		return null;
+	}
+
+	/// <summary>Opens the screen from the navigation bar and calls its handler (the one that opens a dialog).</summary>
+	void Press(string screen, string handler, int select = 0)
+	{
+		ws.Ui(() => ws.Main.ActivateViewControlByExecuterName(screen));
+		BaseControl_ItemsList c = ws.Ui(() => (BaseControl_ItemsList)WorkStationFixture.Control(ws.Main, screen));
+		if (select != 0)
+			Wait(() => ws.Ui(() =>
+			{
+				c.gridItemView.ClearSelection();
+				for (int h = 0; h < c.gridItemView.RowCount; h++)
+					if (((DatabaseObject)c.gridItemView.GetRow(h)).Id == select)
+					{
+						c.gridItemView.FocusedRowHandle = h;
+						c.gridItemView.SelectRow(h);
+						return c;
+					}
+				return null;
+			}));
+		Invoke(c, handler);
+	}
+
+	void Invoke(object o, string handler)
+	{
+		ws.UiAsync(() => o.GetType().GetMethod(handler, Any).Invoke(o, new object[] { null, EventArgs.Empty }));
+	}
+
+	void Ok(Form f)
+	{
+		ws.UiAsync(() => ((Button)WorkStationFixture.Control(f, "buttonOK")).PerformClick());
+		for (DateTime end = DateTime.Now.AddSeconds(20); ws.Ui(() => f.Visible); Thread.Sleep(200))
+			Assert.True(DateTime.Now < end, string.Join(" | ", ws.Ui(() => Application.OpenForms.Cast<Form>().Where(x => x.Visible).Select(x => x.Text + ": " + string.Join(" ", x.Controls.Cast<Control>().Select(y => y.Text))).ToArray())));
+	}
+
+	void Choose(Form f, string combo, int id)
+	{
+		ws.Ui(() =>
+		{
+			ComboBox c = (ComboBox)F(f, combo);
+			c.SelectedItem = c.Items.OfType<DatabaseObject>().First(o => o.Id == id);
+		});
+	}
+
+	static T Wait<T>(Func<T> f) where T : class
+	{
+		for (DateTime end = DateTime.Now.AddSeconds(20); DateTime.Now < end; Thread.Sleep(200))
+		{
+			T t = f();
+			if (t != null)
+				return t;
+		}
+		throw new TimeoutException(typeof(T).Name);
+	}
+
+	static T Server<T>(Func<T, bool> match) where T : DatabaseObject
+	{
+		return Wait(() =>
+		{
+			DatabaseObjectList list;
+			Assert.True((bool)WSContext.LSforWS.GetDatabaseObjectList(typeof(T), out list));
+			return list.Cast<T>().FirstOrDefault(match);
+		});
+	}
+
+	T InModel<T>(int id) where T : DatabaseObject
+	{
+		return Wait(() => ws.Ui(() => (T)WSContext.wsModel.GetDatabaseObjectByID(typeof(T), id)));
+	}
+
+	/// <summary>The calendar of the year (or of the one that Editor_SetCalendarYear offers), with its 2 January a holiday.</summary>
+	Calendar MakeCalendar(int year = 0)
+	{
+		Press("ViewControl_Calendar", "buttonAdd_Click");
+		Editor_SetCalendarYear first = ws.WaitForm<Editor_SetCalendarYear>();
+		if (year != 0)
+			ws.Ui(() => ((NumericUpDown)F(first, "numericYear")).Value = year);
+		year = ws.Ui(() => (int)((NumericUpDown)F(first, "numericYear")).Value);
+		Ok(first);
+		Editor_Calendar editor = ws.WaitForm<Editor_Calendar>();
+		ws.Ui(() =>
+		{
+			st_SpecialDay day;
+			day.date = new DateTime(year, 1, 2);
+			day.type = (int)TimeControlDayEnum.HolidayType;
+			((CalendarTimeControl)F(editor, "calendarTimeControl1")).AddSpecialDay(day);
+		});
+		Ok(editor);
+		return InModel<Calendar>(Server<Calendar>(c => c.Year == year).Id);
+	}
+
+	/// <summary>A base work schedule on the calendar of last year (the report counts past days only) and a work schedule on that.</summary>
+	WorkSchedule MakeSchedule()
+	{
+		DatabaseObjectList list;
+		Assert.True((bool)WSContext.LSforWS.GetDatabaseObjectList(typeof(Calendar), out list));
+		Calendar past = list.Cast<Calendar>().FirstOrDefault(c => c.Year == DateTime.Today.Year - 1);
+		calendar = past == null ? MakeCalendar(DateTime.Today.Year - 1) : InModel<Calendar>(past.Id);
+		Press("ViewControl_BaseWorkSchedule", "buttonAdd_Click");
+		Form first = ws.WaitForm<Editor_SetBaseWorkSchedule>();
+		ws.Ui(() => ((TextBox)F(first, "textBoxName")).Text = "Base " + tag);
+		Choose(first, "comboBoxCalendar", calendar.Id);
+		Ok(first);
+		Ok(ws.WaitForm<Editor_BaseWorkSchedule>());
+		BaseWorkSchedule baseSchedule = InModel<BaseWorkSchedule>(Server<BaseWorkSchedule>(b => b.Name == "Base " + tag).Id);
+
+		Press("ViewControl_WorkSchedule", "buttonAdd_Click");
+		Form choose = ws.WaitForm<Editor_WorkSchedule_AddBaseSchedule>();
+		Choose(choose, "comboBoxBaseSchedule", baseSchedule.Id);
+		Ok(choose);
+		Form editor = ws.WaitForm<Editor_WorkSchedule>();
+		ws.Ui(() => ((TextBox)F(editor, "textBoxName")).Text = "Work " + tag);
+		Ok(editor);
+		return schedule = InModel<WorkSchedule>(Server<WorkSchedule>(w => w.Name == "Work " + tag).Id);
+	}
+
+	/// <summary>A work-time door group with door 1.1 (access point 2).</summary>
+	WorkTimeDoorGroup MakeDoorGroup()
+	{
+		Press("ViewControl_WorkTimeDoorGroup", "buttonAdd_Click");
+		Form editor = ws.WaitForm<Editor_WorkTimeDoorGroup>();
+		ws.Ui(() => ((TextBox)F(editor, "textBoxName")).Text = "Doors " + tag);
+		Invoke(editor, "buttonAddLink_Click");
+		Form link = ws.WaitForm<Editor_WorkTimeDoorGroup_AddLink>();
+		Choose(link, "comboBoxAccessPoint", 2);
+		Ok(link);
+		Ok(editor);
+		doors = InModel<WorkTimeDoorGroup>(Server<WorkTimeDoorGroup>(g => g.Name == "Doors " + tag).Id);
+		ws.Ui(() => WSContext.wsModel.LoadList(typeof(Link_WorkTimeDoorGroupAndItem)));
+		return doors;
+	}
+
+	User NewUser(string name, int schedule, int doors)
+	{
+		User user = new User();
+		user.LastName = name;
+		user.FirstName = "Anna";
+		user.WorkScheduleId = schedule;
+		user.WorkTimeDoorGroupId = doors;
+		user.PrepareForSendToBD(ObjectOperation.Add, 1, -1);
+		int id;
+		Assert.True((bool)WSContext.LSforWS.AddDatabaseObject(user, out id));
+		return InModel<User>(id);
+	}
+
+	/// <summary>The first Wednesday of March of the calendar's year.</summary>
+	static DateTime Workday()
+	{
+		DateTime day = new DateTime(calendar.Year, 3, 1);
+		while (day.DayOfWeek != DayOfWeek.Wednesday)
+			day = day.AddDays(1);
+		return day;
+	}
+
+	[Fact]
+	public void CalendarYearKeepsTheHolidaySetOnItsControl()
+	{
+		Calendar made = MakeCalendar();
+		Assert.True(made.Year > DateTime.Today.Year - 1);
+		Assert.Equal((int)TimeControlDayEnum.HolidayType, made.dayAndTypeList.Cast<st_SpecialDay>().First(d => d.date == new DateTime(made.Year, 1, 2)).type);
+	}
+
+	[Fact]
+	public void WorkScheduleOnABaseScheduleWorksOnWeekdaysButNotOnHolidays()
+	{
+		WorkSchedule made = schedule ?? MakeSchedule();
+		made.Model = WSContext.wsModel;
+		Assert.Equal(TimeSpan.FromHours(8), made.GetDayDescription(Workday()).tsGetTotalWorkTime());
+		Assert.Null(made.GetDayDescription(new DateTime(calendar.Year, 1, 2)));
+		Assert.Null(made.GetDayDescription(Workday().AddDays(3)));
+	}
+
+	[Fact]
+	public void WorkTimeDoorGroupHoldsItsDoor()
+	{
+		WorkTimeDoorGroup group = doors ?? MakeDoorGroup();
+		Link_WorkTimeDoorGroupAndItem link = Server<Link_WorkTimeDoorGroupAndItem>(l => l.WorkTimeDoorGroupId == group.Id);
+		Assert.Equal(2, link.ItemId);
+		Assert.Equal(PassType.PlusWTPass, group.GetDoorDescription(2).enterPassType);
+	}
+
+	[Fact]
+	public void AbsenceOfAUserHasItsType()
+	{
+		Press("ViewControl_AbsenceType", "buttonAdd_Click");
+		Form editor = ws.WaitForm<Editor_AbsenceType>();
+		ws.Ui(() =>
+		{
+			((TextBox)F(editor, "textBoxName")).Text = "Leave " + tag;
+			((TextBox)F(editor, "textBoxSignOfType")).Text = "L";
+			((NumericUpDown)F(editor, "numericWorktimeRate")).Value = 50;
+		});
+		Ok(editor);
+		AbsenceType type = InModel<AbsenceType>(Server<AbsenceType>(t => t.Name == "Leave " + tag).Id);
+		Assert.Equal(50, type.WorktimeRate);
+
+		User user = NewUser("Absent " + tag, -1, -1);
+		DateTime begin = DateTime.Today.AddDays(30).AddHours(9);
+		Press("ViewControl_Absence", "buttonAdd_Click");
+		Editor_Absence absence = ws.WaitForm<Editor_Absence>();
+		ws.Ui(() =>
+		{
+			absence.questPopupControlGridUser.EditValue = user;
+			absence.questPopupControlGridAbsenceType.EditValue = type;
+			((Pribeza.Quest2.WorkStation.Control.QuestDateTimeControl)F(absence, "questDateTimeControlBegin")).EditValue = begin;
+			((Pribeza.Quest2.WorkStation.Control.QuestDateTimeControl)F(absence, "questDateTimeControlEnd")).EditValue = begin.AddHours(9);
+		});
+		Ok(absence);
+		Absence saved = Server<Absence>(a => a.AbsenceTypeId == type.Id);
+		Assert.Equal(user.Id, saved.UserId);
+		Assert.Equal(begin, saved.AbsenceBegin);
+	}
+
+	[Fact]
+	public void WorkTimeReportGivesTheHoursBetweenTwoPasses()
+	{
+		if (schedule == null)
+			MakeSchedule();
+		if (doors == null)
+			MakeDoorGroup();
+		int id = NewUser("Worker " + tag, schedule.Id, doors.Id).Id;
+		// the passes as the device manager writes them: entrance at 9:00, exit at 17:00 through door 1.1
+		DateTime day = Workday();
+		foreach (EventTypeEnum type in new[] { EventTypeEnum.Entrance, EventTypeEnum.Exit })
+		{
+			Event pass = new Event();
+			pass.Time = day.AddHours(type == EventTypeEnum.Entrance ? 9 : 17);
+			pass.EventTypeAndSubEventTypeLinkId = (int)type * 1000 + (int)SubEventTypeEnum.ByKey;
+			pass.ItemId = 2;
+			pass.UserId = id;
+			int eventId;
+			Assert.True((bool)WSContext.LSforWS.AddDatabaseObject(pass, out eventId));
+		}
+
+		WorkTimeReportTemplate template = new WorkTimeReportTemplate();
+		template.Model = WSContext.wsModel;
+		template.Name = "Hours " + tag;
+		template.EntityType = en_WTReportObject.enWTRPerson;
+		template.EntityId = id;
+		template.PeriodType = PeriodType.DateTimeInterval;
+		template.DateFrom = day;
+		template.DateTo = day.AddDays(1).AddSeconds(-1);
+		Assert.True((bool)ws.Ui(() => WSContext.wsModel.controller.Add(template)));
+		Press("ViewControl_ReportTemplateForTimeControl", "buttonMakeReport_Click", InModel<WorkTimeReportTemplate>(template.Id).Id);
+		Form_WorkTimeReport report = ws.WaitForm<Form_WorkTimeReport>();
+		ArrayList rows = ws.Ui(() => (ArrayList)((DevExpress.XtraGrid.GridControl)F(report, "gridControlReport")).DataSource);
+		ws.Ui(() => report.Close());
+		cl_TimeControlResource.WorkTimeRecord row = (cl_TimeControlResource.WorkTimeRecord)Assert.Single(rows);
+		Assert.Equal(TimeSpan.FromHours(8), row.Actual);
+		Assert.Equal("09:00:00", row.FirstEntranceTime);
+		Assert.Equal("17:00:00", row.LastExitTime);
+	}
+}
