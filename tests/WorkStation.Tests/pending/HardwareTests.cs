@@ -42,6 +42,16 @@ public class HardwareTests
 		ws.UiAsync(() => c.GetType().GetMethod(handler, Any).Invoke(c, new object[] { null, EventArgs.Empty }));
 	}
 
+	static System.Collections.Concurrent.ConcurrentDictionary<string, int> counts = new System.Collections.Concurrent.ConcurrentDictionary<string, int>();
+	static void Hook(System.Windows.Forms.Control c)
+	{
+		string key = (c.Parent == null ? "" : c.Parent.Name + "/") + c.Name + ":" + c.GetType().Name;
+		c.SizeChanged += delegate { counts.AddOrUpdate(key + ".size", 1, (k, v) => v + 1); };
+		c.Layout += delegate { counts.AddOrUpdate(key + ".layout", 1, (k, v) => v + 1); };
+		foreach (System.Windows.Forms.Control k in c.Controls)
+			Hook(k);
+	}
+
 	static object Field(object o, string name)
 	{
 		for (Type t = o.GetType(); ; t = t.BaseType)
@@ -166,7 +176,13 @@ public class HardwareTests
 
 		Focus(tree, InModel(typeof(DeviceServer), ds.Id));
 		Press(tree, "buttonAdd_Click");
+		ws.Ui(() => { foreach (Form fm in Application.OpenForms) Hook(fm); });
 		Ok(ws.WaitForm<Editor_DeviceQuest>());
+		for (int k = 0; k < 4; k++)
+		{
+			Thread.Sleep(1500);
+			File.AppendAllText("/tmp/hwdbg.txt", "DBG counts " + string.Join(" ", counts.Select(kv => kv.Key + "=" + kv.Value)) + "\n");
+		}
 		Device_Quest port = Wait(() => Server<Device_Quest>().FirstOrDefault(d => d.DeviceServerID == ds.Id));
 
 		Focus(tree, InModel(typeof(Device_Quest), port.Id));
