@@ -1,6 +1,8 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Runtime.Remoting;
 using System.Threading;
 using System.Windows.Forms;
@@ -44,6 +46,7 @@ public class WorkStationFixture : IDisposable
 				Control(login, "textBoxLogin").Text = "admin";
 				Control(login, "textBoxPassword").Text = "admin";
 				((Button)Control(login, "buttonOK")).PerformClick();
+				login.Close();
 				Main = WSContext.formMainExec;
 				Assert.NotNull(Main);
 				WSContext.StartEventRequest();
@@ -88,24 +91,48 @@ public class WorkStationFixture : IDisposable
 		Main.BeginInvoke(a);
 	}
 
-	/// <summary>Waits for a visible form of the type (a dialog that the workstation opened).</summary>
+	/// <summary>
+	/// Posts an empty message to the workstation's thread: Mono's modal loop sees its dialog closed only after a message
+	/// that it dispatches, and what Invoke runs is not one.
+	/// </summary>
+	public void WakeUp()
+	{
+		Type xplatUI = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI");
+		MethodInfo post = xplatUI.GetMethods(BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public)
+			.First(m => m.Name == "PostMessage" && m.GetParameters()[0].ParameterType == typeof(IntPtr));
+		Ui(() => post.Invoke(null, new object[] { Main.Handle, Enum.ToObject(post.GetParameters()[1].ParameterType, 0), IntPtr.Zero, IntPtr.Zero }));
+	}
+
+	/// <summary>Waits for a visible form of the type (the last dialog of the type that the workstation opened).</summary>
 	public F WaitForm<F>() where F : Form
 	{
 		DateTime end = DateTime.Now.AddSeconds(30);
 		while (DateTime.Now < end)
 		{
-			F form = Ui(delegate
-			{
-				foreach (Form f in Application.OpenForms)
-					if (f is F && f.Visible)
-						return (F)f;
-				return null;
-			});
+			F form = Ui(() => Application.OpenForms.OfType<F>().LastOrDefault(f => f.Visible));
 			if (form != null)
 				return form;
+			WakeUp();
 			Thread.Sleep(200);
 		}
-		throw new TimeoutException(typeof(F).Name + " did not open");
+		throw new TimeoutException(typeof(F).Name + " did not open: " + OpenForms());
+	}
+
+	/// <summary>The open forms with their titles and the text of an open message box.</summary>
+	public string OpenForms()
+	{
+		return string.Join(" | ", Ui(() => Application.OpenForms.Cast<Form>().Where(f => f.Visible).Select(f => f.GetType().Name + ": " + f.Text + " "
+			+ f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(f)).ToArray()));
+	}
+
+	/// <summary>Closes the dialogs still open, the last opened first.</summary>
+	public void CloseDialogs()
+	{
+		Ui(delegate
+		{
+			foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != Main && f.Visible).Reverse().ToArray())
+				f.Close();
+		});
 	}
 
 	/// <summary>Exits as File/Exit does (the operator is logged off), then stops the logic server.</summary>

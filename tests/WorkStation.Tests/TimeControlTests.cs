@@ -1,8 +1,6 @@
 using System;
 using System.Collections;
 using System.Linq;
-using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Pribeza.Quest2.CommonLibrary.Classes;
 using Pribeza.Quest2.QuestWindowsControlLibrary;
@@ -15,97 +13,23 @@ using Xunit;
 /// is the one its first editor offers (the first without a calendar), the chain is made once for the tests that need it.
 /// </summary>
 [Collection("WorkStation")]
-public class TimeControlTests
+public class TimeControlTests : ScreenTests
 {
-	const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
-	readonly WorkStationFixture ws;
-	static readonly string tag = (DateTime.Now.Ticks / 10000 % 1000000).ToString();
 	static Calendar calendar;
 	static WorkSchedule schedule;
 	static WorkTimeDoorGroup doors;
 
-	public TimeControlTests(WorkStationFixture ws)
+	public TimeControlTests(WorkStationFixture ws) : base(ws)
 	{
-		this.ws = ws;
-	}
-
-	static object F(object o, string name)
-	{
-		for (Type t = o.GetType(); t != null; t = t.BaseType)
-		{
-			FieldInfo f = t.GetField(name, Any | BindingFlags.DeclaredOnly);
-			if (f != null)
-				return f.GetValue(o);
-		}
-		return null;
-	}
-
-	/// <summary>Opens the screen from the navigation bar and calls its handler (the one that opens a dialog).</summary>
-	void Press(string screen, string handler, int select = 0)
-	{
-		ws.Ui(() => ws.Main.ActivateViewControlByExecuterName(screen));
-		BaseControl_ItemsList c = ws.Ui(() => (BaseControl_ItemsList)WorkStationFixture.Control(ws.Main, screen));
-		if (select != 0)
-			Wait(() => ws.Ui(() =>
-			{
-				c.gridItemView.ClearSelection();
-				for (int h = 0; h < c.gridItemView.RowCount; h++)
-					if (((DatabaseObject)c.gridItemView.GetRow(h)).Id == select)
-					{
-						c.gridItemView.FocusedRowHandle = h;
-						c.gridItemView.SelectRow(h);
-						return c;
-					}
-				return null;
-			}));
-		Invoke(c, handler);
-	}
-
-	void Invoke(object o, string handler)
-	{
-		ws.UiAsync(() => o.GetType().GetMethod(handler, Any).Invoke(o, new object[] { null, EventArgs.Empty }));
-	}
-
-	void Ok(Form f)
-	{
-		ws.UiAsync(() => ((Button)WorkStationFixture.Control(f, "buttonOK")).PerformClick());
-		for (DateTime end = DateTime.Now.AddSeconds(20); ws.Ui(() => f.Visible); Thread.Sleep(200))
-			Assert.True(DateTime.Now < end, string.Join(" | ", ws.Ui(() => Application.OpenForms.Cast<Form>().Where(x => x.Visible).Select(x => x.Text + ": " + string.Join(" ", x.Controls.Cast<Control>().Select(y => y.Text))).ToArray())));
 	}
 
 	void Choose(Form f, string combo, int id)
 	{
 		ws.Ui(() =>
 		{
-			ComboBox c = (ComboBox)F(f, combo);
+			ComboBox c = (ComboBox)Field(f, combo);
 			c.SelectedItem = c.Items.OfType<DatabaseObject>().First(o => o.Id == id);
 		});
-	}
-
-	static T Wait<T>(Func<T> f) where T : class
-	{
-		for (DateTime end = DateTime.Now.AddSeconds(20); DateTime.Now < end; Thread.Sleep(200))
-		{
-			T t = f();
-			if (t != null)
-				return t;
-		}
-		throw new TimeoutException(typeof(T).Name);
-	}
-
-	static T Server<T>(Func<T, bool> match) where T : DatabaseObject
-	{
-		return Wait(() =>
-		{
-			DatabaseObjectList list;
-			Assert.True((bool)WSContext.LSforWS.GetDatabaseObjectList(typeof(T), out list));
-			return list.Cast<T>().FirstOrDefault(match);
-		});
-	}
-
-	T InModel<T>(int id) where T : DatabaseObject
-	{
-		return Wait(() => ws.Ui(() => (T)WSContext.wsModel.GetDatabaseObjectByID(typeof(T), id)));
 	}
 
 	/// <summary>The calendar of the year (or of the one that Editor_SetCalendarYear offers), with its 2 January a holiday.</summary>
@@ -114,8 +38,8 @@ public class TimeControlTests
 		Press("ViewControl_Calendar", "buttonAdd_Click");
 		Editor_SetCalendarYear first = ws.WaitForm<Editor_SetCalendarYear>();
 		if (year != 0)
-			ws.Ui(() => ((NumericUpDown)F(first, "numericYear")).Value = year);
-		year = ws.Ui(() => (int)((NumericUpDown)F(first, "numericYear")).Value);
+			ws.Ui(() => ((NumericUpDown)Field(first, "numericYear")).Value = year);
+		year = ws.Ui(() => (int)((NumericUpDown)Field(first, "numericYear")).Value);
 		Ok(first);
 		Editor_Calendar editor = ws.WaitForm<Editor_Calendar>();
 		ws.Ui(() =>
@@ -123,7 +47,7 @@ public class TimeControlTests
 			st_SpecialDay day;
 			day.date = new DateTime(year, 1, 2);
 			day.type = (int)TimeControlDayEnum.HolidayType;
-			((CalendarTimeControl)F(editor, "calendarTimeControl1")).AddSpecialDay(day);
+			((CalendarTimeControl)Field(editor, "calendarTimeControl1")).AddSpecialDay(day);
 		});
 		Ok(editor);
 		return InModel<Calendar>(Server<Calendar>(c => c.Year == year).Id);
@@ -138,7 +62,7 @@ public class TimeControlTests
 		calendar = past == null ? MakeCalendar(DateTime.Today.Year - 1) : InModel<Calendar>(past.Id);
 		Press("ViewControl_BaseWorkSchedule", "buttonAdd_Click");
 		Form first = ws.WaitForm<Editor_SetBaseWorkSchedule>();
-		ws.Ui(() => ((TextBox)F(first, "textBoxName")).Text = "Base " + tag);
+		ws.Ui(() => ((TextBox)Field(first, "textBoxName")).Text = "Base " + tag);
 		Choose(first, "comboBoxCalendar", calendar.Id);
 		Ok(first);
 		Ok(ws.WaitForm<Editor_BaseWorkSchedule>());
@@ -149,7 +73,7 @@ public class TimeControlTests
 		Choose(choose, "comboBoxBaseSchedule", baseSchedule.Id);
 		Ok(choose);
 		Form editor = ws.WaitForm<Editor_WorkSchedule>();
-		ws.Ui(() => ((TextBox)F(editor, "textBoxName")).Text = "Work " + tag);
+		ws.Ui(() => ((TextBox)Field(editor, "textBoxName")).Text = "Work " + tag);
 		Ok(editor);
 		return schedule = InModel<WorkSchedule>(Server<WorkSchedule>(w => w.Name == "Work " + tag).Id);
 	}
@@ -159,8 +83,8 @@ public class TimeControlTests
 	{
 		Press("ViewControl_WorkTimeDoorGroup", "buttonAdd_Click");
 		Form editor = ws.WaitForm<Editor_WorkTimeDoorGroup>();
-		ws.Ui(() => ((TextBox)F(editor, "textBoxName")).Text = "Doors " + tag);
-		Invoke(editor, "buttonAddLink_Click");
+		ws.Ui(() => ((TextBox)Field(editor, "textBoxName")).Text = "Doors " + tag);
+		Click(editor, "buttonAddLink_Click");
 		Form link = ws.WaitForm<Editor_WorkTimeDoorGroup_AddLink>();
 		Choose(link, "comboBoxAccessPoint", 2);
 		Ok(link);
@@ -226,9 +150,9 @@ public class TimeControlTests
 		Form editor = ws.WaitForm<Editor_AbsenceType>();
 		ws.Ui(() =>
 		{
-			((TextBox)F(editor, "textBoxName")).Text = "Leave " + tag;
-			((TextBox)F(editor, "textBoxSignOfType")).Text = "L";
-			((NumericUpDown)F(editor, "numericWorktimeRate")).Value = 50;
+			((TextBox)Field(editor, "textBoxName")).Text = "Leave " + tag;
+			((TextBox)Field(editor, "textBoxSignOfType")).Text = "L";
+			((NumericUpDown)Field(editor, "numericWorktimeRate")).Value = 50;
 		});
 		Ok(editor);
 		AbsenceType type = InModel<AbsenceType>(Server<AbsenceType>(t => t.Name == "Leave " + tag).Id);
@@ -242,8 +166,8 @@ public class TimeControlTests
 		{
 			absence.questPopupControlGridUser.EditValue = user;
 			absence.questPopupControlGridAbsenceType.EditValue = type;
-			((Pribeza.Quest2.WorkStation.Control.QuestDateTimeControl)F(absence, "questDateTimeControlBegin")).EditValue = begin;
-			((Pribeza.Quest2.WorkStation.Control.QuestDateTimeControl)F(absence, "questDateTimeControlEnd")).EditValue = begin.AddHours(9);
+			((Pribeza.Quest2.WorkStation.Control.QuestDateTimeControl)Field(absence, "questDateTimeControlBegin")).EditValue = begin;
+			((Pribeza.Quest2.WorkStation.Control.QuestDateTimeControl)Field(absence, "questDateTimeControlEnd")).EditValue = begin.AddHours(9);
 		});
 		Ok(absence);
 		Absence saved = Server<Absence>(a => a.AbsenceTypeId == type.Id);
@@ -281,9 +205,10 @@ public class TimeControlTests
 		template.DateFrom = day;
 		template.DateTo = day.AddDays(1).AddSeconds(-1);
 		Assert.True((bool)ws.Ui(() => WSContext.wsModel.controller.Add(template)));
-		Press("ViewControl_ReportTemplateForTimeControl", "buttonMakeReport_Click", InModel<WorkTimeReportTemplate>(template.Id).Id);
+		InModel<WorkTimeReportTemplate>(template.Id);
+		Press("ViewControl_ReportTemplateForTimeControl", "buttonMakeReport_Click", t => t.Id == template.Id);
 		Form_WorkTimeReport report = ws.WaitForm<Form_WorkTimeReport>();
-		ArrayList rows = ws.Ui(() => (ArrayList)((DevExpress.XtraGrid.GridControl)F(report, "gridControlReport")).DataSource);
+		ArrayList rows = ws.Ui(() => (ArrayList)((DevExpress.XtraGrid.GridControl)Field(report, "gridControlReport")).DataSource);
 		ws.Ui(() => report.Close());
 		cl_TimeControlResource.WorkTimeRecord row = (cl_TimeControlResource.WorkTimeRecord)Assert.Single(rows);
 		Assert.Equal(TimeSpan.FromHours(8), row.Actual);

@@ -2,8 +2,6 @@ using System;
 using System.Collections;
 using System.Drawing;
 using System.Linq;
-using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraPrinting;
@@ -17,100 +15,10 @@ using Xunit;
 /// as the user does it and read back from the logic server.
 /// </summary>
 [Collection("WorkStation")]
-public class PersonnelTests
+public class PersonnelTests : ScreenTests
 {
-	const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
-	readonly WorkStationFixture ws;
-	readonly string tag = (DateTime.Now.Ticks / 10000 % 1000000).ToString();
-
-	public PersonnelTests(WorkStationFixture ws)
+	public PersonnelTests(WorkStationFixture ws) : base(ws)
 	{
-		this.ws = ws;
-	}
-
-	/// <summary>Opens the screen from the navigation bar, selects the objects and presses its button (which may open a dialog).</summary>
-	BaseControl_ItemsList Press(string screen, string button, Func<DatabaseObject, bool> select = null)
-	{
-		ws.Ui(() => ws.Main.ActivateViewControlByExecuterName(screen));
-		BaseControl_ItemsList c = ws.Ui(() => (BaseControl_ItemsList)WorkStationFixture.Control(ws.Main, screen));
-		if (select != null)
-			ws.Ui(() => Select(c.gridItemView, select));
-		Click(c, button);
-		return c;
-	}
-
-	void Click(object c, string handler)
-	{
-		ws.UiAsync(() => c.GetType().GetMethod(handler, Any).Invoke(c, new object[] { null, EventArgs.Empty }));
-	}
-
-	static void Select(GridView view, Func<DatabaseObject, bool> select)
-	{
-		view.ClearSelection();
-		for (int h = 0; h < view.RowCount; h++)
-			if (select((DatabaseObject)view.GetRow(h)))
-			{
-				view.FocusedRowHandle = h;
-				view.SelectRow(h);
-			}
-	}
-
-	/// <summary>Clicks a button of an editor's tool bar (which may open a dialog).</summary>
-	void Tool(Form f, string bar, string button)
-	{
-		ws.UiAsync(() => typeof(ToolBar).GetMethod("OnButtonClick", Any).Invoke(WorkStationFixture.Control(f, bar),
-			new object[] { new ToolBarButtonClickEventArgs((ToolBarButton)f.GetType().GetField(button, Any).GetValue(f)) }));
-	}
-
-	void Ok(Form f)
-	{
-		Button ok = (Button)WorkStationFixture.Control(f, "buttonOK");
-		Wait(() => ws.Ui(() => ok.Enabled) ? ok : null);
-		ws.UiAsync(() => ok.PerformClick());
-		// closed (Mono leaves Visible set on a dialog that ShowDialog has closed)
-		Wait(() => ws.Ui(() => Application.OpenForms.Cast<Form>().Contains(f)) ? null : f);
-	}
-
-	/// <summary>Answers "Yes" to the question the workstation asks.</summary>
-	void Yes()
-	{
-		Button yes = Wait(() => ws.Ui(() => Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name == "MessageBoxForm")
-			.SelectMany(f => f.Controls.OfType<Button>()).FirstOrDefault(b => b.Text.Replace("&", "") == "Yes")));
-		ws.UiAsync(() => yes.PerformClick());
-	}
-
-	void Set(Form f, string name, string text)
-	{
-		ws.Ui(() => WorkStationFixture.Control(f, name).Text = text);
-	}
-
-	T Wait<T>(Func<T> f) where T : class
-	{
-		for (DateTime end = DateTime.Now.AddSeconds(20); DateTime.Now < end; Thread.Sleep(200))
-		{
-			T t = f();
-			if (t != null)
-				return t;
-		}
-		throw new TimeoutException(string.Join(" | ", ws.Ui(() => Application.OpenForms.Cast<Form>().Where(x => x.Visible).Select(x => x.GetType().Name + ":" + x.Text + ":" + (x.GetType().GetField("msgbox_text", Any) == null ? "" : x.GetType().GetField("msgbox_text", Any).GetValue(x))).ToArray())));
-	}
-
-	static T[] Server<T>()
-	{
-		DatabaseObjectList list;
-		Assert.True((bool)WSContext.LSforWS.GetDatabaseObjectList(typeof(T), out list));
-		return list.Cast<T>().ToArray();
-	}
-
-	T Named<T>(string name) where T : DatabaseObjectWithName
-	{
-		try { return Wait(() => Server<T>().FirstOrDefault(o => o.Name == name)); }
-		catch (TimeoutException e) { throw new Exception("DBG " + name + " // " + string.Join(",", Server<T>().Select(o => o.Name)) + " // " + string.Join(",", ws.Ui(() => WSContext.wsModel.GetDatabaseObjectList(typeof(T)).Cast<T>().Select(o => o.Name).ToArray())), e); }
-	}
-
-	DatabaseObject InModel(Type type, int id)
-	{
-		return Wait(() => ws.Ui(() => WSContext.wsModel.GetDatabaseObjectByID(type, id)));
 	}
 
 	/// <summary>An employee written to the logic server elsewhere, once the workstation's model holds him.</summary>
@@ -124,7 +32,7 @@ public class PersonnelTests
 		user.PrepareForSendToBD(ObjectOperation.Add, 1, -1);
 		int id;
 		Assert.True((bool)WSContext.LSforWS.AddDatabaseObject(user, out id));
-		return (User)InModel(typeof(User), id);
+		return InModel<User>(id);
 	}
 
 	[Fact]
@@ -137,22 +45,22 @@ public class PersonnelTests
 		Set(editor, "textBoxUserNumber", "N" + tag);
 		Set(editor, "textBoxPhoneWork", "+7 (495) 123-45-67");
 		Ok(editor);
-		User user = Wait(() => Server<User>().FirstOrDefault(u => u.LastName == "Petrov" + tag));
+		User user = Server<User>(u => u.LastName == "Petrov" + tag);
 		Assert.Equal("Petr N" + tag + " +7 (495) 123-45-67", user.FirstName + " " + user.UserNumber + " " + user.PnoneNumberWork);
 
-		InModel(typeof(User), user.Id);
+		InModel<User>(user.Id);
 		Press("ViewControl_User", "buttonChange_Click", u => u.Id == user.Id);
 		editor = ws.WaitForm<Editor_User>();
 		Set(editor, "textBoxMiddleName", "Petrovich");
 		Set(editor, "textBoxPassportNumber", "123456");
 		Ok(editor);
-		user = Wait(() => Server<User>().FirstOrDefault(u => u.Id == user.Id && u.MiddleName == "Petrovich"));
+		user = Server<User>(u => u.Id == user.Id && u.MiddleName == "Petrovich");
 		Assert.Equal("Petrov" + tag + " 123456", user.LastName + " " + user.PassportNumber);
 
 		Wait(() => ws.Ui(() => ((User)WSContext.wsModel.GetDatabaseObjectByID(typeof(User), user.Id)).MiddleName == "Petrovich" ? "" : null));
 		Press("ViewControl_User", "buttonRemove_Click", u => u.Id == user.Id);
 		Yes();
-		Wait(() => Server<User>().Any(u => u.Id == user.Id) ? null : "");
+		Until(() => !Server<User>().Any(u => u.Id == user.Id));
 	}
 
 	[Fact]
@@ -178,7 +86,7 @@ public class PersonnelTests
 		Set(editor, "textBoxName", "Head office " + tag);
 		Ok(editor);
 		Department parent = Named<Department>("Head office " + tag);
-		InModel(typeof(Department), parent.Id);
+		InModel<Department>(parent.Id);
 
 		Press("ViewControl_Department", "buttonAdd_Click");
 		editor = ws.WaitForm<Editor_Department>();
@@ -188,9 +96,8 @@ public class PersonnelTests
 		Department child = Named<Department>("Sales " + tag);
 		Assert.Equal(parent.Id, child.ParentDepartmentId);
 
-		InModel(typeof(Department), child.Id);
-		ws.Ui(() => ws.Main.ActivateViewControlByExecuterName("ViewControl_Department"));
-		BaseControl_ItemsList screen = ws.Ui(() => (BaseControl_ItemsList)WorkStationFixture.Control(ws.Main, "ViewControl_Department"));
+		InModel<Department>(child.Id);
+		BaseControl_ItemsList screen = Screen("ViewControl_Department");
 		ws.Ui(() =>
 		{
 			DevExpress.XtraTreeList.TreeList tree = (DevExpress.XtraTreeList.TreeList)WorkStationFixture.Control(screen, "treeListDepartment");
@@ -199,7 +106,7 @@ public class PersonnelTests
 		});
 		Click(screen, "buttonRemove_Click");
 		Yes();
-		Wait(() => Server<Department>().Any(d => d.Id == child.Id) ? null : "");
+		Until(() => !Server<Department>().Any(d => d.Id == child.Id));
 		Assert.Contains(Server<Department>(), d => d.Id == parent.Id);
 	}
 
@@ -235,10 +142,10 @@ public class PersonnelTests
 		Set(editor, "textBoxModel", "Volvo");
 		Set(editor, "textBoxColor", "red");
 		Ok(editor);
-		Car car = Wait(() => Server<Car>().FirstOrDefault(c => c.Number == "A" + tag));
+		Car car = Server<Car>(c => c.Number == "A" + tag);
 		Assert.Equal("Volvo red -1", car.CarModel + " " + car.Color + " " + car.UserID);
 
-		InModel(typeof(Car), car.Id);
+		InModel<Car>(car.Id);
 		Press("ViewControl_User", "buttonChange_Click", u => u.Id == driver.Id);
 		Editor_User user = ws.WaitForm<Editor_User>();
 		Tool(user, "toolBarCars", "toolBarCarsButtonAdd");
@@ -247,7 +154,7 @@ public class PersonnelTests
 		Ok(free);
 		Wait(() => ws.Ui(() => ((GridView)user.gridControlCars.MainView).RowCount == 1 ? user : null));
 		Ok(user);
-		Wait(() => Server<Car>().FirstOrDefault(c => c.Id == car.Id && c.UserID == driver.Id));
+		Server<Car>(c => c.Id == car.Id && c.UserID == driver.Id);
 	}
 
 	[Fact]
@@ -260,23 +167,19 @@ public class PersonnelTests
 		ws.Ui(() => editor.comboBoxKeyType.SelectedItem = editor.comboBoxKeyType.Items.Cast<KeyType>().First(t => t.Id == 2));
 		Set(editor, "textBoxKeyCode", code);
 		Ok(editor);
-		Key key = Wait(() => Server<Key>().FirstOrDefault(k => k.KeyCode == code));
+		Key key = Server<Key>(k => k.KeyCode == code);
 		Assert.Equal("2 -1", key.KeyTypeID + " " + key.UserID);
 
-		InModel(typeof(Key), key.Id);
+		InModel<Key>(key.Id);
 		Press("ViewControl_User", "buttonChange_Click", u => u.Id == owner.Id);
 		Editor_User user = ws.WaitForm<Editor_User>();
-		string hd = "";
-		ws.Ui(() => user.HandleDestroyed += (s, e) => hd += " HD " + Environment.StackTrace);
 		Tool(user, "toolBarKey", "toolBarButtonAdd");
 		Editor_KeyToUser free = ws.WaitForm<Editor_KeyToUser>();
 		ws.Ui(() => Select(free.gridViewFreeKeys, k => k.Id == key.Id));
 		Ok(free);
 		Wait(() => ws.Ui(() => ((GridView)user.gridControlKey.MainView).RowCount == 1 ? user : null));
 		Ok(user);
-		DateTime t0 = DateTime.Now;
-		try { Wait(() => Server<Key>().FirstOrDefault(k => k.Id == key.Id && k.UserID == owner.Id)); }
-		catch (TimeoutException) { IAsyncResult r = ws.Main.BeginInvoke((Action)(() => { })); bool alive = r.AsyncWaitHandle.WaitOne(5000); throw new Exception("DBG key " + Server<Key>().First(k => k.Id == key.Id).UserID + " owner " + owner.Id + " after " + (DateTime.Now - t0) + " ui alive " + alive + " user " + ws.Ui(() => user.Visible + " " + user.DialogResult + " " + user.Modal + " " + user.IsHandleCreated + " free " + free.Visible + " " + free.DialogResult + " " + free.Modal + " " + free.IsHandleCreated + " forms " + string.Join(",", Application.OpenForms.Cast<Form>().Select(x => x.GetType().Name + x.Visible)) + " HDSTACK " + hd)); }
+		Server<Key>(k => k.Id == key.Id && k.UserID == owner.Id);
 	}
 
 	[Fact]
@@ -299,7 +202,7 @@ public class PersonnelTests
 		Assert.Equal(1, badge.Type);
 		Assert.Equal("86x54 " + fields, badge.badgeData.Width + "x" + badge.badgeData.Height + " " + badge.badgeData.Fields.Cast<BadgeField>().Count(f => f.InUse));
 
-		InModel(typeof(Badge), badge.Id);
+		InModel<Badge>(badge.Id);
 		int[] users = { AddUser("Smith" + tag, u => u.BadgeId = badge.Id).Id, AddUser("Jones" + tag, u => u.BadgeId = badge.Id).Id };
 		Press("ViewControl_User", "buttonPrint_Click", u => users.Contains(u.Id));
 		Form preview = Wait(() => ws.Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Controls.OfType<DevExpress.XtraPrinting.Control.PrintControl>().Any())));

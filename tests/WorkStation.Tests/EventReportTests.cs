@@ -1,7 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
-using System.Threading;
 using DevExpress.XtraGrid;
 using Pribeza.Quest2.CommonLibrary.Classes;
 using Pribeza.Quest2.WorkStation;
@@ -11,26 +9,10 @@ using Xunit;
 /// Event reports: a template's report built by its screen from the journal of the logic server, and the event report list.
 /// </summary>
 [Collection("WorkStation")]
-public class EventReportTests
+public class EventReportTests : ScreenTests
 {
-	const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
-	readonly WorkStationFixture ws;
-	readonly string tag = (DateTime.Now.Ticks / 10000 % 1000000).ToString();
-
-	public EventReportTests(WorkStationFixture ws)
+	public EventReportTests(WorkStationFixture ws) : base(ws)
 	{
-		this.ws = ws;
-	}
-
-	static T Wait<T>(Func<T> f) where T : class
-	{
-		for (DateTime end = DateTime.Now.AddSeconds(20); DateTime.Now < end; Thread.Sleep(200))
-		{
-			T t = f();
-			if (t != null)
-				return t;
-		}
-		throw new TimeoutException(typeof(T).Name);
 	}
 
 	static int Add(DatabaseObject obj)
@@ -52,12 +34,6 @@ public class EventReportTests
 		int id;
 		Assert.True((bool)WSContext.LSforWS.AddDatabaseObject(pass, out id));
 		return id;
-	}
-
-	BaseControl_ItemsList Screen(string name)
-	{
-		ws.Ui(() => ws.Main.ActivateViewControlByExecuterName(name));
-		return ws.Ui(() => (BaseControl_ItemsList)WorkStationFixture.Control(ws.Main, name));
 	}
 
 	[Fact]
@@ -83,19 +59,8 @@ public class EventReportTests
 
 		BaseControl_ItemsList c = Screen("ViewControl_EventReportTemplate");
 		GridControl grid = ws.Ui(() => (GridControl)WorkStationFixture.Control(c, "gridControlEventReport"));
-		Wait(() => ws.Ui(() =>
-		{
-			for (int h = 0; h < c.gridItemView.RowCount; h++)
-				if (((DatabaseObject)c.gridItemView.GetRow(h)).Id == template.Id)
-				{
-					c.gridItemView.ClearSelection();
-					c.gridItemView.FocusedRowHandle = h;
-					c.gridItemView.SelectRow(h);
-					c.GetType().GetMethod("buttonReport_Click").Invoke(c, new object[] { null, EventArgs.Empty });
-					return grid.DataSource as DatabaseObjectList;
-				}
-			return null;
-		}));
+		Until(() => ws.Ui(() => Select(c.gridItemView, t => t.Id == template.Id)));
+		ws.Ui(() => c.GetType().GetMethod("buttonReport_Click", Any).Invoke(c, new object[] { null, EventArgs.Empty }));
 		Assert.Equal(inside, ws.Ui(() => ((DatabaseObjectList)grid.DataSource).Cast<Event>().Select(e => e.Id).OrderBy(i => i).ToArray()));
 	}
 
@@ -106,7 +71,7 @@ public class EventReportTests
 		int id = Pass(1, DateTime.Now);
 		GridControl grid = ws.Ui(() => (GridControl)WorkStationFixture.Control(c, "gridControlEventReport"));
 		Wait(() => ws.Ui(() => ((DatabaseObjectList)grid.DataSource).GetById(id)));
-		ws.Ui(() => c.GetType().GetMethod("buttonReport_Click", Any).Invoke(c, new object[] { null, EventArgs.Empty }));
-		Assert.True(ws.Ui(() => WorkStationFixture.Control(ws.Main, "ViewControl_EventReportTemplate").Visible));
+		Click(c, "buttonReport_Click");
+		Until(() => ws.Ui(() => WorkStationFixture.Control(ws.Main, "ViewControl_EventReportTemplate").Visible));
 	}
 }

@@ -1,9 +1,6 @@
 using System;
 using System.Linq;
-using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
-using DevExpress.XtraGrid.Views.Grid;
 using Pribeza.Quest2.CommonLibrary.Classes;
 using Pribeza.Quest2.WorkStation;
 using Xunit;
@@ -13,93 +10,10 @@ using Xunit;
 /// screen and editor as the user does it and read back from the logic server.
 /// </summary>
 [Collection("WorkStation")]
-public class AccessTests
+public class AccessTests : ScreenTests
 {
-	const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
-	readonly WorkStationFixture ws;
-	readonly string tag = (DateTime.Now.Ticks / 10000 % 1000000).ToString();
-
-	static System.Collections.Generic.List<DateTime> ticks;
-	public AccessTests(WorkStationFixture ws)
+	public AccessTests(WorkStationFixture ws) : base(ws)
 	{
-		this.ws = ws;
-		if (ticks == null) { ticks = new System.Collections.Generic.List<DateTime>(); ws.Ui(() => { System.Windows.Forms.Timer t = new System.Windows.Forms.Timer(); t.Interval = 200; t.Tick += delegate { lock (ticks) ticks.Add(DateTime.Now); }; t.Start(); }); }
-	}
-
-	/// <summary>Opens the screen from the navigation bar, selects its rows and presses its button (buttonAdd_Click, buttonChange_Click).</summary>
-	void Press(string screen, string button, Action<BaseControl_ItemsList> select = null)
-	{
-		ws.Ui(() => ws.Main.ActivateViewControlByExecuterName(screen));
-		BaseControl_ItemsList c = ws.Ui(() => (BaseControl_ItemsList)WorkStationFixture.Control(ws.Main, screen));
-		if (select != null)
-			ws.Ui(() => select(c));
-		ws.UiAsync(() => c.GetType().GetMethod(button, Any).Invoke(c, new object[] { null, EventArgs.Empty }));
-	}
-
-	static void Select(GridView view, Func<DatabaseObject, bool> select)
-	{
-		view.ClearSelection();
-		for (int h = 0; h < view.RowCount; h++)
-			if (select((DatabaseObject)view.GetRow(h)))
-			{
-				view.FocusedRowHandle = h;
-				view.SelectRow(h);
-			}
-	}
-
-	/// <summary>Clicks a button of an editor's tool bar (which may open a dialog).</summary>
-	void Tool(Form f, string bar, string button)
-	{
-		ws.UiAsync(() => typeof(ToolBar).GetMethod("OnButtonClick", Any).Invoke(WorkStationFixture.Control(f, bar),
-			new object[] { new ToolBarButtonClickEventArgs((ToolBarButton)f.GetType().GetField(button, Any).GetValue(f)) }));
-	}
-
-	void Ok(Form f)
-	{
-		Button ok = (Button)WorkStationFixture.Control(f, "buttonOK");
-		Until(() => ws.Ui(() => ok.Enabled));
-		ws.UiAsync(() => ok.PerformClick());
-	}
-
-	void Set(Form f, string name, string text)
-	{
-		ws.Ui(() => WorkStationFixture.Control(f, name).Text = text);
-	}
-
-	void Until(Func<bool> f)
-	{
-		Wait(() => f() ? "" : null);
-	}
-
-	T Wait<T>(Func<T> f) where T : class
-	{
-		DateTime st = DateTime.Now;
-		for (DateTime end = DateTime.Now.AddSeconds(20); DateTime.Now < end; Thread.Sleep(200))
-		{
-			T t = f();
-			if (t != null)
-				return t;
-		}
-		string tk; lock (ticks) tk = " ticks since start " + ticks.Count(x => x > st) + " last " + ticks.LastOrDefault().ToString("HH:mm:ss.fff") + " now " + DateTime.Now.ToString("HH:mm:ss.fff");
-		throw new TimeoutException(tk + " open: " + string.Join(", ", ws.Ui(() => Application.OpenForms.Cast<Form>().Where(x => x.Visible).Select(x => x.Text).ToArray())));
-	}
-
-	static T[] Server<T>()
-	{
-		DatabaseObjectList list;
-		Assert.True((bool)WSContext.LSforWS.GetDatabaseObjectList(typeof(T), out list));
-		return list.Cast<T>().ToArray();
-	}
-
-	T Named<T>(string name) where T : DatabaseObjectWithName
-	{
-		return Wait(() => Server<T>().FirstOrDefault(o => o.Name == name));
-	}
-
-	/// <summary>Waits for the workstation's model to hold the object (the event poll brings it).</summary>
-	void InModel(Type type, int id)
-	{
-		Until(() => ws.Ui(() => WSContext.wsModel.GetDatabaseObjectByID(type, id) != null));
 	}
 
 	[Fact]
@@ -121,27 +35,21 @@ public class AccessTests
 		});
 		Ok(add);
 		Until(() => ws.Ui(() => editor.gridViewLinks.RowCount == 2));
-		DateTime clicked = DateTime.MinValue, dlgEnd = DateTime.MinValue;
-		ws.Ui(() => { WorkStationFixture.Control(editor, "buttonOK").Click += delegate { clicked = DateTime.Now; }; editor.VisibleChanged += delegate { dlgEnd = DateTime.Now; }; });
-		DateTime okAt = DateTime.Now;
 		Ok(editor);
-		AccessRight right;
-		try { right = Named<AccessRight>("Doors " + tag); }
-		catch (Exception e) { throw new Exception("ok at " + okAt.ToString("HH:mm:ss.fff") + " clicked " + clicked.ToString("HH:mm:ss.fff") + " closed " + dlgEnd.ToString("HH:mm:ss.fff") + " dr " + editor.DialogResult + " " + e.Message); }
+		AccessRight right = Named<AccessRight>("Doors " + tag);
 		Assert.Equal(new[] { "2:1", "3:1" }, Server<Link_ScheduleAndItem>().Where(l => l.AccessRightID == right.Id)
 			.Select(l => l.ItemID + ":" + l.ScheduleID).OrderBy(s => s));
 
-		InModel(typeof(AccessRight), right.Id);
-		Press("ViewControl_User", "buttonChange_Click", c => Select(c.gridItemView, u => u.Id == 1));
+		InModel<AccessRight>(right.Id);
+		Press("ViewControl_User", "buttonChange_Click", u => u.Id == 1);
 		Editor_User user = ws.WaitForm<Editor_User>();
 		Tool(user, "toolBarAccessRights", "toolBarButton_AddAccessRight");
 		Editor_User_AddAccessRightLinks free = ws.WaitForm<Editor_User_AddAccessRightLinks>();
 		ws.Ui(() => Select(free.gridViewFreeAR, r => r.Id == right.Id));
 		Ok(free);
-		Until(() => !ws.Ui(() => free.Visible));
 		Ok(user);
 		// the user's group of rights: GroupId the user, EntityId the right
-		Wait(() => Server<Link_AccessRightAndUser>().FirstOrDefault(l => l.GroupId == 1 && l.EntityId == right.Id));
+		Server<Link_AccessRightAndUser>(l => l.GroupId == 1 && l.EntityId == right.Id);
 	}
 
 	[Fact]
@@ -199,7 +107,7 @@ public class AccessTests
 		guards.Name = "Guards " + tag;
 		guards.Model = WSContext.wsModel;
 		Assert.True(ws.Ui(() => (bool)WSContext.wsModel.controller.Add(guards)));
-		InModel(typeof(Role), guards.Id);
+		InModel<Role>(guards.Id);
 
 		// policy 9: the "Access schedules" screen, under policy 102 of the "Access" group
 		Press("ViewControl_SecurityPolicy", "buttonChange_Click", c =>
@@ -239,7 +147,7 @@ public class AccessTests
 		Set(editor, "textBoxPassword", "secret");
 		Set(editor, "textBoxPasswordConfirm", "secret");
 		ws.Ui(() => editor.comboBoxRole.SelectedItem = WSContext.wsModel.GetDatabaseObjectByID(typeof(Role), 1));
-		Ok(editor);
+		Ok(editor, false);
 		Form warning = Wait(() => ws.Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm")));
 		Assert.Contains("admin", ws.Ui(() => (string)warning.GetType().GetField("msgbox_text", Any).GetValue(warning)));
 		ws.Ui(() => warning.Close());
@@ -247,8 +155,8 @@ public class AccessTests
 
 		Set(editor, "textBoxLogin", "guard" + tag);
 		Ok(editor);
-		Operator op = Wait(() => Server<Operator>().FirstOrDefault(o => o.Login == "guard" + tag));
+		Operator op = Server<Operator>(o => o.Login == "guard" + tag);
 		Assert.Equal(1, op.RoleID);
-		Assert.Single(Server<Operator>().Where(o => o.Login == "admin"));
+		Assert.Single(Server<Operator>(), o => o.Login == "admin");
 	}
 }

@@ -1,0 +1,164 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using DevExpress.XtraGrid.Views.Grid;
+using Pribeza.Quest2.CommonLibrary.Classes;
+using Pribeza.Quest2.WorkStation;
+using Xunit;
+
+/// <summary>
+/// What the screen tests do as the operator does it: open a screen from the navigation bar, select its rows, press its
+/// buttons, fill and confirm the editors; then read the result back from the logic server or the workstation's model.
+/// A test leaves no dialog behind: what it left open (a failed one) is closed after it.
+/// </summary>
+public abstract class ScreenTests : IDisposable
+{
+	protected const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+	protected readonly WorkStationFixture ws;
+	protected readonly string tag = (DateTime.Now.Ticks / 10000 % 1000000).ToString();
+
+	protected ScreenTests(WorkStationFixture ws)
+	{
+		this.ws = ws;
+	}
+
+	public void Dispose()
+	{
+		ws.CloseDialogs();
+	}
+
+	protected BaseControl_ItemsList Screen(string name)
+	{
+		ws.Ui(() => ws.Main.ActivateViewControlByExecuterName(name));
+		return ws.Ui(() => (BaseControl_ItemsList)WorkStationFixture.Control(ws.Main, name));
+	}
+
+	/// <summary>Opens the screen, selects its rows (once it shows them) and presses its button (which may open a dialog).</summary>
+	protected BaseControl_ItemsList Press(string screen, string handler, Func<DatabaseObject, bool> select = null)
+	{
+		BaseControl_ItemsList c = Screen(screen);
+		if (select != null)
+			Until(() => ws.Ui(() => Select(c.gridItemView, select)));
+		Click(c, handler);
+		return c;
+	}
+
+	protected BaseControl_ItemsList Press(string screen, string handler, Action<BaseControl_ItemsList> select)
+	{
+		BaseControl_ItemsList c = Screen(screen);
+		ws.Ui(() => select(c));
+		Click(c, handler);
+		return c;
+	}
+
+	/// <summary>Calls a click handler of a screen or a dialog (which may open a dialog).</summary>
+	protected void Click(object c, string handler)
+	{
+		ws.UiAsync(() => c.GetType().GetMethod(handler, Any).Invoke(c, new object[] { null, EventArgs.Empty }));
+	}
+
+	protected static bool Select(GridView view, Func<DatabaseObject, bool> select)
+	{
+		bool any = false;
+		view.ClearSelection();
+		for (int h = 0; h < view.RowCount; h++)
+			if (select((DatabaseObject)view.GetRow(h)))
+			{
+				view.FocusedRowHandle = h;
+				view.SelectRow(h);
+				any = true;
+			}
+		return any;
+	}
+
+	/// <summary>Clicks a button of a tool bar (which may open a dialog).</summary>
+	protected void Tool(Control owner, string bar, string button)
+	{
+		ws.UiAsync(() => typeof(ToolBar).GetMethod("OnButtonClick", Any).Invoke(Field(owner, bar),
+			new object[] { new ToolBarButtonClickEventArgs((ToolBarButton)Field(owner, button)) }));
+	}
+
+	/// <summary>Presses the dialog's OK and waits for it to close (unless it is to stay open, refusing what it holds).</summary>
+	protected void Ok(Form f, bool closes = true)
+	{
+		Button ok = (Button)WorkStationFixture.Control(f, "buttonOK");
+		Until(() => ws.Ui(() => ok.Enabled));
+		ws.UiAsync(() => ok.PerformClick());
+		ws.WakeUp();
+		// Mono may leave Visible set on a dialog that ShowDialog has closed
+		if (closes)
+			Until(() => ws.Ui(() => !f.Visible || !Application.OpenForms.Cast<Form>().Contains(f)));
+	}
+
+	/// <summary>Answers "Yes" to the question the workstation asks.</summary>
+	protected void Yes()
+	{
+		Button yes = Wait(() => ws.Ui(() => Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name == "MessageBoxForm")
+			.SelectMany(f => f.Controls.OfType<Button>()).FirstOrDefault(b => b.Text.Replace("&", "") == "Yes")));
+		ws.UiAsync(() => yes.PerformClick());
+	}
+
+	/// <summary>Sets a control's text, its selected index (an int) or its value.</summary>
+	protected void Set(Form f, string name, object value)
+	{
+		ws.Ui(() =>
+		{
+			Control c = WorkStationFixture.Control(f, name);
+			c.GetType().GetProperty(value is string ? "Text" : value is int ? "SelectedIndex" : "Value").SetValue(c, value);
+		});
+	}
+
+	protected static object Field(object o, string name)
+	{
+		for (Type t = o.GetType(); t != null; t = t.BaseType)
+		{
+			FieldInfo f = t.GetField(name, Any | BindingFlags.DeclaredOnly);
+			if (f != null)
+				return f.GetValue(o);
+		}
+		return null;
+	}
+
+	protected T Wait<T>(Func<T> f, int seconds = 30) where T : class
+	{
+		for (DateTime end = DateTime.Now.AddSeconds(seconds); DateTime.Now < end; Thread.Sleep(200))
+		{
+			T t = f();
+			if (t != null)
+				return t;
+			ws.WakeUp();
+		}
+		throw new TimeoutException(ws.OpenForms());
+	}
+
+	protected void Until(Func<bool> f, int seconds = 30)
+	{
+		Wait(() => f() ? "" : null, seconds);
+	}
+
+	protected static T[] Server<T>()
+	{
+		DatabaseObjectList list;
+		Assert.True((bool)WSContext.LSforWS.GetDatabaseObjectList(typeof(T), out list));
+		return list.Cast<T>().ToArray();
+	}
+
+	/// <summary>The first object of the logic server that matches (once there is one).</summary>
+	protected T Server<T>(Func<T, bool> match) where T : class
+	{
+		return Wait(() => Server<T>().FirstOrDefault(match));
+	}
+
+	protected T Named<T>(string name) where T : DatabaseObjectWithName
+	{
+		return Server<T>(o => o.Name == name);
+	}
+
+	/// <summary>The object of the workstation's model, once the event poll has brought it.</summary>
+	protected T InModel<T>(int id) where T : DatabaseObject
+	{
+		return Wait(() => ws.Ui(() => (T)WSContext.wsModel.GetDatabaseObjectByID(typeof(T), id)));
+	}
+}
