@@ -677,6 +677,7 @@ namespace Pribeza.Quest2.CommonLibrary.Classes
                     case en_EntityType.Key: return this.KeyId;
                     case en_EntityType.SBL: return this.BusinessLogicalServerId;
                     case en_EntityType.User: return this.UserId;
+                    case en_EntityType.B_Operator: return this.OperatorId;
                     default: return -1;
                 }
             }
@@ -698,6 +699,7 @@ namespace Pribeza.Quest2.CommonLibrary.Classes
                 case en_EntityType.Key: type = typeof(Key); break;
                 case en_EntityType.SBL: type = typeof(BusinessLogicalServer); break;
                 case en_EntityType.User: type = typeof(User); break;
+                case en_EntityType.B_Operator: type = typeof(Operator); break;
                 default: return null;
             }
 
