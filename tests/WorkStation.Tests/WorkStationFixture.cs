@@ -97,11 +97,12 @@ public class WorkStationFixture : IDisposable
 	/// </summary>
 	public void WakeUp()
 	{
-		Type xplatUI = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI");
-		MethodInfo post = xplatUI.GetMethods(BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public)
-			.First(m => m.Name == "PostMessage" && m.GetParameters()[0].ParameterType == typeof(IntPtr));
-		Ui(() => post.Invoke(null, new object[] { Main.Handle, Enum.ToObject(post.GetParameters()[1].ParameterType, 0), IntPtr.Zero, IntPtr.Zero }));
+		Ui(() => PostMessage.Invoke(null, new object[] { Main.Handle, Enum.ToObject(PostMessage.GetParameters()[1].ParameterType, 0), IntPtr.Zero, IntPtr.Zero }));
 	}
+
+	static readonly MethodInfo PostMessage = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI")
+		.GetMethods(BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public)
+		.First(m => m.Name == "PostMessage" && m.GetParameters()[0].ParameterType == typeof(IntPtr));
 
 	/// <summary>Waits for a visible form of the type (the last dialog of the type that the workstation opened).</summary>
 	public F WaitForm<F>() where F : Form
