@@ -445,7 +445,7 @@ namespace Pribeza.Quest2.QuestWindowsControlLibrary
 		{
 			if (CalendarTimeControl_Click_Left(sender, e))
 			{
-				contextMenuDay.Show(this, mouseCurrPosition);
+				contextMenuDay.Show(this, mouseCurrPosition + (Size)MONTH_JANUARY_COORDINATE);
 			}
 			return true;
 		}
@@ -486,7 +486,7 @@ namespace Pribeza.Quest2.QuestWindowsControlLibrary
 
 		private void CalendarTimeControl_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
-			mouseCurrPosition = new Point(e.X, e.Y);
+			mouseCurrPosition = new Point(e.X, e.Y) - (Size)MONTH_JANUARY_COORDINATE;
 			mouseCurrButton = e.Button;
 		}
 
