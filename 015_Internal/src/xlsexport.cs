@@ -278,7 +278,7 @@ namespace Pribeza
 				{
 					int result;
 
-					 uint pApplication = *((uint*)((uint)m_pclXLExport + 4));
+					 uint pApplication = *((uint*)((nint)m_pclXLExport + 4));
 					int status;
 					if (pApplication != 0)
 					{

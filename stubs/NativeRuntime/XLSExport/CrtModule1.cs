@@ -1,7 +1,12 @@
-// Stand-in for the C runtime start-up of the mixed-mode XLSExport DLL (msvcrt's __crt_dll_initialize and
-// __crt_dll_terminate, which Export.MyInitialize and MyTerminate run before and after the native code).
-// The native C runtime and MFC state they would set up do not exist here, so there is nothing to
-// initialise or release; they return as the real ones do when all goes well.
+// Stand-in for the C runtime of the mixed-mode XLSExport DLL: its start-up (msvcrt's __crt_dll_initialize and
+// __crt_dll_terminate, which Export.MyInitialize and MyTerminate run before and after the native code) and the
+// operators new and delete with which Export makes and frees its native exporter.
+// The native C runtime and MFC state the start-up would set up do not exist here, so there is nothing to
+// initialise or release; they return as the real ones do when all goes well. new and delete take and give back
+// memory of the process heap.
+using System;
+using System.Runtime.InteropServices;
+
 internal partial class Module1
 {
 	public static void __crt_dll_initialize()
@@ -10,5 +15,15 @@ internal partial class Module1
 
 	public static void __crt_dll_terminate()
 	{
+	}
+
+	public static unsafe void* @new(uint nSize)
+	{
+		return (void*)Marshal.AllocHGlobal((int)nSize);
+	}
+
+	public static unsafe void delete(void* _P)
+	{
+		Marshal.FreeHGlobal((IntPtr)_P);
 	}
 }

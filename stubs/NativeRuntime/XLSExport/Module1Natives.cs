@@ -1,12 +1,11 @@
-// Stand-in for the native functions of XLSExport's mixed-mode DLL that the decompiled Module1 and Export call
-// but the decompiler left out: MFC's COleDispatchDriver::InvokeHelper, the ATL string internals, the
-// CArray<st_CellValue> helpers and the CExporter methods (exporter.cpp) that drive Excel through COM.
-// Their code is native and Excel can't be had here, so they are declared as the decompiled code declares
-// the other natives, with no body: calling one throws.
+// Stand-in for the native functions of XLSExport's mixed-mode DLL that the decompiled Module1 calls but the
+// decompiler left out: MFC's COleDispatchDriver::InvokeHelper, the ATL string internals, the
+// CArray<st_CellValue> helpers and CExporter's SetExporterVisible. Their code is native and nothing that Export
+// does reaches them, so they are declared as the decompiled code declares the other natives, with no body:
+// calling one throws. The CExporter methods that Export calls are in Exporter.cs.
 using System.Runtime.CompilerServices;
 using System.Security;
 using ATL;
-using Pribeza.Quest2.XLSExport;
 using Pribeza.Quest2.XLSExport.Internal;
 
 internal partial class Module1
@@ -50,50 +49,6 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void DestroyCellValue(st_CellValue* self);
-
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe CExporter* ConstructExporter(CExporter* self, int bLeave);
-
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe void DestructExporter(CExporter* self);
-
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe int AddWorkbook(CExporter* self);
-
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe int GroupWorksheets(CExporter* self);
-
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe int AutoFitColumns(CExporter* self);
-
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe int AutoFitRows(CExporter* self);
-
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe int SetCellBorders(CExporter* self, int lTop, int lLeft, int lBottom, int lRight, XlLineStyle style, XlBorderWeight weight, uint color, int bBorderEachCell);
-
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe int MergeCells(CExporter* self, int lTop, int lLeft, int lBottom, int lRight);
-
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe int ExportRange(CExporter* self, int col_l, int row_l, int col_r, int row_r);
-
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe int CopyRangeToRow(CExporter* self, int col_l, int row_l, int col_r, int nRow);
-
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe void SetApplicationVisible(uint pApplication, int bVisible);
 
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
