@@ -1,9 +1,8 @@
 // Stand-in for the C runtime of the mixed-mode XLSExport DLL: its start-up (msvcrt's __crt_dll_initialize and
 // __crt_dll_terminate, which Export.MyInitialize and MyTerminate run before and after the native code) and the
-// operators new and delete with which Export makes and frees its native exporter.
-// The native C runtime and MFC state the start-up would set up do not exist here, so there is nothing to
-// initialise or release; they return as the real ones do when all goes well. new and delete take and give back
-// memory of the process heap.
+// operators new and delete, with which Export makes and frees its native exporter. The native C runtime and MFC
+// state that the start-up would set up do not exist here, so there is nothing to initialise or release; new and
+// delete take and free memory of the process heap.
 using System;
 using System.Runtime.InteropServices;
 
