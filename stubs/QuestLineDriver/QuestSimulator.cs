@@ -15,7 +15,8 @@
 // attribute, else QuestSim.in beside the setting) is done at the next exchange on the line:
 //   <port> <address> key <door> <code>         a key at the reader of door 1 or 2 (code: up to 12 hex digits, or Wiegand fac/num)
 //   <port> <address> button <door>             the exit button
-//   <port> <address> open|close|timeout <door> the door contact: forced open, closed, held open too long
+//   <port> <address> open|close|timeout <door> the door contact: opened, closed, held open too long
+//                                              (a passage: a key, then the door opened)
 //   <port> <address> sensor <1..3>             an alarm input (anti-passback controllers)
 //
 // Frames: {address, command, data...}; the answer repeats address and command, then the data.
@@ -30,8 +31,10 @@
 //        {weekday mask, BCD start hh mm, end hh mm, 0, 0, 0}, 0xBE-0xBF end of the key list, 0xC0.. keys {6 bytes, APB flag, zone mask}.
 //   Events: records of 8 bytes {code, key address hi/lo, BCD sec, min, hour, day, month}; bit 0 of the code is the door.
 //        Codes: 0x00 opened by the exit button, 0x02 unknown key, 0x04 key accepted, 0x06 key refused (no rights, door blocked),
-//        0x08 opened by command, 0x0A key outside its time zones, 0x0C closed, 0x0E held open, 0x10 forced open,
-//        0x11 anti-passback refusal, 0x12-0x14 alarm inputs.
+//        0x08 opened by command, 0x0A key outside its time zones, 0x0C closed, 0x0E held open, 0x10 door opened
+//        (read as opened after the last grant: it carries the address of the key last accepted at the door, none
+//        after the exit button or a command; with anti-passback 0x10 for both doors), 0x11 anti-passback refusal,
+//        0x12-0x14 alarm inputs.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -219,6 +222,8 @@ internal class SimController
 	private bool apbOn;
 	private bool readersOff;
 	private bool alarmOpen;
+	private readonly int[] grantSn = new int[2];		// last grant of each door (of the controller with anti-passback): key address
+	private readonly byte[][] grantKey = new byte[2][];	// and key, 0 and null after the exit button or a command
 
 	public SimController(int address, int baudRate, int bankSize, int reader, bool apb, int prom)
 	{
@@ -301,6 +306,7 @@ internal class SimController
 
 			case 0x07:		// Unlock: the door opens by command and closes again
 				n = (f.Length > 2) ? (f[2] & 1) : 0;
+				Grant(n, 0, null);
 				AddEvent((byte)(0x08 | n), 0, null);
 				AddEvent((byte)(0x0C | n), 0, null);
 				return Answer(f, null, 0, 0);
@@ -421,11 +427,13 @@ internal class SimController
 					Present(door, key);
 				break;
 			case "button":
+				Grant(door, 0, null);
 				AddEvent((byte)(0x00 | door), 0, null);
 				AddEvent((byte)(0x0C | door), 0, null);
 				break;
 			case "open":
-				AddEvent((byte)(0x10 | (apb ? 0 : door)), 0, null);
+				door = apb ? 0 : door;
+				AddEvent((byte)(0x10 | door), grantSn[door], grantKey[door]);
 				break;
 			case "close":
 				AddEvent((byte)(0x0C | door), 0, null);
@@ -509,8 +517,15 @@ internal class SimController
 			}
 			mem[sn + 6] = (byte)(door == 0 ? 0x80 : 0x00);
 		}
+		Grant(door, sn, key);
 		AddEvent((byte)(0x04 | door), sn, key);
 		AddEvent((byte)(0x0C | door), sn, key);
+	}
+
+	private void Grant(int door, int sn, byte[] key)
+	{
+		grantSn[apb ? 0 : door] = sn;
+		grantKey[apb ? 0 : door] = key;
 	}
 
 	private bool InTimeZone(byte[] mem, byte mask)

@@ -10,3 +10,9 @@ INSERT IGNORE INTO Schedule (Id, Name, Description, ScheduleTypeId, SchedulePara
 INSERT IGNORE INTO AccessRight (Id, Name, Description) VALUES (1, 'Door 1.1 always', '');
 INSERT IGNORE INTO Link_ScheduleAndItem (ItemID, ScheduleID, AccessRightID) VALUES (2, 1, 1);
 INSERT IGNORE INTO Link_AccessRightAndUser (GroupId, EntityId) VALUES (1, 1);
+-- and a worker whose key 12/3457 opens doors 1.1 (in) and 1.2 (out): the time-control tests give him a work schedule and a door group
+INSERT IGNORE INTO `User` (Id, LastName, FirstName, MiddleName, DepartmentId, PostId, AccessTimeLimited_On) VALUES (2, 'Petrov', 'Petr', '', -1, -1, 0);
+INSERT IGNORE INTO `Key` (Id, KeyCode, Description, KeyTypeID, UserID) VALUES (2, '12/3457', '', 2, 2);
+INSERT IGNORE INTO AccessRight (Id, Name, Description) VALUES (2, 'Doors 1.1 and 1.2 always', '');
+INSERT IGNORE INTO Link_ScheduleAndItem (ItemID, ScheduleID, AccessRightID) VALUES (2, 1, 2), (3, 1, 2);
+INSERT IGNORE INTO Link_AccessRightAndUser (GroupId, EntityId) VALUES (2, 2);

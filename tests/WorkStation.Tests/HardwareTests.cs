@@ -38,33 +38,6 @@ public class HardwareTests : ScreenTests
 		}));
 	}
 
-	static Event[] EventsAfter(int last)
-	{
-		DatabaseObjectList list;
-		Assert.True((bool)WSContext.LSforWS.GetDatabaseObjectListLast(typeof(Event), last, out list));
-		foreach (Event e in list)
-			e.Model = WSContext.wsModel;
-		return list.Cast<Event>().ToArray();
-	}
-
-	static int LastEvent()
-	{
-		DatabaseObjectList top;
-		Assert.True((bool)WSContext.LSforWS.GetDatabaseObjectListTop(typeof(Event), 1, out top));
-		return top.Count == 0 ? 0 : ((Event)top[0]).Id;
-	}
-
-	/// <summary>Waits for the logic server to see access point 2 connected (the device service started with it).</summary>
-	void DoorConnected()
-	{
-		Wait(() =>
-		{
-			ArrayList states;
-			WSContext.LSforWS.GetDatabaseObjectStatesById(typeof(AccessPointQuest), 2, out states);
-			return states != null && states.OfType<DatabaseObjectState_Connect>().Any(s => s.CurrentState == DatabaseObjectState_Connect.State.Connect) ? states : null;
-		}, 90);
-	}
-
 	/// <summary>Removes through the model what earlier runs added: access points, controllers, ports, device servers.</summary>
 	void Clear(Func<DatabaseObject, bool> which)
 	{

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -149,6 +150,33 @@ public abstract class ScreenTests : IDisposable
 	protected T Server<T>(Func<T, bool> match) where T : class
 	{
 		return Wait(() => Server<T>().FirstOrDefault(match));
+	}
+
+	protected static Event[] EventsAfter(int last)
+	{
+		DatabaseObjectList list;
+		Assert.True((bool)WSContext.LSforWS.GetDatabaseObjectListLast(typeof(Event), last, out list));
+		foreach (Event e in list)
+			e.Model = WSContext.wsModel;
+		return list.Cast<Event>().ToArray();
+	}
+
+	protected static int LastEvent()
+	{
+		DatabaseObjectList top;
+		Assert.True((bool)WSContext.LSforWS.GetDatabaseObjectListTop(typeof(Event), 1, out top));
+		return top.Count == 0 ? 0 : ((Event)top[0]).Id;
+	}
+
+	/// <summary>Waits for the logic server to see access point 2 connected (the device service started with it).</summary>
+	protected void DoorConnected()
+	{
+		Wait(() =>
+		{
+			ArrayList states;
+			WSContext.LSforWS.GetDatabaseObjectStatesById(typeof(AccessPointQuest), 2, out states);
+			return states != null && states.OfType<DatabaseObjectState_Connect>().Any(s => s.CurrentState == DatabaseObjectState_Connect.State.Connect) ? states : null;
+		}, 90);
 	}
 
 	protected T Named<T>(string name) where T : DatabaseObjectWithName

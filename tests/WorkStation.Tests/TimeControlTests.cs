@@ -1,6 +1,8 @@
 using System;
 using System.Collections;
+using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Pribeza.Quest2.CommonLibrary.Classes;
 using Pribeza.Quest2.QuestWindowsControlLibrary;
@@ -78,16 +80,19 @@ public class TimeControlTests : ScreenTests
 		return schedule = InModel<WorkSchedule>(Server<WorkSchedule>(w => w.Name == "Work " + tag).Id);
 	}
 
-	/// <summary>A work-time door group with door 1.1 (access point 2).</summary>
+	/// <summary>A work-time door group with doors 1.1 and 1.2 (access points 2 and 3).</summary>
 	WorkTimeDoorGroup MakeDoorGroup()
 	{
 		Press("ViewControl_WorkTimeDoorGroup", "buttonAdd_Click");
 		Form editor = ws.WaitForm<Editor_WorkTimeDoorGroup>();
 		ws.Ui(() => ((TextBox)Field(editor, "textBoxName")).Text = "Doors " + tag);
-		Click(editor, "buttonAddLink_Click");
-		Form link = ws.WaitForm<Editor_WorkTimeDoorGroup_AddLink>();
-		Choose(link, "comboBoxAccessPoint", 2);
-		Ok(link);
+		foreach (int door in new[] { 2, 3 })
+		{
+			Click(editor, "buttonAddLink_Click");
+			Form link = ws.WaitForm<Editor_WorkTimeDoorGroup_AddLink>();
+			Choose(link, "comboBoxAccessPoint", door);
+			Ok(link);
+		}
 		Ok(editor);
 		doors = InModel<WorkTimeDoorGroup>(Server<WorkTimeDoorGroup>(g => g.Name == "Doors " + tag).Id);
 		ws.Ui(() => WSContext.wsModel.LoadList(typeof(Link_WorkTimeDoorGroupAndItem)));
@@ -138,8 +143,8 @@ public class TimeControlTests : ScreenTests
 	public void WorkTimeDoorGroupHoldsItsDoor()
 	{
 		WorkTimeDoorGroup group = doors ?? MakeDoorGroup();
-		Link_WorkTimeDoorGroupAndItem link = Server<Link_WorkTimeDoorGroupAndItem>(l => l.WorkTimeDoorGroupId == group.Id);
-		Assert.Equal(2, link.ItemId);
+		Server<Link_WorkTimeDoorGroupAndItem>(l => l.WorkTimeDoorGroupId == group.Id);
+		Assert.Equal(new[] { 2, 3 }, Server<Link_WorkTimeDoorGroupAndItem>().Where(l => l.WorkTimeDoorGroupId == group.Id).Select(l => l.ItemId).OrderBy(i => i));
 		Assert.Equal(PassType.PlusWTPass, group.GetDoorDescription(2).enterPassType);
 	}
 
@@ -182,19 +187,26 @@ public class TimeControlTests : ScreenTests
 			MakeSchedule();
 		if (doors == null)
 			MakeDoorGroup();
-		int id = NewUser("Worker " + tag, schedule.Id, doors.Id).Id;
-		// the passes as the device manager writes them: entrance at 9:00, exit at 17:00 through door 1.1
-		DateTime day = Workday();
-		foreach (EventTypeEnum type in new[] { EventTypeEnum.Entrance, EventTypeEnum.Exit })
-		{
-			Event pass = new Event();
-			pass.Time = day.AddHours(type == EventTypeEnum.Entrance ? 9 : 17);
-			pass.EventTypeAndSubEventTypeLinkId = (int)type * 1000 + (int)SubEventTypeEnum.ByKey;
-			pass.ItemId = 2;
-			pass.UserId = id;
-			int eventId;
-			Assert.True((bool)WSContext.LSforWS.AddDatabaseObject(pass, out eventId));
-		}
+		// the worker (user 2, key 12/3457 allowed at doors 1.1 and 1.2) gets the schedule and the door group
+		User worker = Server<User>(u => u.Id == 2);
+		worker.WorkScheduleId = schedule.Id;
+		worker.WorkTimeDoorGroupId = doors.Id;
+		worker.PrepareForSendToBD(ObjectOperation.Change, 1, -1);
+		Assert.True((bool)WSContext.LSforWS.SetDatabaseObjectById(worker));
+		Until(() => InModel<User>(2).WorkTimeDoorGroupId == doors.Id);
+		int id = worker.Id;
+		// his passes through the simulated controller: his key, then the door opening; in at door 1.1, out at door 1.2
+		DoorConnected();
+		int last = LastEvent();
+		string input = Path.Combine(Path.GetDirectoryName(AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/')), "Pribeza.Quest2.DeviceService", "QuestSim.in");
+		File.AppendAllText(input, "1 1 key 1 12/3457\n1 1 open 1\n");
+		Event entrance = Wait(() => EventsAfter(last).FirstOrDefault(e => e.EventType == EventTypeEnum.Entrance && e.UserId == id));
+		Assert.Equal("2 ByKey 2", entrance.ItemId + " " + entrance.SubEventType + " " + entrance.KeyId);
+		Thread.Sleep(1100);
+		File.AppendAllText(input, "1 1 key 2 12/3457\n1 1 open 2\n");
+		Event exit = Wait(() => EventsAfter(last).FirstOrDefault(e => e.EventType == EventTypeEnum.Exit && e.UserId == id));
+		Assert.Equal("3 ByKey 2", exit.ItemId + " " + exit.SubEventType + " " + exit.KeyId);
+		DateTime day = entrance.Time.Date;
 
 		WorkTimeReportTemplate template = new WorkTimeReportTemplate();
 		template.Model = WSContext.wsModel;
@@ -211,8 +223,9 @@ public class TimeControlTests : ScreenTests
 		ArrayList rows = ws.Ui(() => (ArrayList)((DevExpress.XtraGrid.GridControl)Field(report, "gridControlReport")).DataSource);
 		ws.Ui(() => report.Close());
 		cl_TimeControlResource.WorkTimeRecord row = (cl_TimeControlResource.WorkTimeRecord)Assert.Single(rows);
-		Assert.Equal(TimeSpan.FromHours(8), row.Actual);
-		Assert.Equal("09:00:00", row.FirstEntranceTime);
-		Assert.Equal("17:00:00", row.LastExitTime);
+		Assert.Equal(exit.Time - entrance.Time, row.Actual);
+		Assert.True(row.Actual > TimeSpan.Zero);
+		Assert.Equal(entrance.Time.ToString("HH:mm:ss"), row.FirstEntranceTime);
+		Assert.Equal(exit.Time.ToString("HH:mm:ss"), row.LastExitTime);
 	}
 }
