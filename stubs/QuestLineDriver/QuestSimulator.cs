@@ -33,8 +33,8 @@
 //        Codes: 0x00 opened by the exit button, 0x02 unknown key, 0x04 key accepted, 0x06 key refused (no rights, door blocked),
 //        0x08 opened by command, 0x0A key outside its time zones, 0x0C closed, 0x0E held open, 0x10 door opened
 //        (read as opened after the last grant: it carries the address of the key last accepted at the door, none
-//        after the exit button or a command; with anti-passback 0x10 for both doors), 0x11 anti-passback refusal,
-//        0x12-0x14 alarm inputs.
+//        after the exit button or a command; with anti-passback 0x10 for both doors and 0x11 the anti-passback
+//        refusal), 0x12-0x14 alarm inputs.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
