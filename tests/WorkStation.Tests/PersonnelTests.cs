@@ -218,4 +218,27 @@ public class PersonnelTests : ScreenTests
 			preview.Close();
 		});
 	}
+
+	/// <summary>Every screen of the navigation bar opens at once, again and again: its tool bar is laid out a few times, not without end.</summary>
+	[Fact]
+	public void EveryScreenOpensAtOnceAgainAndAgain()
+	{
+		string[] screens = WSContext.taskConfig.TaskGroupList.Cast<TaskGroup>().SelectMany(g => g.TaskList.Cast<Task>()).Select(t => t.ExecutorName).ToArray();
+		for (int round = 0; round < 2; round++)
+			foreach (string name in screens)
+			{
+				int resized = 0;
+				EventHandler count = delegate { resized++; };
+				ToolBar bar = ws.Ui(() => (ToolBar)Field(WorkStationFixture.Control(ws.Main, name), "toolBar"));
+				ws.Ui(() =>
+				{
+					bar.Resize += count;
+					ws.Main.ActivateViewControlByExecuterName(name);
+				});
+				ws.WakeUp();
+				System.Threading.Thread.Sleep(200);
+				ws.Ui(() => bar.Resize -= count);
+				Assert.True(resized < 10, name + " laid its tool bar out " + resized + " times");
+			}
+	}
 }
