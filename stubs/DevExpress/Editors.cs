@@ -435,7 +435,7 @@ namespace DevExpress.XtraEditors
 		}
 	}
 
-	/// <summary>An editor that opens a drop-down window (F4, Alt+Down or its button).</summary>
+	/// <summary>An editor that opens a drop-down window (F4, Alt+Down, its first button whatever its kind, or a click on the text it does not let the user type).</summary>
 	public class PopupBaseEdit : ButtonEdit
 	{
 		ToolStripDropDown dropDown;
@@ -446,7 +446,13 @@ namespace DevExpress.XtraEditors
 
 		private protected override void OnButtonClick(EditorButton b)
 		{
-			if (b.Kind == ButtonPredefines.Combo || b.Kind == ButtonPredefines.DropDown) { if (IsPopupOpen) ClosePopup(); else ShowPopup(); }
+			if (IsPopupOpen) ClosePopup(); else ShowPopup();
+		}
+
+		protected override void OnClick(EventArgs e)
+		{
+			base.OnClick(e);
+			if (((RepositoryItemPopupBase)PropertiesCore).TextEditStyle != TextEditStyles.Standard) OnButtonClick(null);
 		}
 
 		protected override void OnKeyDown(KeyEventArgs e)
@@ -476,7 +482,8 @@ namespace DevExpress.XtraEditors
 			d.Items.Add(host);
 			d.Closed += delegate
 			{
-				host.Dispose();
+				// not disposed: the host would dispose the content with it, which opens again
+				d.Items.Remove(host);
 				OnPopupClosed(content);
 			};
 			dropDown = d;
