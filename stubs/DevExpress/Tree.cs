@@ -383,7 +383,8 @@ namespace DevExpress.XtraTreeList
 			hi.HitInfoType = HitInfoType.None;
 			if (h.Type == DataGridViewHitTestType.RowHeader) hi.HitInfoType = HitInfoType.RowIndicator;
 			else if (h.Type == DataGridViewHitTestType.ColumnHeader) hi.HitInfoType = HitInfoType.Column;
-			else if (h.Type == DataGridViewHitTestType.Cell && hi.Node != null) hi.HitInfoType = h.ColumnIndex == 0 ? display.PartAt(hi.Node, pt.X - h.ColumnX) : HitInfoType.Cell;
+			// the part of the first column's cell under the point (Mono's HitTestInfo.ColumnX is the point's own x)
+			else if (h.Type == DataGridViewHitTestType.Cell && hi.Node != null) hi.HitInfoType = h.ColumnIndex == 0 ? display.PartAt(hi.Node, pt.X - display.GetCellDisplayRectangle(0, h.RowIndex, false).X) : HitInfoType.Cell;
 			else if (h.Type == DataGridViewHitTestType.None) hi.HitInfoType = HitInfoType.Empty;
 			return hi;
 		}

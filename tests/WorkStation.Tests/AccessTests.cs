@@ -1,4 +1,6 @@
 using System;
+using System.Collections;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Pribeza.Quest2.CommonLibrary.Classes;
@@ -129,8 +131,15 @@ public class AccessTests : ScreenTests
 		Press("ViewControl_Role", "buttonAdd_Click");
 		Editor_Role editor = ws.WaitForm<Editor_Role>();
 		Set(editor, "textBoxName", "Access keepers " + tag);
-		// the "Access" group (policy 102) is checked with its three screens (8, 9, 10)
-		ws.Ui(() => typeof(Editor_Role).GetMethod("SetCheckedNode", Any).Invoke(editor, new object[] { editor.treeList.FindNodeByKeyID(102) }));
+		// a click on the check box of the "Access" group (policy 102) ticks it with its three screens (8, 9, 10)
+		ws.Ui(() =>
+		{
+			DataGridView rows = (DataGridView)editor.treeList.Controls[0];
+			Rectangle cell = rows.GetCellDisplayRectangle(0, ((IList)Field(rows, "NodeRows")).IndexOf(editor.treeList.FindNodeByKeyID(102)), false);
+			MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + 24, cell.Y + cell.Height / 2, 0);
+			typeof(Control).GetMethod("OnMouseDown", Any).Invoke(rows, new object[] { click });
+			typeof(Control).GetMethod("OnMouseUp", Any).Invoke(rows, new object[] { click });
+		});
 		Ok(editor);
 
 		Role role = Named<Role>("Access keepers " + tag);
