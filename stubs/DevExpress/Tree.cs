@@ -477,7 +477,7 @@ namespace DevExpress.XtraTreeList
 					Columns.Clear();
 					foreach (TreeListColumn c in cols) Columns.Add(CreateColumn(c));
 				}
-				foreach (DataGridViewColumn dc in Columns) { TreeListColumn c = (TreeListColumn)dc.Tag; dc.HeaderText = c.HeaderText; }
+				foreach (DataGridViewColumn dc in Columns) { TreeListColumn c = (TreeListColumn)dc.Tag; dc.HeaderText = c.HeaderText; dc.Width = Math.Max(dc.MinimumWidth, c.Width); }
 				ColumnHeadersVisible = tree.OptionsView.ShowColumns;
 				MultiSelect = tree.OptionsSelection.MultiSelect;
 				NodeRows = tree.VisibleNodes();
