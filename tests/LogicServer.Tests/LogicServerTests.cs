@@ -231,7 +231,7 @@ public class IntegrationTests
 
 		hr.QuestUserID = user.Id;
 		hr.LastName = lastName + "-2";
-		hr.Status = Daldenor.Quest2.QuestExtLanvito.LanviToUserStatus.Changed;
+		hr.Status = Daldenor.Quest2.QuestExtLanvito.LanviToUserStatus.ChangePersonalInfo;
 		Assert.Equal(0, lanviTo.UpdateUser(hr));
 		Assert.NotNull(FindUser(lastName + "-2"));
 	}

@@ -42,19 +42,19 @@ namespace Pribeza.Quest2.LogicServer
 					case LanviToUserStatus.Updated:
 					case LanviToUserStatus.ChangedPhoto:
 					case LanviToUserStatus.ChangedCard:
-					case LanviToUserStatus.ChangedWID:
+					case LanviToUserStatus.ChangeIdentities:
 					case LanviToUserStatus.ChangedPassword:
 						return TreatUser_ChangeFields(lanviToUser, null, false, false, false, false, false, false, false, true);
 
 
 
-					case LanviToUserStatus.Changed:
+					case LanviToUserStatus.ChangePersonalInfo:
 						return TreatUser_ChangeFields(lanviToUser, null, false, false, true, true, true, false, false, true);
 
-					case LanviToUserStatus.ChangedAccess:
+					case LanviToUserStatus.ChangeSecurityGroups:
 						return TreatUser_ChangeFields(lanviToUser, null, false, false, false, false, false, true, true, true);
 
-					case LanviToUserStatus.ChangedPostDepartment:
+					case LanviToUserStatus.ChangePost:
 						return TreatUser_ChangeFields(lanviToUser, null, true, true, false, false, false, false, false, true);
 
 					case LanviToUserStatus.Hired:

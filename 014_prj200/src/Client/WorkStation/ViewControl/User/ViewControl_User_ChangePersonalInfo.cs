@@ -17,7 +17,7 @@ namespace Pribeza.Quest2.WorkStation
 		{
 			InitializeComponent();
 
-			string filter = "[LanviToUserStatusDescription] = '" + QuestExtLanviTo.Utils.EnumDescription.GetResourceByEnum(LanviToUserStatus.Changed) + "'";
+			string filter = "[LanviToUserStatusDescription] = '" + QuestExtLanviTo.Utils.EnumDescription.GetResourceByEnum(LanviToUserStatus.ChangePersonalInfo) + "'";
 			this.gridView.ActiveFilterString = filter;
 		}
 
