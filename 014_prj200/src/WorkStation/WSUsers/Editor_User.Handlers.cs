@@ -220,13 +220,23 @@ namespace Pribeza.Quest2.WorkStation {
       btnBadgePrint.Enabled = true;
     }
 
-    private void questPopupControlGridBadge_EditValueChanged(object sender, EventArgs e) {
+    // образец показывает то, что в редакторе (и ещё не сохранено): поля переносятся в редактируемую копию,
+    // как при OK, и EditorToData обновляет образец
+    private void UpdateBadgeFromEditor() {
       _changedBadge = true;
-      UpdateBadge();
+      if (Visible && !groupEdit) {
+        EditorToData(editUser);
+      } else {
+        UpdateBadge();
+      }
+    }
+
+    private void questPopupControlGridBadge_EditValueChanged(object sender, EventArgs e) {
+      UpdateBadgeFromEditor();
     }
 
     private void btnBadgePrint_Click(object sender, EventArgs e) {
-      UpdateBadge();
+      UpdateBadgeFromEditor();
       if (badgeControlPreview.Badge == null) {
         MessageBox.Show(WSContext.wsResourse.Message_Warning_UsersDontHaveBages, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
         return;
@@ -239,7 +249,7 @@ namespace Pribeza.Quest2.WorkStation {
 
     private void tabControlUser_Enter(object sender, EventArgs e) {
       if (tabControlUser.SelectedTab == tabPageBadge) {
-        UpdateBadge();
+        UpdateBadgeFromEditor();
       }
     }
 
