@@ -230,6 +230,9 @@ public class IntegrationTests
 		Assert.Equal("Engineer", ((Post)post).Name);
 
 		hr.QuestUserID = user.Id;
+		// LanviTo changes only users the logic server's model knows: its event poll takes the hire in from the journal
+		for (int i = 0; i < 100 && LogicServerContext.model.GetDatabaseObjectByID(typeof(User), user.Id) == null; i++)
+			System.Threading.Thread.Sleep(50);
 		hr.LastName = lastName + "-2";
 		hr.Status = Daldenor.Quest2.QuestExtLanvito.LanviToUserStatus.Changed;
 		Assert.Equal(0, lanviTo.UpdateUser(hr));
