@@ -14,8 +14,8 @@ public class CommonLibraryTests
 		Assert.NotNull(CommonLibraryContext.DefaultPhoto);
 		Assert.NotNull(CommonLibraryContext.NoEventPhoto);
 		Assert.Equal("a: 1 -> 2; ", CommonLibraryContext.resEvent.Difference_Format("a", "1", "2"));
-		Assert.Equal("available", CommonLibraryContext.resResource.LicenceDescription_GridRecord_Yes);
-		Assert.Equal("Transfer out", QuestExtLanviTo.Utils.EnumDescription.GetResourceByEnum(Daldenor.Quest2.QuestExtLanvito.LanviToUserStatus.TransferOut));
+		Assert.Equal("есть", CommonLibraryContext.resResource.LicenceDescription_GridRecord_Yes);
+		Assert.Equal("Выбыл переводом", QuestExtLanviTo.Utils.EnumDescription.GetResourceByEnum(Daldenor.Quest2.QuestExtLanvito.LanviToUserStatus.TransferOut));
 	}
 
 	[Theory]
