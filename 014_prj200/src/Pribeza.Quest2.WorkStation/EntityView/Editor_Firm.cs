@@ -52,7 +52,7 @@ namespace Pribeza.Quest2.WorkStation
 			this.labelNameEng.Location = new System.Drawing.Point(12, 51);
 			this.labelNameEng.Name = "labelNameEng";
 			this.labelNameEng.Size = new System.Drawing.Size(140, 16);
-			this.labelNameEng.Text = "Company (&English):";
+			this.labelNameEng.Text = "Наименование (&англ.):";
 			// 
 			// textBoxNameEng
 			// 

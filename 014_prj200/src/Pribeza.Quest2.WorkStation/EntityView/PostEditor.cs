@@ -49,7 +49,7 @@ namespace Pribeza.Quest2.WorkStation
 			this.labelNameEng.Location = new System.Drawing.Point(12, 51);
 			this.labelNameEng.Name = "labelNameEng";
 			this.labelNameEng.Size = new System.Drawing.Size(140, 16);
-			this.labelNameEng.Text = "Position (&English):";
+			this.labelNameEng.Text = "Наименование (&англ.):";
 			// 
 			// textBoxNameEng
 			// 

@@ -99,7 +99,7 @@ namespace Pribeza.Quest2.WorkStation
 			// 
 			// gridColumnNameEng
 			// 
-			this.gridColumnNameEng.Caption = "Name (English)";
+			this.gridColumnNameEng.Caption = "Наименование (англ.)";
 			this.gridColumnNameEng.FieldName = "NameEng";
 			this.gridColumnNameEng.Name = "gridColumnNameEng";
 			this.gridColumnNameEng.OptionsColumn.AllowEdit = false;

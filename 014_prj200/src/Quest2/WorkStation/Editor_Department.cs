@@ -56,7 +56,7 @@ namespace Pribeza.Quest2.WorkStation
 			this.labelNameEng.Location = new System.Drawing.Point(12, 51);
 			this.labelNameEng.Name = "labelNameEng";
 			this.labelNameEng.Size = new System.Drawing.Size(160, 16);
-			this.labelNameEng.Text = "Department (&English):";
+			this.labelNameEng.Text = "Наименование (&англ.):";
 			// 
 			// textBoxNameEng
 			// 
