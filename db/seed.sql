@@ -3,21 +3,21 @@
 INSERT INTO DBVersion VALUES (2, 0, 0, 0);
 
 -- EventTypeEnum and SubEventTypeEnum (001): Id is the member's value. A member added there needs its row here.
-INSERT INTO EventType (Id, Name) VALUES (1,'Test'), (2,'OperatorActionAdd'), (3,'OperatorActionRemove'),
-	(4,'OperatorActionChange'), (5,'OperatorActionLogin'), (6,'Entrance'), (7,'Exit'), (8,'Connect'), (9,'Disconnect'),
-	(10,'CommandStart'), (11,'CommandDone'), (12,'AccessGranted'), (13,'AccessDenied'), (14,'Alarm'), (15,'UnknownKey'),
-	(16,'LeaveOpen'), (17,'Config'), (18,'Reset'), (19,'OperatorAction'), (20,'NeedLoad'), (21,'Pass'), (22,'State'),
-	(23,'Hasp'), (24,'ExtSystemAction'), (25,'System');
-INSERT INTO SubEventType (Id, Name) VALUES (1,'PingDS_LS'), (2,'User'), (3,'Post'), (4,'AccessPointQuest'),
-	(5,'AccessPointQuest2'), (6,'AccessRight'), (7,'BaseWorkSchedule'), (8,'BusinessLogicalServer'), (9,'Calendar'),
-	(10,'Department'), (11,'Device'), (12,'DeviceManagerServer'), (13,'DeviceServer'), (14,'Key'), (15,'Operator'),
-	(16,'Role'), (17,'Schedule'), (18,'SecurityPolicy'), (19,'TimeZoneQuest'), (20,'WorkSchedule'), (21,'WorkTimeDoorGroup'),
-	(22,'AbsenceType'), (23,'Absence'), (24,'EventReportTemplate'), (25,'ByKey'), (27,'WorkTimeReportTemplate'),
-	(28,'NotDefined'), (29,'Ok'), (30,'Error'), (31,'ByButton'), (33,'Blocked'), (34,'Broken'), (35,'ByTamper'), (36,'Time'),
-	(37,'AccessPoint'), (38,'ByCommand'), (39,'APB'), (40,'SendOrder'), (41,'Login'), (42,'Logoff'), (43,'Controller_Quest'),
-	(44,'Device_Quest'), (45,'PortsInfo'), (46,'ItemsInfo'), (47,'QuestConfig'), (48,'Taken'), (49,'NeedRestartDS'),
-	(50,'IncorrectComponentVersion'), (51,'PassageWindow'), (52,'InitFinished'), (53,'AccessPointGroup_APB'), (54,'Badge'),
-	(55,'Firm'), (56,'Car'), (57,'ServiceStop'), (58,'EventsSnapshot'), (59,'Disallowed_ByValidity_Key');
+INSERT INTO EventType (Id, Name) VALUES (1,'Тест'), (2,'Добавление объекта'), (3,'Удаление объекта'),
+	(4,'Изменение объекта'), (5,'Вход оператора'), (6,'Вход'), (7,'Выход'), (8,'Связь восстановлена'), (9,'Нет связи'),
+	(10,'Команда отправлена'), (11,'Команда выполнена'), (12,'Доступ разрешен'), (13,'Доступ запрещен'), (14,'Тревога'), (15,'Неизвестный ключ'),
+	(16,'Дверь оставлена открытой'), (17,'Конфигурация'), (18,'Сброс'), (19,'Действие оператора'), (20,'Требуется загрузка'), (21,'Проход'), (22,'Состояние'),
+	(23,'Ключ HASP'), (24,'Действие внешней системы'), (25,'Система');
+INSERT INTO SubEventType (Id, Name) VALUES (1,'Проверка связи с сервером устройств'), (2,'Пользователь'), (3,'Должность'), (4,'Точка доступа Quest'),
+	(5,'Точка доступа Quest 2'), (6,'Права доступа'), (7,'Календарный график'), (8,'Сервер бизнес-логики'), (9,'Календарь'),
+	(10,'Подразделение'), (11,'Устройство'), (12,'Менеджер устройств'), (13,'Сервер устройств'), (14,'Ключ'), (15,'Оператор'),
+	(16,'Роль'), (17,'Расписание'), (18,'Политика безопасности'), (19,'Временная зона Quest'), (20,'Рабочее расписание'), (21,'Группа точек доступа учета рабочего времени'),
+	(22,'Тип отсутствия'), (23,'Отсутствие'), (24,'Шаблон отчета по событиям'), (25,'По ключу'), (27,'Шаблон отчета по учету рабочего времени'),
+	(28,'Не определено'), (29,'Успешно'), (30,'Ошибка'), (31,'По кнопке'), (33,'Блокировка'), (34,'Взлом'), (35,'Вскрытие корпуса'), (36,'Время'),
+	(37,'Точка доступа'), (38,'По команде'), (39,'Повторный проход'), (40,'Отправка команды'), (41,'Вход'), (42,'Выход'), (43,'Контроллер Quest'),
+	(44,'Ветка контроллеров'), (45,'Сведения о COM-портах'), (46,'Сведения о контроллерах'), (47,'Конфигурация Quest'), (48,'Получено'), (49,'Требуется перезапуск сервера устройств'),
+	(50,'Неверная версия компонента'), (51,'Окно прохода'), (52,'Инициализация завершена'), (53,'Зона запрета повторного прохода'), (54,'Шаблон пропуска'),
+	(55,'Компания'), (56,'Автомобиль'), (57,'Остановка службы'), (58,'Снимок событий'), (59,'Ключ недействителен');
 UPDATE EventType SET Description = Name;
 UPDATE SubEventType SET Description = Name;
 -- The kinds of event (Id: EventTypeId * 1000 + SubEventTypeId): an operator's Add/Remove/Change of an object of each
@@ -29,10 +29,10 @@ INSERT INTO Link_EventTypeAndSubEventType (Id, EventTypeId, SubEventTypeId)
 INSERT INTO DeviceType (Id, Name, Description) VALUES (1, 'Quest', 'Quest controllers');
 INSERT INTO KeyType (Id, Name, Description) VALUES (1, 'Touch Memory', ''), (2, 'Wiegand 26', ''), (3, 'Magnetic', '');
 INSERT INTO ScheduleType (Id, Name, Description) VALUES (1, 'Quest schedule', 'Quest schedule');
-INSERT INTO BusinessLogicalServer (Id, Name, Description) VALUES (1, 'Logic server', '');
+INSERT INTO BusinessLogicalServer (Id, Name, Description) VALUES (1, 'Сервер бизнес-логики', '');
 
 -- The administrator: login admin, password admin, with a role holding every security policy.
-INSERT INTO Role (Id, Name, Description, ReadOnly) VALUES (1, 'Administrator', 'All screens', 1);
+INSERT INTO Role (Id, Name, Description, ReadOnly) VALUES (1, 'Администратор', 'Все экраны', 1);
 INSERT INTO Operator (Id, RoleID, UserID, Login, `Password`) VALUES (1, 1, -1, 'admin', 'admin');
 
 -- The screens of the WorkStation (TaskConfig: task groups of tasks, ExecutorName the screen's control) and a security
@@ -41,29 +41,29 @@ INSERT INTO Operator (Id, RoleID, UserID, Login, `Password`) VALUES (1, 1, -1, '
 -- policies 16, 18, 20-25 (time control), 26 (photo verification), 40-46 (LanviTo).
 CREATE TEMPORARY TABLE QTask (GroupId INT, GroupName VARCHAR(64), TaskId INT, TaskName VARCHAR(64), Executor VARCHAR(64), Policy INT);
 INSERT INTO QTask VALUES
-(1,'Personnel',1,'Employees','ViewControl_User',1), (1,'Personnel',2,'Departments','ViewControl_Department',2),
-(1,'Personnel',3,'Posts','ViewControl_Post',3), (1,'Personnel',4,'Firms','ViewControl_Firm',4),
-(1,'Personnel',5,'Cars','ViewControl_Car',5), (1,'Personnel',6,'Keys','ViewControl_Key',6),
-(1,'Personnel',7,'Badges','ViewControl_Badge',7),
-(2,'Access',8,'Access rights','ViewControl_AccessRight',8), (2,'Access',9,'Access schedules','ViewControl_Schedule',9),
-(2,'Access',10,'Anti-passback groups','ViewControl_AccessPointGroup_APB',10),
-(3,'Administration',11,'Operators','ViewControl_Operator',11), (3,'Administration',12,'Roles','ViewControl_Role',12),
-(3,'Administration',13,'Security policies','ViewControl_SecurityPolicy',13),
-(4,'Hardware',14,'Configuration','ViewControl_ConfigElement',14), (4,'Hardware',15,'Device commands','ViewControl_SendCommand',15),
-(5,'Monitoring',16,'Events','ViewControl_Event',17), (5,'Monitoring',22,'Passages','ViewControl_Passage',26),
-(6,'Reports',17,'Event report templates','ViewControl_EventReportTemplate',19),
-(6,'Reports',19,'Event reports','ViewControl_EventReport',27),
-(6,'Reports',18,'Work time report templates','ViewControl_WorkTimeReportTemplate',18),
-(7,'Time control',20,'Calendars','ViewControl_Calendar',16), (7,'Time control',21,'Base work schedules','ViewControl_BaseWorkSchedule',20),
-(7,'Time control',23,'Work schedules','ViewControl_WorkSchedule',21),
-(7,'Time control',24,'Work time door groups','ViewControl_WorkTimeDoorGroup',22),
-(7,'Time control',25,'Absence types','ViewControl_AbsenceType',23), (7,'Time control',26,'Absences','ViewControl_Absence',24),
-(7,'Time control',27,'Time control reports','ViewControl_ReportTemplateForTimeControl',25),
-(31,'HR (LanviTo)',28,'Hired','ViewControl_User_Hired',40), (31,'HR (LanviTo)',29,'Fired','ViewControl_User_Fired',41),
-(31,'HR (LanviTo)',30,'Personal data changed','ViewControl_User_ChangePersonalInfo',42),
-(31,'HR (LanviTo)',31,'Post changed','ViewControl_User_ChangePost',43), (31,'HR (LanviTo)',32,'Last day','ViewControl_User_LastDay',44),
-(31,'HR (LanviTo)',33,'Transferred in','ViewControl_User_TransferIn',45),
-(31,'HR (LanviTo)',34,'Transferred out','ViewControl_User_TransferOut',46);
+(1,'Персонал',1,'Пользователи','ViewControl_User',1), (1,'Персонал',2,'Подразделения','ViewControl_Department',2),
+(1,'Персонал',3,'Должности','ViewControl_Post',3), (1,'Персонал',4,'Компании','ViewControl_Firm',4),
+(1,'Персонал',5,'Автомобили','ViewControl_Car',5), (1,'Персонал',6,'Ключи','ViewControl_Key',6),
+(1,'Персонал',7,'Шаблоны пропусков','ViewControl_Badge',7),
+(2,'Доступ',8,'Права доступа','ViewControl_AccessRight',8), (2,'Доступ',9,'Расписания','ViewControl_Schedule',9),
+(2,'Доступ',10,'Зоны запрета повторного прохода','ViewControl_AccessPointGroup_APB',10),
+(3,'Администрирование',11,'Операторы','ViewControl_Operator',11), (3,'Администрирование',12,'Роли','ViewControl_Role',12),
+(3,'Администрирование',13,'Политики безопасности','ViewControl_SecurityPolicy',13),
+(4,'Оборудование',14,'Конфигурация','ViewControl_ConfigElement',14), (4,'Оборудование',15,'Команды устройствам','ViewControl_SendCommand',15),
+(5,'Мониторинг',16,'События','ViewControl_Event',17), (5,'Мониторинг',22,'Окна прохода','ViewControl_Passage',26),
+(6,'Отчеты',17,'Шаблоны отчетов по событиям','ViewControl_EventReportTemplate',19),
+(6,'Отчеты',19,'Отчеты по событиям','ViewControl_EventReport',27),
+(6,'Отчеты',18,'Шаблоны отчетов по учету рабочего времени','ViewControl_WorkTimeReportTemplate',18),
+(7,'Учет рабочего времени',20,'Календари','ViewControl_Calendar',16), (7,'Учет рабочего времени',21,'Календарные графики','ViewControl_BaseWorkSchedule',20),
+(7,'Учет рабочего времени',23,'Рабочие расписания','ViewControl_WorkSchedule',21),
+(7,'Учет рабочего времени',24,'Группы точек доступа учета рабочего времени','ViewControl_WorkTimeDoorGroup',22),
+(7,'Учет рабочего времени',25,'Типы отсутствий','ViewControl_AbsenceType',23), (7,'Учет рабочего времени',26,'Отсутствия','ViewControl_Absence',24),
+(7,'Учет рабочего времени',27,'Отчеты по учету рабочего времени','ViewControl_ReportTemplateForTimeControl',25),
+(31,'Отдел кадров (Lanvito)',28,'Приняты','ViewControl_User_Hired',40), (31,'Отдел кадров (Lanvito)',29,'Уволены','ViewControl_User_Fired',41),
+(31,'Отдел кадров (Lanvito)',30,'Изменены личные данные','ViewControl_User_ChangePersonalInfo',42),
+(31,'Отдел кадров (Lanvito)',31,'Изменена должность','ViewControl_User_ChangePost',43), (31,'Отдел кадров (Lanvito)',32,'Последний день','ViewControl_User_LastDay',44),
+(31,'Отдел кадров (Lanvito)',33,'Прибыли переводом','ViewControl_User_TransferIn',45),
+(31,'Отдел кадров (Lanvito)',34,'Выбыли переводом','ViewControl_User_TransferOut',46);
 
 -- SerializedObject's form (SoapFormatter): the envelope; an ArrayList (id ~) with its array (id ^) of @ items;
 -- a RightForObject (id ~) of type @ and object ^.
@@ -106,7 +106,7 @@ DROP FUNCTION QSoap;
 
 -- The device server of this machine (Quest controllers): its Details (host, port 50116, tcp, Quest) in SerializedObject's
 -- form. The logic server knows a device server's events by its host name: db/start-db.sh sets the host on every load.
-INSERT INTO DeviceServer (Id, Name, Description, BusinessLogicServerID, XmlParam, DeviceTypeID) VALUES (1, 'Device server', '', 1,
+INSERT INTO DeviceServer (Id, Name, Description, BusinessLogicServerID, XmlParam, DeviceTypeID) VALUES (1, 'Сервер устройств', '', 1,
 	CONCAT(@Soap, '<a1:DeviceServer_x002B_Details id="ref-1"><host id="ref-2">localhost</host><port>50116</port><protocol>tcp</protocol>',
 		'<deviceTypeEnum>Quest</deviceTypeEnum><timePeriod_Normal>2000</timePeriod_Normal><timePeriod_Resend>1000</timePeriod_Resend>',
 		'<timePeriod_Disconnect>5000</timePeriod_Disconnect><resendCount>2</resendCount></a1:DeviceServer_x002B_Details>', @End), 1);
