@@ -145,8 +145,13 @@ BEGIN
 		DELETE FROM Link_SecurityPolicyAndRole WHERE RoleID = id;
 		DELETE FROM Link_ItemAndRole WHERE RoleID = id;
 	WHEN 'SecurityPolicy' THEN DELETE FROM Link_SecurityPolicyAndRole WHERE SecurityPolicyID = id;
-	WHEN 'Item' THEN -- and the access points of a controller
-		UPDATE Item i SET i.Deleted = 1 WHERE i.ParentID = id AND i.TypeName <> 'Controller_Quest';
+	WHEN 'Item' THEN -- and the access points of a controller, each with its journal event: the models drop them too
+		SET @QDoor = (SELECT MIN(i.Id) FROM Item i WHERE i.ParentID = id AND i.TypeName <> 'Controller_Quest' AND i.Deleted = 0);
+		WHILE @QDoor IS NOT NULL DO
+			UPDATE Item i SET i.Deleted = 1 WHERE i.Id = @QDoor;
+			CALL QJournal((SELECT i.TypeName FROM Item i WHERE i.Id = @QDoor), 3, @QDoor, NULL);
+			SET @QDoor = (SELECT MIN(i.Id) FROM Item i WHERE i.ParentID = id AND i.TypeName <> 'Controller_Quest' AND i.Deleted = 0);
+		END WHILE;
 		DELETE FROM Link_AccessPointAndAccessPointGroup_APB WHERE EntityId = id OR EntityId IN (SELECT i.Id FROM Item i WHERE i.ParentID = id);
 		DELETE FROM Link_ScheduleAndItem WHERE ItemID = id OR ItemID IN (SELECT i.Id FROM Item i WHERE i.ParentID = id);
 		DELETE FROM Link_WorkTimeDoorGroupAndItem WHERE ItemId = id OR ItemId IN (SELECT i.Id FROM Item i WHERE i.ParentID = id);
@@ -238,13 +243,14 @@ END;;
 
 -- The access points of a new controller, one for each of its doors (Integer_01: door 1 or 2, as the device server
 -- numbers them), each with its journal event if journal (AddController_Quest: QType.Links; AddQuestConfig journals the
--- whole configuration).
+-- whole configuration). The door times (Integer_02 open, Integer_03 close, Integer_04 control impulse) are those that the
+-- access point's editor (Editor_AccessPointQuest) offers.
 CREATE PROCEDURE QControllerDoors(IN controller INT, IN name VARCHAR(255), IN device INT, IN doors INT, IN journal BOOL)
 BEGIN
 	DECLARE door INT DEFAULT 1;
 	WHILE door <= IFNULL(doors, 1) DO
-		INSERT INTO Item (TypeName, Name, Description, ItemTypeId, DeviceID, ParentID, Integer_01)
-			VALUES ('AccessPointQuest', CONCAT(name, ' / ', door), '', 1, device, controller, door);
+		INSERT INTO Item (TypeName, Name, Description, ItemTypeId, DeviceID, ParentID, Integer_01, Integer_02, Integer_03, Integer_04)
+			VALUES ('AccessPointQuest', CONCAT(name, ' / ', door), '', 1, device, controller, door, 0, 0, 1);
 		IF journal THEN
 			CALL QJournal('AccessPointQuest', 2, LAST_INSERT_ID(), NULL);
 		END IF;

@@ -258,6 +258,9 @@ namespace Pribeza.Quest2.WorkStation
 			ord.EntityType		= kindEntities[comboBoxKind.SelectedIndex];
 			ord.CommandType		= command.type;
 			ord.HostName		= System.Net.Dns.GetHostName();
+			// отмена длительной операции не отвергается, как в мастере автоконфигурации
+			if (ord.CommandType == Order.en_Type.CancelLongTermOperation)
+				ord.CanBeRejected = false;
 
 			OperationResult r = WSContext.LSforWS.SendCommand(ord);
 

@@ -345,7 +345,7 @@ namespace Pribeza.Quest2.WorkStation
 						if (lastEvent.GetObjectOperation == ObjectOperation.Add ||
 						    lastEvent.GetObjectOperation == ObjectOperation.Change)
 						{
-							if (lastEvent.SubEventType != SubEventTypeEnum.QuestConfig)
+							if (lastEvent.SubEventType != SubEventTypeEnum.QuestConfigUpdated)
 							{
 
 								Type objectType = lastEvent.GetObjectTypeForObjectOperation;

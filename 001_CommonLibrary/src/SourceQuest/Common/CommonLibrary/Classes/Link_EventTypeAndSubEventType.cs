@@ -38,5 +38,14 @@ namespace Pribeza.Quest2.CommonLibrary.Classes
 				subEventTypeId=value;
 			}
 		}
+
+		/// <summary>
+		/// вид события: тип и подтип
+		/// </summary>
+		public override string ToString()
+		{
+			return Utils.AddWithSeparator(getVisibleNameForDialogsByType(typeof(EventType), eventTypeId, en_VisibleType.ForList),
+				getVisibleNameForDialogsByType(typeof(SubEventType), subEventTypeId, en_VisibleType.ForList), " / ");
+		}
 	}
 }

@@ -68,6 +68,8 @@ namespace Pribeza.Quest2.CommonLibrary.Classes
         BreakCommunication = NeedRestartDS,
         ServiceStop = 57,
         EventsSnapshot,
-        Disallowed_ByValidity_Key
+        Disallowed_ByValidity_Key,
+        // name of the workstation (014): the logic server's EventsSnapshot
+        QuestConfigUpdated = EventsSnapshot
     }
 }

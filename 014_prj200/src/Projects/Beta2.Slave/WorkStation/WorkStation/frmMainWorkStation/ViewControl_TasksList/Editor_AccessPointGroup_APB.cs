@@ -292,7 +292,7 @@ namespace Pribeza.Quest2.WorkStation
 			if (e.Button == toolBarButtonAdd)
 			{
 				Editor_AccessPointGroup_APB_AddLinks editor = new Editor_AccessPointGroup_APB_AddLinks(this);
-				if (editor.ShowDialog() == DialogResult.OK)
+				if (editor.exec((DatabaseObject)null, EditorOperation.Add))
 				{
 					int[] selectedRows = editor.gridViewFreeAP.GetSelectedRows();
 					if (selectedRows != null)
