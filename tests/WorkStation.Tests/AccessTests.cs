@@ -75,7 +75,7 @@ public class AccessTests : ScreenTests
 	}
 
 	[Fact]
-	public void AntiPassbackGroupHoldsTwoDoors()
+	public void AntiPassbackGroupHoldsTwoDoorsAndIsRemoved()
 	{
 		// a door belongs to one group at most: the groups of earlier runs give theirs back
 		ws.Ui(() =>
@@ -98,6 +98,14 @@ public class AccessTests : ScreenTests
 		AccessPointGroup_APB group = Named<AccessPointGroup_APB>("Turnstiles " + tag);
 		Assert.Equal(new[] { 2, 3 }, Server<Link_AccessPointAndAccessPointGroup_APB>().Where(l => l.GroupId == group.Id)
 			.Select(l => l.EntityId).OrderBy(i => i));
+
+		// removed from its screen (the add-links dialog, closed, no longer listens to the model): the event poll goes on
+		// and brings the removal's journal event
+		BaseControl_ItemsList screen = Press("ViewControl_AccessPointGroup_APB", "buttonRemove_Click", g => g.Id == group.Id);
+		Yes();
+		Until(() => ws.Ui(() => screen.gridItemView.RowCount == 0));
+		Wait(() => ws.Ui(() => WSContext.wsModel.GetDatabaseObjectList(typeof(Event)).Cast<Event>()
+			.FirstOrDefault(e => e.GetObjectOperation == ObjectOperation.Remove && e.AccessPointGroup_APBId == group.Id)));
 	}
 
 	[Fact]

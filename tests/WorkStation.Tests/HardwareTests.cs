@@ -135,7 +135,11 @@ public class HardwareTests : ScreenTests
 
 		Controller_Quest added = Server<Controller_Quest>(c => c.DeviceID == 1 && c.NumberInLine == 2);
 		Assert.Equal(1, added.DoorCount);
-		Assert.Equal(1, Server<AccessPointQuest>(ap => ap.ParentID == added.Id).DoorNumber);
+		AccessPointQuest door = Server<AccessPointQuest>(ap => ap.ParentID == added.Id);
+		Assert.Equal("1: 0 0 1", door.DoorNumber + ": " + door.TimeWaitOpenDoor + " " + door.TimeWaitCloseDoor + " " + door.TimeControlImpulse);
+		// the tree shows them without Refresh: the configuration's journal event reached the model
+		Focus(tree, added);
+		Focus(tree, door);
 	}
 
 	[Fact]
