@@ -20,11 +20,17 @@ INSERT INTO SubEventType (Id, Name) VALUES (1,'PingDS_LS'), (2,'User'), (3,'Post
 	(55,'Firm'), (56,'Car'), (57,'ServiceStop'), (58,'EventsSnapshot'), (59,'Disallowed_ByValidity_Key');
 UPDATE EventType SET Description = Name;
 UPDATE SubEventType SET Description = Name;
--- The kinds of event (Id: EventTypeId * 1000 + SubEventTypeId): an operator's Add/Remove/Change of an object of each
--- type, every other event type with every sub type that is no type of object.
+-- The kinds of event: those of the video integration (CommonConst.EventKindES, 001) with the ids it names, as the device
+-- manager (005) writes them; the others with Id EventTypeId * 1000 + SubEventTypeId: an operator's Add/Remove/Change of
+-- an object of each type, every other event type with every sub type that is no type of object.
+INSERT INTO Link_EventTypeAndSubEventType (Id, EventTypeId, SubEventTypeId) VALUES (75, 6, 25), (76, 7, 25), (80, 8, 28),
+	(81, 9, 28), (86, 12, 31), (87, 12, 25), (88, 13, 33), (89, 14, 34), (90, 14, 35), (91, 13, 36), (92, 13, 37),
+	(93, 15, 25), (94, 12, 38), (95, 13, 39), (96, 6, 31), (97, 7, 31), (98, 6, 38), (99, 7, 38), (100, 16, 28),
+	(114, 21, 28), (117, 21, 38);
 INSERT INTO Link_EventTypeAndSubEventType (Id, EventTypeId, SubEventTypeId)
 	SELECT e.Id * 1000 + s.Id, e.Id, s.Id FROM EventType e, SubEventType s
-	WHERE (e.Id IN (2, 3, 4)) = (s.Id BETWEEN 2 AND 24 OR s.Id IN (SELECT q.SubEventType FROM QType q WHERE q.SubEventType IS NOT NULL));
+	WHERE (e.Id IN (2, 3, 4)) = (s.Id BETWEEN 2 AND 24 OR s.Id IN (SELECT q.SubEventType FROM QType q WHERE q.SubEventType IS NOT NULL))
+		AND NOT EXISTS (SELECT 1 FROM Link_EventTypeAndSubEventType l WHERE l.EventTypeId = e.Id AND l.SubEventTypeId = s.Id);
 
 INSERT INTO DeviceType (Id, Name, Description) VALUES (1, 'Quest', 'Quest controllers');
 INSERT INTO KeyType (Id, Name, Description) VALUES (1, 'Touch Memory', ''), (2, 'Wiegand 26', ''), (3, 'Magnetic', '');

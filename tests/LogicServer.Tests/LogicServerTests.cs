@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.IO;
 using Pribeza.Quest2.CommonLibrary;
 using Pribeza.Quest2.CommonLibrary.Classes;
 using Pribeza.Quest2.CommonLibrary.Classes.ConfigData;
@@ -241,11 +242,30 @@ public class IntegrationTests
 	{
 		Pribeza.Quest2.QuestExtCommonLibrary.ILSforES es = (Pribeza.Quest2.QuestExtCommonLibrary.ILSforES)Activator.GetObject(
 			typeof(Pribeza.Quest2.QuestExtCommonLibrary.ILSforES), LogicServerFixture.Url + "LSforESuri");
-		Assert.NotEmpty(es.GetEventKindList().eventKindIdList);
-		Assert.NotEmpty(es.GetQuestOrderList().orderIdList);
+		Pribeza.Quest2.QuestExtCommonLibrary.EventKindList kinds = es.GetEventKindList();
+		int granted = Array.IndexOf(kinds.eventKindIdList, (int)CommonConst.EventKindES.AccessGranted_Key);
+		Assert.Equal("AccessGranted ByKey", kinds.eventKindNameList[granted]);
+		Assert.Equal("Entrance ByKey", kinds.eventKindNameList[Array.IndexOf(kinds.eventKindIdList, (int)CommonConst.EventKindES.Enter_Key)]);
+
+		// key 12/3456 of user 1 at door 1.1 (access point 2), until the controller has its keys: the video integration gets
+		// the access granted by key there
 		int last = -1;
 		es.GetQuestEventList(ref last);
-		Assert.True(last >= 0);
+		int index = -1;
+		Pribeza.Quest2.QuestExtCommonLibrary.QuestEventList events = null;
+		for (DateTime end = DateTime.Now.AddSeconds(60); index < 0 && DateTime.Now < end; System.Threading.Thread.Sleep(2000))
+		{
+			File.AppendAllText(Path.Combine(LogicServerHost.DeviceServiceDir, "QuestSim.in"), "1 1 key 1 12/3456\n");
+			System.Threading.Thread.Sleep(1000);
+			events = es.GetQuestEventList(ref last);
+			for (int i = 0; i < events.eventKindIdList.Length && index < 0; i++)
+				if (events.eventKindIdList[i] == kinds.eventKindIdList[granted] && events.accessPointIdList[i] == 2)
+					index = i;
+		}
+		Assert.True(index >= 0);
+		Assert.StartsWith("AccessGranted ByKey", events.eventDescriptionList[index]);
+		Pribeza.Quest2.QuestExtCommonLibrary.AccessPointList points = es.GetAccessPointList();
+		Assert.Equal("Door 1.1", points.accessPointNameList[Array.IndexOf(points.accessPointIdList, 2)]);
 	}
 }
 

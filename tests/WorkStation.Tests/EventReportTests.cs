@@ -28,7 +28,7 @@ public class EventReportTests : ScreenTests
 	{
 		Event pass = new Event();
 		pass.Time = time;
-		pass.EventTypeAndSubEventTypeLinkId = (int)EventTypeEnum.Entrance * 1000 + (int)SubEventTypeEnum.ByKey;
+		pass.EventTypeAndSubEventTypeLinkId = new Event(EventTypeEnum.Entrance, SubEventTypeEnum.ByKey, WSContext.wsModel).EventTypeAndSubEventTypeLinkId;
 		pass.ItemId = 2;
 		pass.UserId = user;
 		int id;

@@ -189,7 +189,7 @@ public class TimeControlTests : ScreenTests
 		{
 			Event pass = new Event();
 			pass.Time = day.AddHours(type == EventTypeEnum.Entrance ? 9 : 17);
-			pass.EventTypeAndSubEventTypeLinkId = (int)type * 1000 + (int)SubEventTypeEnum.ByKey;
+			pass.EventTypeAndSubEventTypeLinkId = new Event(type, SubEventTypeEnum.ByKey, WSContext.wsModel).EventTypeAndSubEventTypeLinkId;
 			pass.ItemId = 2;
 			pass.UserId = id;
 			int eventId;

@@ -38,5 +38,14 @@ namespace Pribeza.Quest2.CommonLibrary.Classes
 				subEventTypeId=value;
 			}
 		}
+
+		/// <summary>
+		/// имя вида события: имена типа и подтипа
+		/// </summary>
+		public override string ToString()
+		{
+			return getVisibleNameForDialogsByType(typeof(EventType), eventTypeId, en_VisibleType.ForList) + " "
+				+ getVisibleNameForDialogsByType(typeof(SubEventType), subEventTypeId, en_VisibleType.ForList);
+		}
 	}
 }
