@@ -69,8 +69,6 @@ namespace Pribeza.Quest2.LogicServer
       ws.Stop(0);
 
       wsObservers.Remove(host);
-
-      ws.Dispose();
       return true;
     }
 
