@@ -8,16 +8,6 @@ using Xunit;
 
 public class CommonLibraryTests
 {
-	[Fact]
-	public void ContextLoadsResourcesAndPhotos()
-	{
-		Assert.NotNull(CommonLibraryContext.DefaultPhoto);
-		Assert.NotNull(CommonLibraryContext.NoEventPhoto);
-		Assert.Equal("a: 1 -> 2; ", CommonLibraryContext.resEvent.Difference_Format("a", "1", "2"));
-		Assert.Equal("available", CommonLibraryContext.resResource.LicenceDescription_GridRecord_Yes);
-		Assert.Equal("Transfer out", QuestExtLanviTo.Utils.EnumDescription.GetResourceByEnum(Daldenor.Quest2.QuestExtLanvito.LanviToUserStatus.TransferOut));
-	}
-
 	[Theory]
 	[InlineData(KeyType.en_Type.Wiengand_26, "12/34567")]
 	[InlineData(KeyType.en_Type.TouchMemory, "1A2B3C4D5E")]

@@ -174,16 +174,30 @@ public class LogicServerTests
 	[Fact]
 	public void TaskConfigLicenceAndVersionAreServed()
 	{
-		string xml;
-		Assert.True((bool)ls.LS.GetSerializedObjectByType(typeof(TaskConfig), out xml));
-		TaskConfig tc = (TaskConfig)SerializedObject.DeserializeFrom(xml);
-		Assert.NotEmpty(tc.TaskGroupList);
-		LicenceDescrition lic;
-		Assert.True((bool)ls.LS.GetCurrentLicence(out lic));
-		Assert.Equal(0u, lic.HaspID);
-		Assert.Equal(5, lic.WSNumber);
+		// without LanviTo in the licence in force, the server leaves the stored config's LanviTo screens (group 31) out
+		LicenceDescrition inForce = LogicServerContext.Licence;
+		int systems = inForce.AdditionalSystems;
+		inForce.AdditionalSystems = systems & ~(1 << 3);
+		try
+		{
+			string stored = null, xml;
+			Assert.True((bool)LogicServerContext.idp.GetSerializedObjectByType(typeof(TaskConfig), ref stored));
+			Assert.Contains(((TaskConfig)SerializedObject.DeserializeFrom(stored)).TaskGroupList.ToArray(), g => ((TaskGroup)g).ID == 31);
+			Assert.True((bool)ls.LS.GetSerializedObjectByType(typeof(TaskConfig), out xml));
+			TaskConfig tc = (TaskConfig)SerializedObject.DeserializeFrom(xml);
+			Assert.NotEmpty(tc.TaskGroupList);
+			Assert.DoesNotContain(tc.TaskGroupList.ToArray(), g => ((TaskGroup)g).ID == 31);
+			LicenceDescrition lic;
+			Assert.True((bool)ls.LS.GetCurrentLicence(out lic));
+			Assert.False(lic.IsIntegration_LanviTo_Accessible());
+		}
+		finally
+		{
+			inForce.AdditionalSystems = systems;
+		}
 		VersionComponent ver;
 		Assert.True((bool)ls.LS.GetCurrentVersion(out ver));
+		Assert.Equal(typeof(LogicServerContext).Assembly.GetName().Name, ver.Name);
 		Assert.True((bool)ls.LS.IsConfigOk());
 	}
 }
@@ -272,7 +286,12 @@ public class IntegrationTests
 [Collection("LogicServer")]
 public class ServiceCommandTests
 {
-	public ServiceCommandTests(LogicServerFixture ls) { }
+	readonly LogicServerFixture ls;
+
+	public ServiceCommandTests(LogicServerFixture ls)
+	{
+		this.ls = ls;
+	}
 
 	[Fact]
 	public void TaskConfigEditorLoadsAndSavesTheConfig()
@@ -286,12 +305,21 @@ public class ServiceCommandTests
 			if (c is System.Windows.Forms.Button && c.Text == "OK") ok = (System.Windows.Forms.Button)c;
 		}
 		TaskConfig tc = (TaskConfig)SerializedObject.DeserializeFrom(text.Text);
-		Assert.NotEmpty(tc.TaskGroupList);
+		string name = ((TaskGroup)tc.TaskGroupList[0]).Name;
+		// the first task group renamed in the editor's XML and saved
 		form.Show();
+		text.Text = text.Text.Replace(">" + name + "<", ">" + name + " (edited)<");
 		ok.PerformClick();
 		Assert.Equal(System.Windows.Forms.DialogResult.OK, form.DialogResult);
-		string saved = null;
-		Assert.True((bool)LogicServerContext.idp.GetSerializedObjectByType(typeof(TaskConfig), ref saved));
-		Assert.Equal(tc.TaskGroupList.Count, ((TaskConfig)SerializedObject.DeserializeFrom(saved)).TaskGroupList.Count);
+		try
+		{
+			string served;
+			Assert.True((bool)ls.LS.GetSerializedObjectByType(typeof(TaskConfig), out served));
+			Assert.Equal(name + " (edited)", ((TaskGroup)((TaskConfig)SerializedObject.DeserializeFrom(served)).TaskGroupList[0]).Name);
+		}
+		finally
+		{
+			Assert.True((bool)LogicServerContext.idp.SetTaskConfig(tc));
+		}
 	}
 }

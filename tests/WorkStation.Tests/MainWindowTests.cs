@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Pribeza.Quest2.CommonLibrary.Classes;
 using Pribeza.Quest2.WorkStation;
@@ -46,12 +47,22 @@ public class DialogTests
 	[Fact]
 	public void LicenceAndAboutDialogsShowTheServersAnswers()
 	{
+		LicenceDescrition served;
+		Assert.True((bool)WSContext.LSforWS.GetCurrentLicence(out served));
 		Click("m_bbLicence_ItemClick");
 		Form_Licence licence = ws.WaitForm<Form_Licence>();
-		Assert.Equal("Business", ws.Ui(() => WorkStationFixture.Control(licence, "labelTypeValue").Text));
+		Assert.Equal(served.LicenceType.ToString(), ws.Ui(() => WorkStationFixture.Control(licence, "labelTypeValue").Text));
+		string[] rows = ws.Ui(() => ((ListView)WorkStationFixture.Control(licence, "listViewLicence")).Items.Cast<ListViewItem>()
+			.Select(i => i.Text + ": " + i.SubItems[1].Text).ToArray());
+		Assert.Equal(served.ListDescription.Cast<GridRecord>().Select(r => r.Name + ": " + r.Value).ToArray(), rows);
 		ws.Ui(() => licence.Close());
+
+		Pribeza.Quest2.CommonLibrary.Classes.ConfigData.VersionComponent version;
+		Assert.True((bool)WSContext.LSforWS.GetCurrentVersion(out version));
 		Click("m_bbAbout_ItemClick");
 		Form_About about = ws.WaitForm<Form_About>();
+		Assert.Equal(version.VisibleDescription, ws.Ui(() => WorkStationFixture.Control(about, "labelLSVersion").Text));
+		Assert.Equal(WSContext.HostName + ", admin", ws.Ui(() => WorkStationFixture.Control(about, "labelServer").Text));
 		ws.Ui(() => about.Close());
 	}
 
@@ -60,12 +71,14 @@ public class DialogTests
 	{
 		Click("barButtonItemDiagnosticsTest_ItemClick");
 		FormDiagnosticsTest test = ws.WaitForm<FormDiagnosticsTest>();
-		ListView steps = ws.Ui(() =>
+		string[] results = ws.Ui(() =>
 		{
 			((Button)WorkStationFixture.Control(test, "buttonStart")).PerformClick();
-			return (ListView)WorkStationFixture.Control(test, "listViewTest");
+			return ((ListView)WorkStationFixture.Control(test, "listViewTest")).Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToArray();
 		});
-		Assert.Equal(6, ws.Ui(() => steps.Items.Count));
+		// each step's answer from the logic server, as OperationResult gives it: done
+		Assert.Equal(6, results.Length);
+		Assert.All(results, r => Assert.Equal(new Pribeza.Quest2.CommonLibrary.OperationResult(true).ToString(), r));
 		ws.Ui(() => test.Close());
 	}
 }

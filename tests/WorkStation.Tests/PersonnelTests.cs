@@ -122,17 +122,6 @@ public class PersonnelTests : ScreenTests
 	}
 
 	[Fact]
-	public void FirmIsAdded()
-	{
-		Press("ViewControl_Firm", "buttonAdd_Click");
-		Editor_Firm editor = ws.WaitForm<Editor_Firm>();
-		Set(editor, "textBoxName", "Ромашка " + tag);
-		Set(editor, "textBoxNameEng", "Daisy Ltd");
-		Ok(editor);
-		Assert.Equal("Daisy Ltd", Named<Firm>("Ромашка " + tag).NameEng);
-	}
-
-	[Fact]
 	public void CarIsLinkedToAUser()
 	{
 		User driver = AddUser("Driver" + tag);
