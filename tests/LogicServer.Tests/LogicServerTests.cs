@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.IO;
 using Pribeza.Quest2.CommonLibrary;
 using Pribeza.Quest2.CommonLibrary.Classes;
 using Pribeza.Quest2.CommonLibrary.Classes.ConfigData;
@@ -173,16 +174,30 @@ public class LogicServerTests
 	[Fact]
 	public void TaskConfigLicenceAndVersionAreServed()
 	{
-		string xml;
-		Assert.True((bool)ls.LS.GetSerializedObjectByType(typeof(TaskConfig), out xml));
-		TaskConfig tc = (TaskConfig)SerializedObject.DeserializeFrom(xml);
-		Assert.NotEmpty(tc.TaskGroupList);
-		LicenceDescrition lic;
-		Assert.True((bool)ls.LS.GetCurrentLicence(out lic));
-		Assert.Equal(0u, lic.HaspID);
-		Assert.Equal(5, lic.WSNumber);
+		// without LanviTo in the licence in force, the server leaves the stored config's LanviTo screens (group 31) out
+		LicenceDescrition inForce = LogicServerContext.Licence;
+		int systems = inForce.AdditionalSystems;
+		inForce.AdditionalSystems = systems & ~(1 << 3);
+		try
+		{
+			string stored = null, xml;
+			Assert.True((bool)LogicServerContext.idp.GetSerializedObjectByType(typeof(TaskConfig), ref stored));
+			Assert.Contains(((TaskConfig)SerializedObject.DeserializeFrom(stored)).TaskGroupList.ToArray(), g => ((TaskGroup)g).ID == 31);
+			Assert.True((bool)ls.LS.GetSerializedObjectByType(typeof(TaskConfig), out xml));
+			TaskConfig tc = (TaskConfig)SerializedObject.DeserializeFrom(xml);
+			Assert.NotEmpty(tc.TaskGroupList);
+			Assert.DoesNotContain(tc.TaskGroupList.ToArray(), g => ((TaskGroup)g).ID == 31);
+			LicenceDescrition lic;
+			Assert.True((bool)ls.LS.GetCurrentLicence(out lic));
+			Assert.False(lic.IsIntegration_LanviTo_Accessible());
+		}
+		finally
+		{
+			inForce.AdditionalSystems = systems;
+		}
 		VersionComponent ver;
 		Assert.True((bool)ls.LS.GetCurrentVersion(out ver));
+		Assert.Equal(typeof(LogicServerContext).Assembly.GetName().Name, ver.Name);
 		Assert.True((bool)ls.LS.IsConfigOk());
 	}
 }
@@ -244,18 +259,42 @@ public class IntegrationTests
 	{
 		Pribeza.Quest2.QuestExtCommonLibrary.ILSforES es = (Pribeza.Quest2.QuestExtCommonLibrary.ILSforES)Activator.GetObject(
 			typeof(Pribeza.Quest2.QuestExtCommonLibrary.ILSforES), LogicServerFixture.Url + "LSforESuri");
-		Assert.NotEmpty(es.GetEventKindList().eventKindIdList);
-		Assert.NotEmpty(es.GetQuestOrderList().orderIdList);
+		Pribeza.Quest2.QuestExtCommonLibrary.EventKindList kinds = es.GetEventKindList();
+		int granted = Array.IndexOf(kinds.eventKindIdList, (int)CommonConst.EventKindES.AccessGranted_Key);
+		Assert.Equal("AccessGranted ByKey", kinds.eventKindNameList[granted]);
+		Assert.Equal("Entrance ByKey", kinds.eventKindNameList[Array.IndexOf(kinds.eventKindIdList, (int)CommonConst.EventKindES.Enter_Key)]);
+
+		// key 12/3456 of user 1 at door 1.1 (access point 2), until the controller has its keys: the video integration gets
+		// the access granted by key there
 		int last = -1;
 		es.GetQuestEventList(ref last);
-		Assert.True(last >= 0);
+		int index = -1;
+		Pribeza.Quest2.QuestExtCommonLibrary.QuestEventList events = null;
+		for (DateTime end = DateTime.Now.AddSeconds(60); index < 0 && DateTime.Now < end; System.Threading.Thread.Sleep(2000))
+		{
+			File.AppendAllText(Path.Combine(LogicServerHost.DeviceServiceDir, "QuestSim.in"), "1 1 key 1 12/3456\n");
+			System.Threading.Thread.Sleep(1000);
+			events = es.GetQuestEventList(ref last);
+			for (int i = 0; i < events.eventKindIdList.Length && index < 0; i++)
+				if (events.eventKindIdList[i] == kinds.eventKindIdList[granted] && events.accessPointIdList[i] == 2)
+					index = i;
+		}
+		Assert.True(index >= 0);
+		Assert.StartsWith("AccessGranted ByKey", events.eventDescriptionList[index]);
+		Pribeza.Quest2.QuestExtCommonLibrary.AccessPointList points = es.GetAccessPointList();
+		Assert.Equal("Door 1.1", points.accessPointNameList[Array.IndexOf(points.accessPointIdList, 2)]);
 	}
 }
 
 [Collection("LogicServer")]
 public class ServiceCommandTests
 {
-	public ServiceCommandTests(LogicServerFixture ls) { }
+	readonly LogicServerFixture ls;
+
+	public ServiceCommandTests(LogicServerFixture ls)
+	{
+		this.ls = ls;
+	}
 
 	[Fact]
 	public void TaskConfigEditorLoadsAndSavesTheConfig()
@@ -269,12 +308,21 @@ public class ServiceCommandTests
 			if (c is System.Windows.Forms.Button && c.Text == "OK") ok = (System.Windows.Forms.Button)c;
 		}
 		TaskConfig tc = (TaskConfig)SerializedObject.DeserializeFrom(text.Text);
-		Assert.NotEmpty(tc.TaskGroupList);
+		string name = ((TaskGroup)tc.TaskGroupList[0]).Name;
+		// the first task group renamed in the editor's XML and saved
 		form.Show();
+		text.Text = text.Text.Replace(">" + name + "<", ">" + name + " (edited)<");
 		ok.PerformClick();
 		Assert.Equal(System.Windows.Forms.DialogResult.OK, form.DialogResult);
-		string saved = null;
-		Assert.True((bool)LogicServerContext.idp.GetSerializedObjectByType(typeof(TaskConfig), ref saved));
-		Assert.Equal(tc.TaskGroupList.Count, ((TaskConfig)SerializedObject.DeserializeFrom(saved)).TaskGroupList.Count);
+		try
+		{
+			string served;
+			Assert.True((bool)ls.LS.GetSerializedObjectByType(typeof(TaskConfig), out served));
+			Assert.Equal(name + " (edited)", ((TaskGroup)((TaskConfig)SerializedObject.DeserializeFrom(served)).TaskGroupList[0]).Name);
+		}
+		finally
+		{
+			Assert.True((bool)LogicServerContext.idp.SetTaskConfig(tc));
+		}
 	}
 }
