@@ -261,8 +261,8 @@ public class IntegrationTests
 			typeof(Pribeza.Quest2.QuestExtCommonLibrary.ILSforES), LogicServerFixture.Url + "LSforESuri");
 		Pribeza.Quest2.QuestExtCommonLibrary.EventKindList kinds = es.GetEventKindList();
 		int granted = Array.IndexOf(kinds.eventKindIdList, (int)CommonConst.EventKindES.AccessGranted_Key);
-		Assert.Equal("AccessGranted ByKey", kinds.eventKindNameList[granted]);
-		Assert.Equal("Entrance ByKey", kinds.eventKindNameList[Array.IndexOf(kinds.eventKindIdList, (int)CommonConst.EventKindES.Enter_Key)]);
+		Assert.Equal("Доступ разрешен / По ключу", kinds.eventKindNameList[granted]);
+		Assert.Equal("Вход / По ключу", kinds.eventKindNameList[Array.IndexOf(kinds.eventKindIdList, (int)CommonConst.EventKindES.Enter_Key)]);
 
 		// key 12/3456 of user 1 at door 1.1 (access point 2), until the controller has its keys: the video integration gets
 		// the access granted by key there
@@ -280,7 +280,7 @@ public class IntegrationTests
 					index = i;
 		}
 		Assert.True(index >= 0);
-		Assert.StartsWith("AccessGranted ByKey", events.eventDescriptionList[index]);
+		Assert.StartsWith("Доступ разрешен / По ключу", events.eventDescriptionList[index]);
 		Pribeza.Quest2.QuestExtCommonLibrary.AccessPointList points = es.GetAccessPointList();
 		Assert.Equal("Door 1.1", points.accessPointNameList[Array.IndexOf(points.accessPointIdList, 2)]);
 	}
