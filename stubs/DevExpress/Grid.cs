@@ -292,7 +292,8 @@ namespace DevExpress.XtraGrid.Columns
 
 		internal void SetSortOrderCore(ColumnSortOrder order) { sortOrder = order; }
 
-		internal bool IsUnbound { get { return UnboundType != UnboundColumnType.Bound; } }
+		// as the real grid: a column whose FieldName names a property of the rows is bound to it whatever its UnboundType
+		internal bool IsUnbound { get { return UnboundType != UnboundColumnType.Bound && (View == null || View.props.Find(FieldName, false) == null); } }
 
 		internal string GetDisplayText(object value)
 		{

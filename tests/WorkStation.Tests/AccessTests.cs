@@ -3,6 +3,7 @@ using System.Collections;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using DevExpress.XtraGrid.Views.Grid;
 using Pribeza.Quest2.CommonLibrary.Classes;
 using Pribeza.Quest2.WorkStation;
 using Xunit;
@@ -26,13 +27,18 @@ public class AccessTests : ScreenTests
 		Set(editor, "textBoxName", "Doors " + tag);
 		Tool(editor, "toolBarLinks", "toolBarButtonAdd");
 		Editor_AccessRight_AddLink add = ws.WaitForm<Editor_AccessRight_AddLink>();
+		// OK waits for a door; a click on the "Выбрать" box of doors 1.1 and 1.2 (with the first schedule) ticks each
+		Until(() => ws.Ui(() => !WorkStationFixture.Control(add, "buttonOK").Enabled));
 		ws.Ui(() =>
 		{
-			foreach (Link_ScheduleAndItem link in (DatabaseObjectList)add.gridControlAccessPointAndSchedule.DataSource)
-				if (link.ItemID == 2 || link.ItemID == 3)
+			DataGridView rows = (DataGridView)add.gridControlAccessPointAndSchedule.Controls[0];
+			for (int h = 0; h < rows.RowCount; h++)
+				if (((Link_ScheduleAndItem)((GridView)add.gridControlAccessPointAndSchedule.MainView).GetRow(h)).ItemID is 2 or 3)
 				{
-					link.Checked = true;
-					link.MySchedule = (Schedule)WSContext.wsModel.GetDatabaseObjectByID(typeof(Schedule), 1);
+					Rectangle cell = rows.GetCellDisplayRectangle(0, h, false);
+					MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+					foreach (string e in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+						typeof(Control).GetMethod(e, Any).Invoke(rows, new object[] { click });
 				}
 		});
 		Ok(add);
