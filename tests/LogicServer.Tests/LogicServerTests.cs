@@ -299,6 +299,11 @@ public class ServiceCommandTests
 	[Fact]
 	public void TaskConfigEditorLoadsAndSavesTheConfig()
 	{
+		string served;
+		Assert.True((bool)ls.LS.GetSerializedObjectByType(typeof(TaskConfig), out served));
+		TaskConfig tc = (TaskConfig)SerializedObject.DeserializeFrom(served);
+		// the config as it is after a save (indented XML), then opened in the editor
+		Assert.True((bool)LogicServerContext.idp.SetTaskConfig(tc));
 		TaskConfigEditForm form = new TaskConfigEditForm();
 		System.Windows.Forms.TextBox text = null;
 		System.Windows.Forms.Button ok = null;
@@ -307,16 +312,17 @@ public class ServiceCommandTests
 			if (c is System.Windows.Forms.TextBox) text = (System.Windows.Forms.TextBox)c;
 			if (c is System.Windows.Forms.Button && c.Text == "OK") ok = (System.Windows.Forms.Button)c;
 		}
-		TaskConfig tc = (TaskConfig)SerializedObject.DeserializeFrom(text.Text);
 		string name = ((TaskGroup)tc.TaskGroupList[0]).Name;
-		// the first task group renamed in the editor's XML and saved
+		// the first task group renamed in the editor's XML by typing (key messages to the text box), and saved
 		form.Show();
-		text.Text = text.Text.Replace(">" + name + "<", ">" + name + " (edited)<");
+		text.Select(text.Text.IndexOf(">" + name + "<") + 1 + name.Length, 0);
+		System.Reflection.MethodInfo wndProc = typeof(System.Windows.Forms.Control).GetMethod("WndProc", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+		foreach (char c in " (edited)")
+			wndProc.Invoke(text, new object[] { System.Windows.Forms.Message.Create(text.Handle, 0x102 /* WM_CHAR */, (IntPtr)c, IntPtr.Zero) });
 		ok.PerformClick();
 		Assert.Equal(System.Windows.Forms.DialogResult.OK, form.DialogResult);
 		try
 		{
-			string served;
 			Assert.True((bool)ls.LS.GetSerializedObjectByType(typeof(TaskConfig), out served));
 			Assert.Equal(name + " (edited)", ((TaskGroup)((TaskConfig)SerializedObject.DeserializeFrom(served)).TaskGroupList[0]).Name);
 		}

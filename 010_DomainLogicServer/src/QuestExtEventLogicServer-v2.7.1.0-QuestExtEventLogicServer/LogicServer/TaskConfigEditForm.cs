@@ -36,6 +36,7 @@ namespace Pribeza.Quest2.LogicServer
       this.textBoxConfig.Multiline = true;
       this.textBoxConfig.ScrollBars = ScrollBars.Both;
       this.textBoxConfig.WordWrap = false;
+      this.textBoxConfig.MaxLength = 0; // без ограничения: при 32767 TextBox Mono не принимает ввод в конфигурацию после сохранения
       this.textBoxConfig.Size = new Size(616, 384);
       this.textBoxConfig.Font = new Font(FontFamily.GenericMonospace, 9F);
       // 
@@ -82,7 +83,8 @@ namespace Pribeza.Quest2.LogicServer
         MessageBox.Show(opResult.Text, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
         return;
       }
-      this.textBoxConfig.Text = serializedObject;
+      // XML из БД бывает одной строкой, которую TextBox Mono отрисовывает очень долго: показывается с отступами, как при сохранении
+      this.textBoxConfig.Text = SerializedObject.ToSerializedString(SerializedObject.DeserializeFrom(serializedObject));
     }
 
     /// <summary>
