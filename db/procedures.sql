@@ -243,14 +243,16 @@ END;;
 
 -- The access points of a new controller, one for each of its doors (Integer_01: door 1 or 2, as the device server
 -- numbers them), each with its journal event if journal (AddController_Quest: QType.Links; AddQuestConfig journals the
--- whole configuration). The door times (Integer_02 open, Integer_03 close, Integer_04 control impulse) are those that the
--- access point's editor (Editor_AccessPointQuest) offers.
+-- whole configuration). The door times (Integer_02 open, Integer_03 close, Integer_04 control impulse) and the passage
+-- kinds (Integer_05 reader 1 Entrance, Integer_06 reader 2 Exit: EventTypeEnum) are those that the access point's
+-- editor (Editor_AccessPointQuest) offers.
 CREATE PROCEDURE QControllerDoors(IN controller INT, IN name VARCHAR(255), IN device INT, IN doors INT, IN journal BOOL)
 BEGIN
 	DECLARE door INT DEFAULT 1;
 	WHILE door <= IFNULL(doors, 1) DO
-		INSERT INTO Item (TypeName, Name, Description, ItemTypeId, DeviceID, ParentID, Integer_01, Integer_02, Integer_03, Integer_04)
-			VALUES ('AccessPointQuest', CONCAT(name, ' / ', door), '', 1, device, controller, door, 0, 0, 1);
+		INSERT INTO Item (TypeName, Name, Description, ItemTypeId, DeviceID, ParentID, Integer_01, Integer_02, Integer_03, Integer_04,
+			Integer_05, Integer_06)
+			VALUES ('AccessPointQuest', CONCAT(name, ' / ', door), '', 1, device, controller, door, 0, 0, 1, 6, 7);
 		IF journal THEN
 			CALL QJournal('AccessPointQuest', 2, LAST_INSERT_ID(), NULL);
 		END IF;

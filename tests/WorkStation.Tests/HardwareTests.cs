@@ -103,6 +103,7 @@ public class HardwareTests : ScreenTests
 		// controller 2 is new; controller 1, of the configuration, was found too: it is not among the lost ones
 		Assert.Equal(new[] { 2 }, ws.Ui(() => found.Cast<ControllerInfo>().Select(c => c.NumberInLine).ToArray()));
 		Assert.Empty(ws.Ui(() => (ArrayList)Field(wizard, "controllersLost")));
+		int last = LastEvent();
 		Click(wizard, "buttonNext_Click");
 		Ok(wizard);
 
@@ -113,6 +114,30 @@ public class HardwareTests : ScreenTests
 		// the tree shows them without Refresh: the configuration's journal event reached the model
 		Focus(tree, added);
 		Focus(tree, door);
+
+		// user 1's right gets the new door; the journal asks for the device server's restart, the event screen restarts it
+		// and it takes the new controller with its keys: his key, then the door opening, is his Entrance there (reader 1)
+		AccessRight right = (AccessRight)InModel<AccessRight>(1).Clone();
+		ws.Ui(() =>
+		{
+			Link_ScheduleAndItem link = new Link_ScheduleAndItem(WSContext.wsModel);
+			link.ItemID = door.Id;
+			link.ScheduleID = 1;
+			right.Link_ScheduleAndItemList.Add(link);
+			Assert.True((bool)WSContext.wsModel.controller.Change(right));
+		});
+		BaseControl_ItemsList screen = Screen("ViewControl_Event");
+		Wait(() => EventsAfter(last).FirstOrDefault(e => e.SubEventType == SubEventTypeEnum.NeedRestartDS));
+		last = LastEvent();
+		Until(() => ws.Ui(() => Select((GridView)Field(screen, "gridViewDS"), ds => ds.Id == 1)));
+		Tool(screen, "toolBar_DS", "toolBarButtonRestart");
+		// the keys are written for both readers of the door, each with the readers off (a key shown then is not read)
+		Until(() => EventsAfter(last).Count(e => e.ItemId == door.Id && e.EventType == EventTypeEnum.CommandDone
+			&& e.SubEventType == SubEventTypeEnum.Ok && e.OrderType == Order.en_Type.LoadTables) >= 2);
+		string bin = Path.GetDirectoryName(AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/'));
+		File.AppendAllText(Path.Combine(bin, "Pribeza.Quest2.DeviceService", "QuestSim.in"), "1 2 key 1 12/3456\n1 2 open 1\n");
+		Event ev = Wait(() => EventsAfter(last).FirstOrDefault(e => e.ItemId == door.Id && e.UserId == 1 && e.EventType != EventTypeEnum.AccessGranted));
+		Assert.Equal("Entrance ByKey", ev.EventType + " " + ev.SubEventType);
 	}
 
 	[Fact]
