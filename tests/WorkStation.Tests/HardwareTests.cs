@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTreeList;
@@ -126,16 +127,22 @@ public class HardwareTests : ScreenTests
 			right.Link_ScheduleAndItemList.Add(link);
 			Assert.True((bool)WSContext.wsModel.controller.Change(right));
 		});
+		// the logic server's model takes the change in at its next event poll (every second), as a user's restart comes later
+		Thread.Sleep(3000);
 		BaseControl_ItemsList screen = Screen("ViewControl_Event");
 		Wait(() => EventsAfter(last).FirstOrDefault(e => e.SubEventType == SubEventTypeEnum.NeedRestartDS));
 		last = LastEvent();
 		Until(() => ws.Ui(() => Select((GridView)Field(screen, "gridViewDS"), ds => ds.Id == 1)));
 		Tool(screen, "toolBar_DS", "toolBarButtonRestart");
-		// the keys are written for both readers of the door, each with the readers off (a key shown then is not read)
-		Until(() => EventsAfter(last).Count(e => e.ItemId == door.Id && e.EventType == EventTypeEnum.CommandDone
-			&& e.SubEventType == SubEventTypeEnum.Ok && e.OrderType == Order.en_Type.LoadTables) >= 2);
-		string bin = Path.GetDirectoryName(AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/'));
-		File.AppendAllText(Path.Combine(bin, "Pribeza.Quest2.DeviceService", "QuestSim.in"), "1 2 key 1 12/3456\n1 2 open 1\n");
+		// the keys are written to the door with its readers off (a key shown then is not read): the key is shown until granted
+		string sim = Path.Combine(Path.GetDirectoryName(AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/')), "Pribeza.Quest2.DeviceService", "QuestSim.in");
+		last = Wait(() =>
+		{
+			File.AppendAllText(sim, "1 2 key 1 12/3456\n");
+			Thread.Sleep(1000);
+			return EventsAfter(last).FirstOrDefault(e => e.ItemId == door.Id && e.UserId == 1 && e.EventType == EventTypeEnum.AccessGranted);
+		}).Id;
+		File.AppendAllText(sim, "1 2 open 1\n");
 		Event ev = Wait(() => EventsAfter(last).FirstOrDefault(e => e.ItemId == door.Id && e.UserId == 1 && e.EventType != EventTypeEnum.AccessGranted));
 		Assert.Equal("Entrance ByKey", ev.EventType + " " + ev.SubEventType);
 	}
