@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -135,14 +134,13 @@ public class HardwareTests : ScreenTests
 		Until(() => ws.Ui(() => Select((GridView)Field(screen, "gridViewDS"), ds => ds.Id == 1)));
 		Tool(screen, "toolBar_DS", "toolBarButtonRestart");
 		// the keys are written to the door with its readers off (a key shown then is not read): the key is shown until granted
-		string sim = Path.Combine(Path.GetDirectoryName(AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/')), "Pribeza.Quest2.DeviceService", "QuestSim.in");
 		last = Wait(() =>
 		{
-			File.AppendAllText(sim, "1 2 key 1 12/3456\n");
+			Sim("1 2 key 1 12/3456\n");
 			Thread.Sleep(1000);
 			return EventsAfter(last).FirstOrDefault(e => e.ItemId == door.Id && e.UserId == 1 && e.EventType == EventTypeEnum.AccessGranted);
 		}).Id;
-		File.AppendAllText(sim, "1 2 open 1\n");
+		Sim("1 2 open 1\n");
 		Event ev = Wait(() => EventsAfter(last).FirstOrDefault(e => e.ItemId == door.Id && e.UserId == 1 && e.EventType != EventTypeEnum.AccessGranted));
 		Assert.Equal("Entrance ByKey", ev.EventType + " " + ev.SubEventType);
 	}
@@ -204,8 +202,7 @@ public class HardwareTests : ScreenTests
 		// user 1's key at door 1 of controller 1 (access point 2)
 		DoorConnected();
 		InModel<PassageWindow>(window.Id);
-		string bin = Path.GetDirectoryName(AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/'));
-		File.AppendAllText(Path.Combine(bin, "Pribeza.Quest2.DeviceService", "QuestSim.in"), "1 1 key 1 12/3456\n");
+		Sim("1 1 key 1 12/3456\n");
 		Wait(() => ws.Ui(() => ((PassageWindow)WSContext.wsModel.GetDatabaseObjectByID(typeof(PassageWindow), window.Id)).UserName.Contains("Ivanov") ? "" : null));
 	}
 }

@@ -161,6 +161,13 @@ public abstract class ScreenTests : IDisposable
 		return list.Cast<Event>().ToArray();
 	}
 
+	/// <summary>Activity at the simulated controllers: lines appended to the device service's QuestSim.in.</summary>
+	protected static void Sim(string lines)
+	{
+		System.IO.File.AppendAllText(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/')),
+			"Pribeza.Quest2.DeviceService", "QuestSim.in"), lines);
+	}
+
 	protected static int LastEvent()
 	{
 		DatabaseObjectList top;

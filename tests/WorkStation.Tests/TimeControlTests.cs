@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -198,12 +197,11 @@ public class TimeControlTests : ScreenTests
 		// his passes through the simulated controller: his key, then the door opening; in at door 1.1, out at door 1.2
 		DoorConnected();
 		int last = LastEvent();
-		string input = Path.Combine(Path.GetDirectoryName(AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/')), "Pribeza.Quest2.DeviceService", "QuestSim.in");
-		File.AppendAllText(input, "1 1 key 1 12/3457\n1 1 open 1\n");
+		Sim("1 1 key 1 12/3457\n1 1 open 1\n");
 		Event entrance = Wait(() => EventsAfter(last).FirstOrDefault(e => e.EventType == EventTypeEnum.Entrance && e.UserId == id));
 		Assert.Equal("2 ByKey 2", entrance.ItemId + " " + entrance.SubEventType + " " + entrance.KeyId);
 		Thread.Sleep(1100);
-		File.AppendAllText(input, "1 1 key 2 12/3457\n1 1 open 2\n");
+		Sim("1 1 key 2 12/3457\n1 1 open 2\n");
 		Event exit = Wait(() => EventsAfter(last).FirstOrDefault(e => e.EventType == EventTypeEnum.Exit && e.UserId == id));
 		Assert.Equal("3 ByKey 2", exit.ItemId + " " + exit.SubEventType + " " + exit.KeyId);
 		DateTime day = entrance.Time.Date;
