@@ -33,7 +33,7 @@
 //        Codes: 0x00 opened by the exit button, 0x02 unknown key, 0x04 key accepted, 0x06 key refused (no rights, door blocked),
 //        0x08 opened by command, 0x0A key outside its time zones, 0x0C closed, 0x0E held open, 0x10 door opened
 //        (read as opened after the last grant: it carries the address of the key last accepted at the door, none
-//        after the exit button or a command; with anti-passback 0x10 for both doors and 0x11 the anti-passback
+//        after the exit button, a command or a refused key; with anti-passback 0x10 for both doors and 0x11 the anti-passback
 //        refusal), 0x12-0x14 alarm inputs.
 using System;
 using System.Collections.Generic;
@@ -480,6 +480,7 @@ internal class SimController
 	/// </summary>
 	private void Present(int door, byte[] key)
 	{
+		Grant(door, 0, null);		// a key refused ends the last grant, as the exit button does
 		byte[] mem = eeprom[apb ? 0 : door];
 		int memEnd = Math.Min((mem[0xBE] << 8) + mem[0xBF], mem.Length);
 		int sn = 0;

@@ -21,9 +21,9 @@ public class DeviceTests
 	}
 
 	/// <summary>Waits for a journal event after lastId that matches.</summary>
-	Event WaitEvent(int lastId, EventTypeEnum type, Predicate<Event> match)
+	Event WaitEvent(int lastId, EventTypeEnum type, Predicate<Event> match, int seconds = 60)
 	{
-		DateTime end = DateTime.Now.AddSeconds(60);
+		DateTime end = DateTime.Now.AddSeconds(seconds);
 		while (DateTime.Now < end)
 		{
 			DatabaseObjectList events;
@@ -74,13 +74,24 @@ public class DeviceTests
 		DatabaseObjectList top;
 		ls.LS.GetDatabaseObjectListTop(typeof(Event), 1, out top);
 		int last = ((Event)top[0]).Id;
-		Simulate("1 1 key 1 12/3456");
-		Assert.NotNull(WaitEvent(last, EventTypeEnum.AccessGranted, ev => ev.ItemId == 2 && ev.UserId == 1 && ev.SubEventType == SubEventTypeEnum.ByKey));
+		// the key is shown until the door has its tables (they are loaded after the connection)
+		Event granted = null;
+		for (int i = 0; i < 60 && granted == null; i++)
+		{
+			Simulate("1 1 key 1 12/3456");
+			granted = WaitEvent(last, EventTypeEnum.AccessGranted, ev => ev.ItemId == 2 && ev.UserId == 1 && ev.SubEventType == SubEventTypeEnum.ByKey, 1);
+		}
+		Assert.NotNull(granted);
+		last = granted.Id;
 
 		Assert.True((bool)Send(Order.en_Type.BlockDoor, 2));
 		Assert.NotNull(WaitEvent(last, EventTypeEnum.CommandDone, ev => ev.ItemId == 2));
 		Simulate("1 1 key 1 12/3456");
-		Assert.NotNull(WaitEvent(last, EventTypeEnum.AccessDenied, ev => ev.ItemId == 2 && ev.UserId == 1));
+		Event denied = WaitEvent(last, EventTypeEnum.AccessDenied, ev => ev.ItemId == 2 && ev.UserId == 1);
+		Assert.NotNull(denied);
+		// the door opened after the refusal is no passage of the key granted before it
+		Simulate("1 1 open 1");
+		Assert.Equal(-1, WaitEvent(denied.Id, EventTypeEnum.Entrance, ev => ev.ItemId == 2).UserId);
 		Assert.True((bool)Send(Order.en_Type.UnblockDoor, 2));
 	}
 }

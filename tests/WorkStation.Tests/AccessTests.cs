@@ -2,8 +2,10 @@ using System;
 using System.Collections;
 using System.Drawing;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
+using Pribeza.Quest2.CommonLibrary;
 using Pribeza.Quest2.CommonLibrary.Classes;
 using Pribeza.Quest2.WorkStation;
 using Xunit;
@@ -48,7 +50,27 @@ public class AccessTests : ScreenTests
 		Assert.Equal(new[] { "2:1", "3:1" }, Server<Link_ScheduleAndItem>().Where(l => l.AccessRightID == right.Id)
 			.Select(l => l.ItemID + ":" + l.ScheduleID).OrderBy(s => s));
 
-		InModel<AccessRight>(right.Id);
+		// the doors' tables, loaded from the event screen, are then to be loaded ("Таблицы") where a change of rights
+		// changes them: the door removed from the right, the door that the right, given to user 1, adds to his
+		BaseControl_ItemsList events = Screen("ViewControl_Event");
+		GridView doors = (GridView)Field(events, "gridViewAP_Quest");
+		string Tables(int id) => ws.Ui(() => Enumerable.Range(0, doors.RowCount).Select(h => doors.GetRow(h) as AccessPointBase).First(ap => ap?.Id == id).NeedLoadState);
+		string need = CommonLibraryContext.lsResourse.NeedLoadState_Need;
+		DoorConnected();
+		// the logic server's model takes the new right in at its next event poll (every second), before a user changes it
+		Thread.Sleep(3000);
+		Until(() => ws.Ui(() => Select(doors, ap => ap.Id is 2 or 3)));
+		Tool(events, "toolBarAP_Quest", "toolBarButton_Update");
+		Until(() => Tables(2) == "" && Tables(3) == "", 60);
+		AccessRight fewer = (AccessRight)InModel<AccessRight>(right.Id).Clone();
+		ws.Ui(() =>
+		{
+			fewer.Link_ScheduleAndItemList.Remove(fewer.Link_ScheduleAndItemList.Cast<Link_ScheduleAndItem>().Single(l => l.ItemID == 2));
+			Assert.True((bool)WSContext.wsModel.controller.Change(fewer));
+		});
+		Until(() => Tables(2) == need);
+		Assert.Equal("", Tables(3));
+
 		Press("ViewControl_User", "buttonChange_Click", u => u.Id == 1);
 		Editor_User user = ws.WaitForm<Editor_User>();
 		Tool(user, "toolBarAccessRights", "toolBarButton_AddAccessRight");
@@ -58,6 +80,7 @@ public class AccessTests : ScreenTests
 		Ok(user);
 		// the user's group of rights: GroupId the user, EntityId the right
 		Server<Link_AccessRightAndUser>(l => l.GroupId == 1 && l.EntityId == right.Id);
+		Until(() => Tables(3) == need);
 	}
 
 	[Fact]

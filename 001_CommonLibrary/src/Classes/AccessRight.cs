@@ -234,6 +234,12 @@ namespace Pribeza.Quest2.CommonLibrary.Classes
 			return s;
 		}
 
+		//перед изменением: привязки к расписаниям берутся, пока модель не перезагрузила их список
+		public override void ChangePre(DatabaseObject obj)
+		{
+			DatabaseObjectList links = Link_ScheduleAndItemList;
+		}
+
 		//после изменением
 		public override void ChangePost(DatabaseObject obj)
 		{

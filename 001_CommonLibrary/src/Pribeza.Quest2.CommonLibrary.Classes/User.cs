@@ -1754,6 +1754,13 @@ namespace Pribeza.Quest2.CommonLibrary.Classes
 			}
 		}
 
+		//перед изменением: привязки ключей и разрешений берутся, пока модель не перезагрузила их списки
+		public override void ChangePre(DatabaseObject obj)
+		{
+			DatabaseObjectList keyLinks = KeyGroup.Link_EntityAndGroupList;
+			DatabaseObjectList accessRightLinks = AccessRightGroup.Link_EntityAndGroupList;
+		}
+
 		public override void ChangePost(DatabaseObject obj)
 		{
 			User oldObj = obj as User;
