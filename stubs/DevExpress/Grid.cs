@@ -494,7 +494,7 @@ namespace DevExpress.XtraGrid.Views.Base
 		internal IList list;
 		internal PropertyDescriptorCollection props = PropertyDescriptorCollection.Empty;
 		internal readonly List<int> rows = new List<int>();
-		readonly Hashtable selection = new Hashtable();
+		readonly Hashtable selection = new Hashtable(new SameRow());	// the selected rows themselves: rows may be equal
 		readonly Dictionary<GridColumn, Hashtable> unboundValues = new Dictionary<GridColumn, Hashtable>();
 		int focused = GridControl.InvalidRowHandle;
 		string filterString = "", nonColumnFilterString = "";
@@ -593,8 +593,10 @@ namespace DevExpress.XtraGrid.Views.Base
 			list = grid == null ? null : DataHelper.GetList(grid.DataSource, grid.DataMember);
 			props = DataHelper.GetProperties(list);
 			BuildRows();
-			Hashtable keep = new Hashtable();
-			for (int i = 0; i < rows.Count; i++) { object r = list[rows[i]]; if (r != null && selection.ContainsKey(r)) keep[r] = true; }
+			Hashtable keep = new Hashtable(new SameRow()), replaced = new Hashtable(selection, new SameRow());
+			for (int i = 0; i < rows.Count; i++) { object r = list[rows[i]]; if (r != null && selection.ContainsKey(r)) { keep[r] = true; replaced.Remove(r); } }
+			// a selected row read anew (an equal object in its place) stays selected
+			foreach (object s in replaced.Keys) for (int i = 0; i < rows.Count; i++) { object r = list[rows[i]]; if (Equals(r, s) && !keep.ContainsKey(r)) { keep[r] = true; break; } }
 			selection.Clear();
 			foreach (object r in keep.Keys) selection[r] = true;
 			int h = focusedRow == null ? -1 : IndexOfRow(focusedRow);
@@ -768,6 +770,12 @@ namespace DevExpress.XtraGrid.Views.Base
 		}
 
 		bool IsSelectedRow(object row) { return row != null && selection.ContainsKey(row); }
+
+		sealed class SameRow : IEqualityComparer
+		{
+			public new bool Equals(object x, object y) { return ReferenceEquals(x, y); }
+			public int GetHashCode(object o) { return System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(o); }
+		}
 
 		public bool IsRowSelected(int rowHandle)
 		{
