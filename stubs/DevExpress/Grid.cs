@@ -718,7 +718,7 @@ namespace DevExpress.XtraGrid.Views.Base
 		public void ClearColumnsFilter() { ActiveFilterString = ""; }
 		public void ClearSorting() { SortInfo.Clear(); }
 		public override void RefreshData() { DataChanged(); }
-		public bool PostEditor() { return Display is GridViewDisplay ? ((GridViewDisplay)Display).EndEdit() : true; }
+		public bool PostEditor() { return Display is GridViewDisplay ? ((GridViewDisplay)Display).PostEdit() : true; }
 		#endregion
 
 		#region focus and selection
@@ -972,6 +972,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 		readonly GridView view;
 		bool syncing, shown, closing;
 		string columnKey = "";
+		// the items of a combo box column's editor, in the order that the editing combo box lists their texts
+		object[] listed = new object[0];
 
 		public GridViewDisplay(GridView view)
 		{
@@ -990,6 +992,9 @@ namespace DevExpress.XtraGrid.Views.Grid
 			EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2;
 			StandardTab = true;
 			DoubleBuffered = true;
+			// Mono's combo box cell asks for the BindingContext as it begins editing: a form that has none makes one then,
+			// and the grid, rebinding, moves its current cell off the cell being edited; so the grid has its own at once
+			BindingContext = new BindingContext();
 			CellValueNeeded += OnCellValueNeeded;
 			CellValuePushed += OnCellValuePushed;
 			CurrentCellChanged += delegate { if (!syncing && shown && !closing && CurrentCell != null) view.SetFocusedFromDisplay(CurrentCell.RowIndex); };
@@ -1001,6 +1006,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 				view.SetSelectionFromDisplay(handles);
 			};
 			CurrentCellDirtyStateChanged += delegate { if (IsCurrentCellDirty && CurrentCell is DataGridViewCheckBoxCell) CommitEdit(DataGridViewDataErrorContexts.Commit); };
+			EditingControlShowing += OnEditingControlShowing;
 			ColumnHeaderMouseClick += OnHeaderClick;
 			ColumnWidthChanged += delegate (object s, DataGridViewColumnEventArgs e) { GridColumn c = e.Column.Tag as GridColumn; if (c != null) c.Width = e.Column.Width; };
 			DataError += delegate (object s, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; };
@@ -1048,6 +1054,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 			if (c.ColumnEdit is RepositoryItemCheckEdit || t == typeof(bool)) dc = new DataGridViewCheckBoxColumn();
 			else if (c.ColumnEdit is RepositoryItemPictureEdit || c.ColumnEdit is RepositoryItemImageEdit || typeof(Image).IsAssignableFrom(t))
 				dc = new DataGridViewImageColumn { ImageLayout = DataGridViewImageCellLayout.Zoom };
+			else if (c.ColumnEdit is RepositoryItemComboBox) dc = new DataGridViewComboBoxColumn();
 			else dc = new DataGridViewTextBoxColumn();
 			dc.Tag = c;
 			dc.Name = c.Name;
@@ -1085,6 +1092,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 				if (img == null && v is byte[]) try { img = Image.FromStream(new System.IO.MemoryStream((byte[])v)); } catch (ArgumentException) { }
 				e.Value = img;
 			}
+			else if (Columns[e.ColumnIndex] is DataGridViewComboBoxColumn) e.Value = c.GetDisplayText(v);
 			else e.Value = IsCurrentCellInEditMode && CurrentCell != null && CurrentCell.RowIndex == e.RowIndex && CurrentCell.ColumnIndex == e.ColumnIndex ? Convert.ToString(v) : c.GetDisplayText(v);
 		}
 
@@ -1094,9 +1102,41 @@ namespace DevExpress.XtraGrid.Views.Grid
 			object v = e.Value;
 			RepositoryItemCheckEdit ce = c.ColumnEdit as RepositoryItemCheckEdit;
 			if (ce != null && v is bool) v = (bool)v ? ce.ValueChecked : ce.ValueUnchecked;
+			else if (c.ColumnEdit is RepositoryItemComboBox)
+			{
+				// the cell takes the item chosen from the list itself, not its text; nothing chosen leaves the value
+				ComboBox box = EditingControl as ComboBox;
+				if (box == null || box.SelectedIndex < 0 || box.SelectedIndex >= listed.Length) return;
+				v = DataHelper.ConvertTo(listed[box.SelectedIndex], view.GetColumnType(c));
+			}
 			else v = DataHelper.ConvertTo(v, view.GetColumnType(c));
 			view.SetRowCellValue(e.RowIndex, c, v);
 		}
+
+		/// <summary>A combo box column's editing control lists the texts of its editor's Items as they are now (sorted if the editor is).</summary>
+		void OnEditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+		{
+			ComboBox box = e.Control as ComboBox;
+			GridColumn c = CurrentCell == null ? null : Columns[CurrentCell.ColumnIndex].Tag as GridColumn;
+			RepositoryItemComboBox ce = c == null ? null : c.ColumnEdit as RepositoryItemComboBox;
+			if (box == null || ce == null) return;
+			box.SelectedIndexChanged -= OnComboPicked;
+			listed = new ArrayList(ce.Items).ToArray();
+			string[] texts = Array.ConvertAll(listed, ce.GetDisplayText);
+			if (ce.Sorted) Array.Sort(texts, listed, StringComparer.CurrentCulture);
+			box.Items.Clear();
+			box.Items.AddRange(texts);
+			object v = view.GetRowCellValue(CurrentCell.RowIndex, c);
+			int i = Array.IndexOf(listed, v);
+			box.SelectedIndex = i >= 0 ? i : Array.IndexOf(texts, c.GetDisplayText(v));
+			box.SelectedIndexChanged += OnComboPicked;
+		}
+
+		// as a check box, a pick from the list goes to the row at once
+		void OnComboPicked(object sender, EventArgs e) { PostEdit(); }
+
+		/// <summary>As the real PostEditor: the value being edited goes to the row and the editor stays open (a form's timer may post it often).</summary>
+		public bool PostEdit() { return !IsCurrentCellInEditMode || CommitEdit(DataGridViewDataErrorContexts.Commit); }
 
 		void OnCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
 		{

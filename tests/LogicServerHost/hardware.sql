@@ -6,7 +6,8 @@ INSERT IGNORE INTO Item (Id, TypeName, Name, Description, ItemTypeId, DeviceID, 
         (3, 'AccessPointQuest', 'Door 1.2', '', 1, 1, 1, 2, 50, 100, 30, 6, 7, 0, 0, 0, 1, 0, 0);
 INSERT IGNORE INTO `User` (Id, LastName, FirstName, MiddleName, DepartmentId, PostId, AccessTimeLimited_On) VALUES (1, 'Ivanov', 'Ivan', '', -1, -1, 0);
 INSERT IGNORE INTO `Key` (Id, KeyCode, Description, KeyTypeID, UserID) VALUES (1, '12/3456', '', 2, 1);
-INSERT IGNORE INTO Schedule (Id, Name, Description, ScheduleTypeId, ScheduleParameters) VALUES (1, 'Always', '', 1, '');
+-- the rights below are "Always"; "Nights" is the second schedule that the access right test picks for a door
+INSERT IGNORE INTO Schedule (Id, Name, Description, ScheduleTypeId, ScheduleParameters) VALUES (1, 'Always', '', 1, ''), (2, 'Nights', '', 1, '');
 INSERT IGNORE INTO AccessRight (Id, Name, Description) VALUES (1, 'Door 1.1 always', '');
 INSERT IGNORE INTO Link_ScheduleAndItem (ItemID, ScheduleID, AccessRightID) VALUES (2, 1, 1);
 INSERT IGNORE INTO Link_AccessRightAndUser (GroupId, EntityId) VALUES (1, 1);

@@ -27,25 +27,27 @@ public class AccessTests : ScreenTests
 		Set(editor, "textBoxName", "Doors " + tag);
 		Tool(editor, "toolBarLinks", "toolBarButtonAdd");
 		Editor_AccessRight_AddLink add = ws.WaitForm<Editor_AccessRight_AddLink>();
-		// OK waits for a door; a click on the "Выбрать" box of doors 1.1 and 1.2 (with the first schedule) ticks each
+		// OK waits for a door; a click on the "Выбрать" box of doors 1.1 and 1.2 (with the first schedule) ticks each,
+		// and door 1.2 takes the second schedule from the list of its "Расписание" cell
+		Schedule nights = Named<Schedule>("Nights");
 		Until(() => ws.Ui(() => !WorkStationFixture.Control(add, "buttonOK").Enabled));
 		ws.Ui(() =>
 		{
 			DataGridView rows = (DataGridView)add.gridControlAccessPointAndSchedule.Controls[0];
 			for (int h = 0; h < rows.RowCount; h++)
-				if (((Link_ScheduleAndItem)((GridView)add.gridControlAccessPointAndSchedule.MainView).GetRow(h)).ItemID is 2 or 3)
-				{
-					Rectangle cell = rows.GetCellDisplayRectangle(0, h, false);
-					MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
-					foreach (string e in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
-						typeof(Control).GetMethod(e, Any).Invoke(rows, new object[] { click });
-				}
+			{
+				int door = ((Link_ScheduleAndItem)((GridView)add.gridControlAccessPointAndSchedule.MainView).GetRow(h)).ItemID;
+				if (door is 2 or 3)
+					ClickCell(rows, 0, h);
+				if (door == 3)
+					Pick(rows, 2, h, nights.Name);
+			}
 		});
 		Ok(add);
 		Until(() => ws.Ui(() => editor.gridViewLinks.RowCount == 2));
 		Ok(editor);
 		AccessRight right = Named<AccessRight>("Doors " + tag);
-		Assert.Equal(new[] { "2:1", "3:1" }, Server<Link_ScheduleAndItem>().Where(l => l.AccessRightID == right.Id)
+		Assert.Equal(new[] { "2:1", "3:" + nights.Id }, Server<Link_ScheduleAndItem>().Where(l => l.AccessRightID == right.Id)
 			.Select(l => l.ItemID + ":" + l.ScheduleID).OrderBy(s => s));
 
 		InModel<AccessRight>(right.Id);

@@ -105,11 +105,15 @@ public class HardwareTests : ScreenTests
 		Assert.Empty(ws.Ui(() => (ArrayList)Field(wizard, "controllersLost")));
 		int last = LastEvent();
 		Click(wizard, "buttonNext_Click");
+		// the new controller gets two doors: "Две" from the list of its "Конфигурация" cell
+		DataGridView counts = Wait(() => ws.Ui(() => wizard.gridControlSetDoorCount.Controls.OfType<DataGridView>().FirstOrDefault(g => g.Visible && g.RowCount == 1)));
+		ws.Ui(() => Pick(counts, 3, 0, "Две"));
 		Ok(wizard);
 
 		Controller_Quest added = Server<Controller_Quest>(c => c.DeviceID == 1 && c.NumberInLine == 2);
-		Assert.Equal(1, added.DoorCount);
-		AccessPointQuest door = Server<AccessPointQuest>(ap => ap.ParentID == added.Id);
+		Assert.Equal(2, added.DoorCount);
+		AccessPointQuest door = Server<AccessPointQuest>(ap => ap.ParentID == added.Id && ap.DoorNumber == 1);
+		Server<AccessPointQuest>(ap => ap.ParentID == added.Id && ap.DoorNumber == 2);
 		Assert.Equal("1: 0 0 1", door.DoorNumber + ": " + door.TimeWaitOpenDoor + " " + door.TimeWaitCloseDoor + " " + door.TimeControlImpulse);
 		// the tree shows them without Refresh: the configuration's journal event reached the model
 		Focus(tree, added);

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -72,6 +73,25 @@ public abstract class ScreenTests : IDisposable
 				any = true;
 			}
 		return any;
+	}
+
+	/// <summary>Clicks the middle of a grid's cell.</summary>
+	protected static void ClickCell(DataGridView rows, int column, int row)
+	{
+		Rectangle cell = rows.GetCellDisplayRectangle(column, row, false);
+		MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+		foreach (string e in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+			typeof(Control).GetMethod(e, Any).Invoke(rows, new object[] { click });
+	}
+
+	/// <summary>Picks an item by its text from the list of a grid's drop-down cell: a click focuses the cell, a second opens its list.</summary>
+	protected static void Pick(DataGridView rows, int column, int row, string text)
+	{
+		ClickCell(rows, column, row);
+		ClickCell(rows, column, row);
+		ComboBox list = (ComboBox)rows.EditingControl;
+		list.SelectedIndex = list.Items.IndexOf(text);
+		list.DroppedDown = false;
 	}
 
 	/// <summary>Clicks a button of a tool bar (which may open a dialog).</summary>
