@@ -326,7 +326,8 @@ namespace Pribeza.Quest2.CommonLibrary.Classes
 		{
 			get
 			{
-				return Controller.ControllerType == ControllerInfo.ControllerType.APB;
+				Controller_Quest controller = Controller;
+				return controller != null && controller.ControllerType == ControllerInfo.ControllerType.APB;
 			}
 		}
     }
