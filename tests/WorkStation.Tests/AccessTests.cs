@@ -83,6 +83,16 @@ public class AccessTests : ScreenTests
 		// the user's group of rights: GroupId the user, EntityId the right
 		Server<Link_AccessRightAndUser>(l => l.GroupId == 1 && l.EntityId == right.Id);
 		Until(() => Tables(3) == need);
+
+		// taken from the user again, the right is named in the journal as removed
+		int last = LastEvent();
+		Press("ViewControl_User", "buttonChange_Click", u => u.Id == 1);
+		user = ws.WaitForm<Editor_User>();
+		Until(() => ws.Ui(() => Select((GridView)Field(user, "gridViewAccessRights"), l => ((Link_AccessRightAndUser)l).EntityId == right.Id)));
+		Tool(user, "toolBarAccessRights", "toolBarButton_RemoveAccessRight");
+		Ok(user);
+		string removed = CommonLibraryContext.resEvent.Difference_RemovedAccessRight(right.Name);
+		Wait(() => EventsAfter(last).FirstOrDefault(e => e.UserId == 1 && e.EventType == EventTypeEnum.OperatorActionChange && (e.Description ?? "").Contains(removed)));
 	}
 
 	[Fact]

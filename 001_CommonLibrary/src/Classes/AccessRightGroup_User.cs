@@ -26,7 +26,7 @@ namespace Pribeza.Quest2.CommonLibrary.Classes
 		//создает описание добавленного или удаленного объекта
 		protected override string Difference_Removed(string oldEntity)
 		{
-			return CommonLibraryContext.resEvent.Difference_AddedAccessRight(oldEntity);
+			return CommonLibraryContext.resEvent.Difference_RemovedAccessRight(oldEntity);
 		}
 
 		//список точек доступа с расписаниями, по сути параметры разрешений

@@ -714,6 +714,14 @@ namespace Pribeza.Quest2.CommonLibrary {
             return String.Format(msgTemplate, param);
         }
         
+        public static readonly string _Difference_RemovedAccessRight = "Difference_RemovedAccessRight";
+        
+        public string Difference_RemovedAccessRight(string arg0) {
+            string msgTemplate = this._rm.GetString(_Difference_RemovedAccessRight);
+            object[] param = new object[] {arg0};
+            return String.Format(msgTemplate, param);
+        }
+        
         public static readonly string _Difference_RemovedCars = "Difference_RemovedCars";
         
         public string Difference_RemovedCars(string arg0) {
