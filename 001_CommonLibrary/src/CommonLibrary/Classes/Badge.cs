@@ -90,7 +90,7 @@ namespace Pribeza.Quest2.CommonLibrary.Classes {
 			string resultStr = base.GetDifferenceString(oldObject);
 			Badge dwt = oldObject as Badge;
 			if (dwt != null) {
-				bool templateChanged = true;
+				bool templateChanged = false;
 				if ( dwt.DescriptionEnt != this.DescriptionEnt) { templateChanged = true; }
 				if ( templateChanged) { resultStr += "шаблон_пропуска_изменен"; }
 			}
@@ -137,6 +137,7 @@ namespace Pribeza.Quest2.CommonLibrary.Classes {
                     }
                 }
             }
+            if ( badgeData == null) { badgeData = new BadgeData(); }
             badgeData.Fields = fs;
             return true;
         }
@@ -221,7 +222,7 @@ namespace Pribeza.Quest2.CommonLibrary.Classes {
             clonObj.Type = this.Type;
 			
             if ( this.Background != null) {clonObj.Background = (byte[])Background.Clone();}
-            clonObj.Parameters_XML = string.Copy(this.Parameters_XML);
+            clonObj.Parameters_XML = (this.Parameters_XML == null) ? null : string.Copy(this.Parameters_XML);
 						
             return clonObj;
         }
