@@ -203,7 +203,7 @@ namespace Pribeza.Quest2.CommonLibrary.Classes
 					this.SendCommand(o);
 
 					Order.Additional_Change_DeviceServer_Description add = order.Additional as Order.Additional_Change_DeviceServer_Description;
-					string old_uri = "";
+					string old_uri = ds.Detail.uri;
 					if(add != null)
 					{
 						old_uri = add.old_uri;
