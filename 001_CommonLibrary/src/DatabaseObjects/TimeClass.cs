@@ -200,9 +200,11 @@ namespace Pribeza.Quest2.CommonLibrary.Classes
 	    /// </summary>
 	    public st_IntervalDescription()
 	    {
-		    Random rnd = new Random((int)DateTime.Now.Ticks);
-		    this.Id = rnd.Next();
+		    lock (idRandom)
+			    this.Id = idRandom.Next();
 	    }
+
+	    private static readonly Random idRandom = new Random();
 
         #endregion
 
