@@ -1834,7 +1834,20 @@ namespace Pribeza.Quest2.CommonLibrary.Classes
 
 		public override void AddPost()
 		{
-			DelPre();
+			if (this.KeyAssign == true)
+			{
+				// Перезагружаем точки доступа, в которые попадают ключи нового пользователя
+				DatabaseObjectList newPointsForLoad = this.AccessRightGroup.AP_Schedule_ARList;
+
+				foreach (DatabaseObject linkObj in newPointsForLoad)
+				{
+					Event ev = new Event(Classes.EventTypeEnum.NeedLoad,
+						Classes.SubEventTypeEnum.NotDefined,
+						this.model);
+					ev.SetEntity(Classes.Event.en_EntityType.Item, linkObj.Id);
+					this.model.TreatEvent(ev);
+				}
+			}
 		}
 
 		/// <summary>
