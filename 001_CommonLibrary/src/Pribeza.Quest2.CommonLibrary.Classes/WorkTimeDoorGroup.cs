@@ -51,9 +51,9 @@ namespace Pribeza.Quest2.CommonLibrary.Classes
 		public bool IsDoorIncluded(Int32 door_id)
 		//-----------------------------------------------------------------------------------------------
 		{
-			if ( this.link_WorkTimeDoorGroupAndItemList != null)
+			if ( this.Link_WorkTimeDoorGroupAndItemList != null)
 			{
-				foreach (DatabaseObject linkObj in this.link_WorkTimeDoorGroupAndItemList)
+				foreach (DatabaseObject linkObj in this.Link_WorkTimeDoorGroupAndItemList)
 				{
 					Link_WorkTimeDoorGroupAndItem link = linkObj as Link_WorkTimeDoorGroupAndItem;
 					if (link != null)
