@@ -203,6 +203,11 @@ namespace Pribeza.Quest2.CommonLibrary.Classes
 			res.HostName = HostName;
 			res.ItemID = ItemID;
 			res.OperatorID = OperatorID;
+			res.ExtSystemTypeID = ExtSystemTypeID;
+			res.Additional = Additional;
+			res.NeedAcknowledge = NeedAcknowledge;
+			res.NeedSaveInJournal = NeedSaveInJournal;
+			res.CanBeRejected = CanBeRejected;
 			return res;
 		}
 
