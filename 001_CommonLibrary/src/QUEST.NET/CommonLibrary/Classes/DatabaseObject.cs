@@ -29,7 +29,7 @@ namespace Pribeza.Quest2.CommonLibrary.Classes {
 			this.handlerEvents = new HandlerEvents(this);
 		}
 
-		public DatabaseObject(ModelBase model) {
+		public DatabaseObject(ModelBase model) : this() {
 			this.model = model;
 		}
 		#endregion
