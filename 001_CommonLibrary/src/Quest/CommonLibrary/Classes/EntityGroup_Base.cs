@@ -186,7 +186,7 @@ namespace Pribeza.Quest2.CommonLibrary.Classes
 
             if (objOper != ObjectOperation.Remove) //При удалении не нужны эти данные
             {
-                links = link_EntityAndGroupList.ToXmlString();
+                links = Link_EntityAndGroupList.ToXmlString();
             }
         }
 
@@ -323,6 +323,7 @@ namespace Pribeza.Quest2.CommonLibrary.Classes
     [Serializable]
     public class AccessPointGroup_APB : EntityGroup_Base
     {
+        [NonSerialized]
         private System.Threading.Timer timerAmnesty;
 
         public AccessPointGroup_APB()
