@@ -1043,7 +1043,7 @@ namespace Pribeza.Quest2.CommonLibrary.Classes
                         {
                             DatabaseObjectWithState dbobj = GetMyDatabaseObject() as DatabaseObjectWithState;
                             if (dbobj == null)
-                                description = CommonLibraryContext.resEvent.СommandDone_OK_Description(Order.GetOrderName(OrderType));
+                                description = CommonLibraryContext.resEvent.СommandDone_Error_Description(Order.GetOrderName(OrderType), "");
                             else
                                 description = CommonLibraryContext.resEvent.СommandDone_Error_Description(Order.GetOrderName(OrderType), dbobj.GetCommandDoneErrorTypeDescription(OrderDoneErrorType));
                         }
