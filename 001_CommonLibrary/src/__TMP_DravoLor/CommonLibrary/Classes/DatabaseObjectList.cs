@@ -161,8 +161,14 @@ namespace Pribeza.Quest2.CommonLibrary.Classes
 			if(db == null)
 				throw new ArgumentException("DatabaseObjectList.Add(object dbObj): dbObj as DatabaseObject is null");
 			System.Threading.Monitor.Enter(objectList);
-			objectList.Add(db.Id,dbObj);
-			System.Threading.Monitor.Exit(objectList);
+			try
+			{
+				objectList.Add(db.Id,dbObj);
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit(objectList);
+			}
 			return 1;
 		}
 
@@ -275,6 +281,8 @@ namespace Pribeza.Quest2.CommonLibrary.Classes
 						{
 							string xmlValue;
 							object objValue = pi.GetValue(db,null);
+							if(objValue == null)
+								objValue = "";
 							Type type = objValue.GetType();
 							xmlValue = "";
 							if(type == typeof(DateTime))
@@ -345,13 +353,14 @@ namespace Pribeza.Quest2.CommonLibrary.Classes
 		{
 			private int nIndex;
 			private DatabaseObjectList collection;
+			private object locker;
 
 			//---------------------------------------------------------------
 			public SortedEnumerator(DatabaseObjectList coll)
 			{
 				collection = coll;
 				nIndex = -1;
-				System.Threading.Monitor.Enter(collection);
+				System.Threading.Monitor.Enter(locker = collection.ObjectList);
 			}
 			//---------------------------------------------------------------
 			public void Reset()
@@ -380,7 +389,7 @@ namespace Pribeza.Quest2.CommonLibrary.Classes
 			//---------------------------------------------------------------
 			public void Dispose() 
 			{
-				System.Threading.Monitor.Exit(collection);
+				System.Threading.Monitor.Exit(locker);
 				collection = null;
 			}
 			//---------------------------------------------------------------			
