@@ -380,10 +380,12 @@ namespace Pribeza.Quest2.DeviceServer
 				{
 					Quest2Logger.Write(" === Quest time error " + eventTime.ToString()+" vs "+ctrltime.ToString(), 
 											LogEventType.Error);
+					byte[] tn;
+					EncodeClockTimeNow(out tn);
 					ba			= new byte[]{boardID, (byte)CmdCode.Write, 
 											 (byte)((ushort)MemID.RTC >> 8), (byte)((ushort)MemID.RTC & 0xFF), 
 											 0x08, 0x00, 0x00, 
-											 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF};
+											 tn[0], tn[1], tn[2], tn[3], tn[4], tn[5], tn[6], baResult[9]};
 					byte[] br;
 					SendQuest(ba, rpri+1, repeat, timeout, out br, nExceptionMask);
 				}
