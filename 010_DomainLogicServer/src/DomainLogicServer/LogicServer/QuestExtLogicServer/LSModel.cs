@@ -191,7 +191,9 @@ namespace Pribeza.Quest2.LogicServer
 
                                       if(obj is DatabaseObjectWithState)
                                       {
-                                        (obj as DatabaseObjectWithState).States = (GetDatabaseObjectByID(obj.GetType(), obj.ID) as DatabaseObjectWithState).States;
+                                        DatabaseObjectWithState oldStateObj = GetDatabaseObjectByID(obj.GetType(), obj.ID) as DatabaseObjectWithState;
+                                        if(oldStateObj != null)
+                                          (obj as DatabaseObjectWithState).States = oldStateObj.States;
                                       }
                                       
                                       DatabaseObject tempObj = objListForEdit.GetById(obj.Id);
