@@ -167,13 +167,13 @@ namespace Pribeza.Quest2.QuestWindowsControlLibrary
 		public bool AddSpecialDay(st_SpecialDay day)
 		{
 			specialDays[day.date] = day;
-			Paint_Day(CreateGraphics(), day.date, en_TypeOfDayRedraw.Normal);
+			using (Graphics g = CreateGraphics()) Paint_Day(g, day.date, en_TypeOfDayRedraw.Normal);
 			return true;
 		}
 		public bool AddFrameDay(st_FrameDay day)
 		{
 			frameDays[day.date] = day;
-			Paint_Day(CreateGraphics(), day.date, en_TypeOfDayRedraw.Normal);
+			using (Graphics g = CreateGraphics()) Paint_Day(g, day.date, en_TypeOfDayRedraw.Normal);
 			return true;
 		}
 		public bool GetSpecialDay(ref st_SpecialDay day)
@@ -195,13 +195,13 @@ namespace Pribeza.Quest2.QuestWindowsControlLibrary
 		public bool RemoveSpecialDay(DateTime date)
 		{
 			specialDays.Remove(date);
-			Paint_Day(CreateGraphics(), date, en_TypeOfDayRedraw.Normal);
+			using (Graphics g = CreateGraphics()) Paint_Day(g, date, en_TypeOfDayRedraw.Normal);
 			return true;
 		}
 		public bool RemoveFrameDay(DateTime date)
 		{
 			frameDays.Remove(date);
-			Paint_Day(CreateGraphics(), date, en_TypeOfDayRedraw.Normal);
+			using (Graphics g = CreateGraphics()) Paint_Day(g, date, en_TypeOfDayRedraw.Normal);
 			return true;
 		}
 
@@ -376,7 +376,7 @@ namespace Pribeza.Quest2.QuestWindowsControlLibrary
 			int x = (day.Month - 1) % 3 * MONTH_SIZE.Width + MONTH_JANUARY_COORDINATE.X;
 			int y = (day.Month - 1) / 3 * MONTH_SIZE.Height + MONTH_JANUARY_COORDINATE.Y;
 			int week_num = GetWeekNumberOfMonth(day);
-			Paint_Day(CreateGraphics(), day, x, y, week_num, type_draw);
+			Paint_Day(dc, day, x, y, week_num, type_draw);
 		}
 
 		private void InitializeComponent()
@@ -461,9 +461,9 @@ namespace Pribeza.Quest2.QuestWindowsControlLibrary
 			DateTime dateCheck = new DateTime(DateSelected.Year, month + 1, 1);
 			day = day - (dateCheck.DayOfWeek == DayOfWeek.Sunday ? 6 : (int)dateCheck.DayOfWeek - 1);
 			if (day < 0 || day >= DateTime.DaysInMonth(dateCheck.Year, dateCheck.Month)) return false;
-			Paint_Day(CreateGraphics(), DateSelected, en_TypeOfDayRedraw.Unselected);
+			using (Graphics g = CreateGraphics()) Paint_Day(g, DateSelected, en_TypeOfDayRedraw.Unselected);
 			DateSelected = new DateTime(DateSelected.Year, month + 1, day + 1);
-			Paint_Day(CreateGraphics(), DateSelected, en_TypeOfDayRedraw.Selected);
+			using (Graphics g = CreateGraphics()) Paint_Day(g, DateSelected, en_TypeOfDayRedraw.Selected);
 			if (DateSelectedChange != null)
 			{
 				this.DateSelectedChange.Invoke(DateSelected);
@@ -499,7 +499,7 @@ namespace Pribeza.Quest2.QuestWindowsControlLibrary
 				if (mi.Text == CONTEXT_MENU_ITEM_CLEAR_TYPE_TEXT)
 				{
 					RemoveSpecialDay(DateSelected);
-					Paint_Day(CreateGraphics(), DateSelected, en_TypeOfDayRedraw.Selected);
+					using (Graphics g = CreateGraphics()) Paint_Day(g, DateSelected, en_TypeOfDayRedraw.Selected);
 					if (DateSelectedTypeChange != null)
 					{
 						this.DateSelectedTypeChange.Invoke(DateSelected);
@@ -514,7 +514,7 @@ namespace Pribeza.Quest2.QuestWindowsControlLibrary
 						sp_day.date = DateSelected;
 						sp_day.type = sp_type.type;
 						AddSpecialDay(sp_day);
-						Paint_Day(CreateGraphics(), DateSelected, en_TypeOfDayRedraw.Selected);
+						using (Graphics g = CreateGraphics()) Paint_Day(g, DateSelected, en_TypeOfDayRedraw.Selected);
 						if (DateSelectedTypeChange != null)
 						{
 							this.DateSelectedTypeChange.Invoke(DateSelected);
