@@ -255,7 +255,7 @@ namespace Pribeza.Quest2.QuestWindowsControlLibrary {
         public Stream OpenFile() {
             Stream myStream = null;
             try {
-                myStream = new System.IO.FileStream(fileName, System.IO.FileMode.Open);
+                myStream = new System.IO.FileStream(fileName, System.IO.FileMode.Open, System.IO.FileAccess.Read);
             }
             catch ( Exception ) 	{
             }
