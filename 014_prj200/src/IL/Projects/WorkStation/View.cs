@@ -119,7 +119,7 @@ namespace Pribeza.Quest2.WorkStation
             if (refreshDone)
             {
                 Type myType = GetMyType(obj.GetType());
-                BeforeRefreshDelegate rdelegate = typesAndBeforeRefreshDelegates[myType] as BeforeRefreshDelegate;
+                RefreshDelegate rdelegate = typesAndBeforeRefreshDelegates[myType] as RefreshDelegate;
                 if (rdelegate != null)
                 {
                     refreshDone = rdelegate(myType, obj, oper);
