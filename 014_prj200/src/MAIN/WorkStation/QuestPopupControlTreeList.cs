@@ -342,11 +342,11 @@ namespace Pribeza.Quest2.WorkStation.Control
             {
                 CheckDelete();
             }
-            if (e.KeyData == Keys.Right)
+            if (e.KeyData == Keys.Right && treeListPopup.FocusedNode != null)
             {
                 treeListPopup.FocusedNode.Expanded = true;
             }
-            if (e.KeyData == Keys.Left)
+            if (e.KeyData == Keys.Left && treeListPopup.FocusedNode != null)
             {
                 treeListPopup.FocusedNode.Expanded = false;
             }
@@ -545,6 +545,7 @@ namespace Pribeza.Quest2.WorkStation.Control
                         else
                         {
                             tryToSetND = true;
+                            needToSetND = true;
                         }
                     }
                     else
