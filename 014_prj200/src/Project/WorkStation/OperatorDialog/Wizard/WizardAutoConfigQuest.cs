@@ -1565,6 +1565,7 @@ namespace Pribeza.Quest2.WorkStation
 				configLost = new QuestConfig(((dbObjectList[0] as QuestConfig).DeviceSesrverMy));
 				configLost.FillAsExist();
 				DatabaseObjectList controllersInBase = WSContext.wsModel.GetDatabaseObjectList(typeof(Controller_Quest));
+				controllersLost.Clear();
 				foreach(Controller_Quest controller in controllersInBase)
 				{
 					if(controller.DeviceServerID == (dbObjectList[0] as QuestConfig).DeviceServerID)
