@@ -1682,7 +1682,12 @@ namespace Pribeza.Quest2.WorkStation
 
 					ord.CommandType		= Order.en_Type.AlarmOpenDoor;
 					
-					WSContext.wsModel.SendCommand(ord);
+					OperationResult r = WSContext.wsModel.SendCommand(ord);
+
+					if(!r)
+					{
+						MessageBox.Show(WSContext.wsResourse.Message_Error_SendCommand(e.Button.Text, r.ToString()), this.labelTaslConfigCaption.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+					}
 				}
 
 				return;
