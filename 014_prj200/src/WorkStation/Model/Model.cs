@@ -218,7 +218,7 @@ namespace Pribeza.Quest2.WorkStation
 
 		public void RefreshDeletedLists()
 		{
-			if (treadLoadDeletedLists == null)
+			if (treadLoadDeletedLists == null || treadLoadDeletedLists.ThreadState != ThreadState.Unstarted)
 			{
 				treadLoadDeletedLists = new Thread(new ThreadStart(LoadDeletedLists));
 				treadLoadDeletedLists.Name = "treadLoadDeletedLists - поток загрузки списка удаленных сущностей";
@@ -264,6 +264,9 @@ namespace Pribeza.Quest2.WorkStation
 			int i;
 			object locker;
 
+			lock (views.SyncRoot)
+			{
+
 			Monitor.Enter(locker = addedViews.SyncRoot);
 			try
 			{
@@ -290,6 +293,7 @@ namespace Pribeza.Quest2.WorkStation
 			finally
 			{
 				Monitor.Exit(locker);
+			}
 			}
 		}
 		/// <summary>
