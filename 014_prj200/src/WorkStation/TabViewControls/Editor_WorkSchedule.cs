@@ -493,6 +493,8 @@ namespace Pribeza.Quest2.WorkStation
 			WorkSchedule.ScheduleOfYear year = comboBoxYear.SelectedItem as WorkSchedule.ScheduleOfYear;
 			if (year == null) return;
 			years.Remove(year);
+			foreach (st_SpecialDayType dayType in comboBoxDayType.Items)
+				intervals.Remove(Key(year, dayType.type));
 			comboBoxYear.Items.Remove(year);
 			if (comboBoxYear.Items.Count > 0) comboBoxYear.SelectedIndex = 0;
 			ShowIntervals();
