@@ -23,6 +23,9 @@ namespace Pribeza.Quest2.WorkStation {
     protected override void DataToEditor(DatabaseObject dbObj) {
 
       editUser = dbObj as User;
+      if (editUser == null) {
+        return;
+      }
 
       textBoxLastName.Text = editUser.LastName;
       textBoxFirstName.Text = editUser.FirstName;
@@ -155,6 +158,9 @@ namespace Pribeza.Quest2.WorkStation {
     protected override void EditorToData(DatabaseObject dbObj) {
       groupEdit = false;
       User currEditUser = dbObj as User;
+      if (currEditUser == null) {
+        return;
+      }
 
       currEditUser.LastName = textBoxLastName.Text;
       currEditUser.FirstName = textBoxFirstName.Text;
