@@ -278,14 +278,26 @@ namespace Pribeza.Quest2.WorkStation
 
 		public static void UnselectRemovingNode(TreeList treeList, DatabaseObject obj) 
 		{
-			foreach (TreeListNode node in treeList.Nodes)
+			UnselectRemovingNode(treeList, treeList.Nodes, obj);
+		}
+
+		private static bool UnselectRemovingNode(TreeList treeList, TreeListNodes nodes, DatabaseObject obj) 
+		{
+			foreach (TreeListNode node in nodes)
 			{
 				if (treeList.GetDataRecordByNode(node) == obj) 
 				{
 					treeList.Selection.Remove(node); 
-					break;
+					return true;
+				}
+
+				if (UnselectRemovingNode(treeList, node.Nodes, obj))
+				{
+					return true;
 				}
 			}
+
+			return false;
 		}
 
 		public static void RestoreGridSelectionAndGroup(GridView gridView, Hashtable sagHashtable)
