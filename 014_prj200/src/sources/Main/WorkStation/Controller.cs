@@ -61,12 +61,19 @@ namespace Pribeza.Quest2.WorkStation
                 dbObjType = dbObj.GetType();
 			}
             WSContext.eventRequestThread.Suspend();
-            OperationResult result = WSContext.LSforWS.RemoveDatabaseObjectList(removeList);
-			if (result.Result && model != null)
+            OperationResult result;
+            try
             {
-                model.RefreshDbObjList(dbObjType, ObjectOperation.Remove, removeList);
-			}
-            WSContext.eventRequestThread.Resume();
+                result = WSContext.LSforWS.RemoveDatabaseObjectList(removeList);
+                if (result.Result && model != null)
+                {
+                    model.RefreshDbObjList(dbObjType, ObjectOperation.Remove, removeList);
+                }
+            }
+            finally
+            {
+                WSContext.eventRequestThread.Resume();
+            }
             WSContext.eventRequestThread.ForceTimeout();
 			return result;
 		}
@@ -91,12 +98,19 @@ namespace Pribeza.Quest2.WorkStation
                 dbObjType = dbObj.GetType();
             }
             WSContext.eventRequestThread.Suspend();
-			OperationResult res = WSContext.LSforWS.SetDatabaseObjectById(dbObjList);
-			if (res.Result && model != null)
+            OperationResult res;
+            try
             {
-                model.RefreshDbObjList(dbObjType, ObjectOperation.Change);
-			}
-            WSContext.eventRequestThread.Resume();
+                res = WSContext.LSforWS.SetDatabaseObjectById(dbObjList);
+                if (res.Result && model != null)
+                {
+                    model.RefreshDbObjList(dbObjType, ObjectOperation.Change);
+                }
+            }
+            finally
+            {
+                WSContext.eventRequestThread.Resume();
+            }
             WSContext.eventRequestThread.ForceTimeout();
 			return res;
 		}
