@@ -128,6 +128,7 @@ namespace Pribeza.Quest2.WorkStation.Control {
                         else
                         {
                             addNDO = true;
+                            emptyList = true;
                         }    
                     }
                     else
