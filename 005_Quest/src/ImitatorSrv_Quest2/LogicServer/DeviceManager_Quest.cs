@@ -35,9 +35,9 @@ namespace Pribeza.Quest2.LogicServer
 				Order.en_Type en_Type = queueCommand.order.CommandType;
 				if (en_Type == Order.en_Type.SetConfig)
 				{
-					Event @event = new Event(EventTypeEnum.CommandDone, SubEventTypeEnum.NotDefined, this.model);
-					@event.SetEntity(Event.en_EntityType.DeviceServer, queueCommand.order.ItemID);
-					return this.dmMediator.SendEvent(@event);
+					Event ev = new Event(EventTypeEnum.CommandDone, SubEventTypeEnum.NotDefined, this.model);
+					ev.SetEntity(Event.en_EntityType.DeviceServer, queueCommand.order.ItemID);
+					return this.dmMediator.SendEvent(ev);
 				}
 			}
 			IDeviceServerForLogicServer_Quest deviceServerForLogicServer_Quest = i as IDeviceServerForLogicServer_Quest;
@@ -180,10 +180,10 @@ namespace Pribeza.Quest2.LogicServer
 					{
 						foreach (Item item in controller_Quest.Children)
 						{
-							Order order2 = (Order)order.Clone();
-							order2.ItemID = item.ID;
-							OperationResult operationResult = this.PostOrderToQueue(order2, 1);
-							if (!(bool)operationResult)
+							Order doorOrder = (Order)order.Clone();
+							doorOrder.ItemID = item.ID;
+							OperationResult operationResult = this.PostOrderToQueue(doorOrder, 1);
+							if (!operationResult)
 							{
 								return operationResult;
 							}
@@ -298,14 +298,14 @@ namespace Pribeza.Quest2.LogicServer
 						keyAndTimeTable.loadForced = true;
 					}
 				}
-				DeviceManager_Quest.QueueCommand queueCommand2 = new DeviceManager_Quest.QueueCommand();
-				queueCommand2.order = (order.Clone() as Order);
-				queueCommand2.command.address = accessPointQuest.AddressForDS;
-				if (!this.PrepareQuestCommand_LoadParams(queueCommand2))
+				DeviceManager_Quest.QueueCommand loadParamsCommand = new DeviceManager_Quest.QueueCommand();
+				loadParamsCommand.order = (order.Clone() as Order);
+				loadParamsCommand.command.address = accessPointQuest.AddressForDS;
+				if (!this.PrepareQuestCommand_LoadParams(loadParamsCommand))
 				{
 					return new OperationResult(true);
 				}
-				queueOrderForDM.AddCommand(queueCommand2);
+				queueOrderForDM.AddCommand(loadParamsCommand);
 				break;
 			}
 			case Order.en_Type.GetItems:
@@ -457,21 +457,21 @@ namespace Pribeza.Quest2.LogicServer
 			{
 				accessPointGroup_APB.SendInitCommandToDevice(queue.ds_id);
 			}
-			DatabaseObjectList databaseObjectList2 = this.model.GetDatabaseObjectList(typeof(AccessPointQuest));
-			foreach (AccessPointQuest accessPointQuest in databaseObjectList2)
+			DatabaseObjectList accessPointList = this.model.GetDatabaseObjectList(typeof(AccessPointQuest));
+			foreach (AccessPointQuest accessPointQuest in accessPointList)
 			{
 				if (accessPointQuest.DeviceServerID == queue.ds_id && accessPointQuest.SupportAPB)
 				{
-					bool flag = true;
-					foreach (AccessPointGroup_APB accessPointGroup_APB2 in databaseObjectList)
+					bool withoutGroup = true;
+					foreach (AccessPointGroup_APB group in databaseObjectList)
 					{
-						if (accessPointGroup_APB2.ContainsEntityById(accessPointQuest.ID))
+						if (group.ContainsEntityById(accessPointQuest.ID))
 						{
-							flag = false;
+							withoutGroup = false;
 							break;
 						}
 					}
-					if (flag)
+					if (withoutGroup)
 					{
 						QuestCommand questCommand = new QuestCommand();
 						questCommand.needAnswer = true;
@@ -508,15 +508,15 @@ namespace Pribeza.Quest2.LogicServer
 
 		protected OperationResult TreatQuestEvent_ConnectDisconnec(QuestEvent q_ev, int ds_id, bool connect)
 		{
-			Event @event = new Event(connect ? EventTypeEnum.Connect : EventTypeEnum.Disconnect, SubEventTypeEnum.NotDefined, this.model);
+			Event ev = new Event(connect ? EventTypeEnum.Connect : EventTypeEnum.Disconnect, SubEventTypeEnum.NotDefined, this.model);
 			Item item = this.GetItem(q_ev, ds_id);
 			if (item == null)
 			{
 				return new OperationResult(false, "Item hasnt been found");
 			}
-			@event.Time = q_ev.eventTime;
-			@event.SetEntity(Event.en_EntityType.Item, item.ID);
-			return this.dmMediator.SendEvent(@event);
+			ev.Time = q_ev.eventTime;
+			ev.SetEntity(Event.en_EntityType.Item, item.ID);
+			return this.dmMediator.SendEvent(ev);
 		}
 
 		protected Item GetItem(QuestEvent q_ev, int ds_id)
@@ -580,12 +580,12 @@ namespace Pribeza.Quest2.LogicServer
 				Quest2Logger.Write("DM_Quest.TreatQuestEvent_CommandStart : Quest event corrupt!!!\n" + q_ev.ToString(), LogEventCategory.Error);
 				return new OperationResult(false, "Quest event corrupt!!!");
 			}
-			Event @event = new Event(EventTypeEnum.CommandStart, SubEventTypeEnum.Ok, this.model);
-			int num = -1;
+			Event ev = new Event(EventTypeEnum.CommandStart, SubEventTypeEnum.Ok, this.model);
+			int entityId = -1;
 			switch (q_ev.address.EntityType)
 			{
 			case Event.en_EntityType.DeviceServer:
-				num = ds_id;
+				entityId = ds_id;
 				break;
 			case Event.en_EntityType.Item:
 			{
@@ -594,16 +594,16 @@ namespace Pribeza.Quest2.LogicServer
 				{
 					return new OperationResult(false, "Item hasnt been found");
 				}
-				num = item.ID;
+				entityId = item.ID;
 				break;
 			}
 			default:
 				return new OperationResult(false, "Receiver hasnt been recognized");
 			}
-			@event.SetEntity(q_ev.address.EntityType, num);
-			@event.OrderType = QuestCommand.ConvertToOrderType(commandStartDescription.cmd.cmdCode);
-			@event.Time = q_ev.eventTime;
-			return this.dmMediator.SendEvent(@event);
+			ev.SetEntity(q_ev.address.EntityType, entityId);
+			ev.OrderType = QuestCommand.ConvertToOrderType(commandStartDescription.cmd.cmdCode);
+			ev.Time = q_ev.eventTime;
+			return this.dmMediator.SendEvent(ev);
 		}
 
 		protected OperationResult TreatQuestEvent_CommandDone(QuestEvent q_ev, int ds_id)
@@ -626,12 +626,12 @@ namespace Pribeza.Quest2.LogicServer
 			default:
 				return new OperationResult(false, "TreatQuestEvent_CommandDone : I couldnt recognize descr.returnCode");
 			}
-			Event @event = new Event(EventTypeEnum.CommandDone, eventType, this.model);
-			int num = -1;
+			Event ev = new Event(EventTypeEnum.CommandDone, eventType, this.model);
+			int entityId = -1;
 			switch (q_ev.address.EntityType)
 			{
 			case Event.en_EntityType.DeviceServer:
-				num = ds_id;
+				entityId = ds_id;
 				break;
 			case Event.en_EntityType.Item:
 			{
@@ -640,17 +640,17 @@ namespace Pribeza.Quest2.LogicServer
 				{
 					return new OperationResult(false, "Item hasnt been found");
 				}
-				num = item.ID;
+				entityId = item.ID;
 				break;
 			}
 			default:
 				return new OperationResult(false, "Receiver hasnt been recognized");
 			}
-			@event.SetEntity(q_ev.address.EntityType, num);
-			@event.Time = q_ev.eventTime;
-			@event.OrderType = QuestCommand.ConvertToOrderType(commandDoneDescription.cmd.cmdCode);
-			@event.OrderDoneErrorType = (int)commandDoneDescription.ReturnType_APQ;
-			return this.dmMediator.SendEvent(@event);
+			ev.SetEntity(q_ev.address.EntityType, entityId);
+			ev.Time = q_ev.eventTime;
+			ev.OrderType = QuestCommand.ConvertToOrderType(commandDoneDescription.cmd.cmdCode);
+			ev.OrderDoneErrorType = (int)commandDoneDescription.ReturnType_APQ;
+			return this.dmMediator.SendEvent(ev);
 		}
 
 		protected OperationResult CreateUnknownKeyEvent(QuestEvent q_ev, Item item)
@@ -659,12 +659,12 @@ namespace Pribeza.Quest2.LogicServer
 			{
 				return new OperationResult(false);
 			}
-			Event @event = new Event(EventTypeEnum.UnknownKey, SubEventTypeEnum.ByKey, this.model);
-			@event.Time = q_ev.eventTime;
-			@event.KeyCode = q_ev.keyInfo.GetAscii();
-			@event.SetEntity(Event.en_EntityType.Item, item.ID);
-			@event.KeyTypeEnum = q_ev.keyInfo.keyType;
-			return this.dmMediator.SendEvent(@event);
+			Event ev = new Event(EventTypeEnum.UnknownKey, SubEventTypeEnum.ByKey, this.model);
+			ev.Time = q_ev.eventTime;
+			ev.KeyCode = q_ev.keyInfo.GetAscii();
+			ev.SetEntity(Event.en_EntityType.Item, item.ID);
+			ev.KeyTypeEnum = q_ev.keyInfo.keyType;
+			return this.dmMediator.SendEvent(ev);
 		}
 
 		protected OperationResult TreatQuestEvent_AccessGranted(QuestEvent q_ev, int ds_id)
@@ -698,16 +698,16 @@ namespace Pribeza.Quest2.LogicServer
 			default:
 				return new OperationResult(false, "TreatQuestEvent_AccessGranted:unsupported source");
 			}
-			Event @event = new Event(EventTypeEnum.AccessGranted, eventType, this.model);
-			@event.Time = q_ev.eventTime;
-			@event.SetEntity(Event.en_EntityType.Item, item.ID);
-			@event.UserId = userId;
-			@event.KeyId = ((key == null) ? -1 : key.Id);
+			Event ev = new Event(EventTypeEnum.AccessGranted, eventType, this.model);
+			ev.Time = q_ev.eventTime;
+			ev.SetEntity(Event.en_EntityType.Item, item.ID);
+			ev.UserId = userId;
+			ev.KeyId = ((key == null) ? -1 : key.Id);
 			if (key == null && q_ev.keyInfo != null)
 			{
-				@event.KeyCode = q_ev.keyInfo.ToString();
+				ev.KeyCode = q_ev.keyInfo.ToString();
 			}
-			return this.dmMediator.SendEvent(@event);
+			return this.dmMediator.SendEvent(ev);
 		}
 
 		protected OperationResult TreatQuestEvent_AccessDenied(QuestEvent q_ev, int ds_id)
@@ -770,16 +770,16 @@ namespace Pribeza.Quest2.LogicServer
 			default:
 				return new OperationResult(false, "TreatQuestEvent_AccessDenied:unsupported reason");
 			}
-			Event @event = new Event(eventType, eventSubType, this.model);
-			@event.Time = q_ev.eventTime;
-			@event.UserId = userId;
-			@event.SetEntity(Event.en_EntityType.Item, item.ID);
-			@event.KeyId = ((key == null) ? -1 : key.Id);
+			Event ev = new Event(eventType, eventSubType, this.model);
+			ev.Time = q_ev.eventTime;
+			ev.UserId = userId;
+			ev.SetEntity(Event.en_EntityType.Item, item.ID);
+			ev.KeyId = ((key == null) ? -1 : key.Id);
 			if (key == null && q_ev.keyInfo != null)
 			{
-				@event.KeyCode = q_ev.keyInfo.ToString();
+				ev.KeyCode = q_ev.keyInfo.ToString();
 			}
-			return this.dmMediator.SendEvent(@event);
+			return this.dmMediator.SendEvent(ev);
 		}
 
 		protected OperationResult TreatQuestEvent_DoorOpened(QuestEvent q_ev, int ds_id)
@@ -815,16 +815,16 @@ namespace Pribeza.Quest2.LogicServer
 			default:
 				return new OperationResult(false, "TreatQuestEvent_AccessGranted:unsupported source");
 			}
-			Event @event = new Event(eventType, eventSubType, this.model);
-			@event.Time = q_ev.eventTime;
-			@event.SetEntity(Event.en_EntityType.Item, accessPointQuest.ID);
-			@event.UserId = userId;
-			@event.KeyId = ((key == null) ? -1 : key.Id);
+			Event ev = new Event(eventType, eventSubType, this.model);
+			ev.Time = q_ev.eventTime;
+			ev.SetEntity(Event.en_EntityType.Item, accessPointQuest.ID);
+			ev.UserId = userId;
+			ev.KeyId = ((key == null) ? -1 : key.Id);
 			if (key == null && q_ev.keyInfo != null)
 			{
-				@event.KeyCode = q_ev.keyInfo.ToString();
+				ev.KeyCode = q_ev.keyInfo.ToString();
 			}
-			return this.dmMediator.SendEvent(@event);
+			return this.dmMediator.SendEvent(ev);
 		}
 
 		protected OperationResult TreatQuestEvent_CloseTimeout(QuestEvent q_ev, int ds_id)
@@ -835,33 +835,33 @@ namespace Pribeza.Quest2.LogicServer
 				Quest2Logger.Write("DM_Quest.TreatQuestEvent_CloseTimeout : Item hasnt been found\n" + q_ev.ToString(), LogEventCategory.Error);
 				return new OperationResult(false, "Item hasnt been found");
 			}
-			Event @event = new Event(EventTypeEnum.LeaveOpen, SubEventTypeEnum.NotDefined, this.model);
-			@event.Time = q_ev.eventTime;
-			@event.SetEntity(Event.en_EntityType.Item, item.ID);
-			return this.dmMediator.SendEvent(@event);
+			Event ev = new Event(EventTypeEnum.LeaveOpen, SubEventTypeEnum.NotDefined, this.model);
+			ev.Time = q_ev.eventTime;
+			ev.SetEntity(Event.en_EntityType.Item, item.ID);
+			return this.dmMediator.SendEvent(ev);
 		}
 
 		protected OperationResult TreatQuestEvent_Broken(QuestEvent q_ev, int ds_id)
 		{
-			Event @event = new Event(EventTypeEnum.Alarm, SubEventTypeEnum.Broken, this.model);
-			@event.Time = q_ev.eventTime;
+			Event ev = new Event(EventTypeEnum.Alarm, SubEventTypeEnum.Broken, this.model);
+			ev.Time = q_ev.eventTime;
 			Item item = this.GetItem(q_ev, ds_id);
 			if (item == null)
 			{
 				Quest2Logger.Write("DM_Quest.TreatQuestEvent_Broken : Item hasnt been found\n" + q_ev.ToString(), LogEventCategory.Error);
 				return new OperationResult(false, "Item hasnt been found");
 			}
-			@event.SetEntity(Event.en_EntityType.Item, item.ID);
-			return this.dmMediator.SendEvent(@event);
+			ev.SetEntity(Event.en_EntityType.Item, item.ID);
+			return this.dmMediator.SendEvent(ev);
 		}
 
 		protected OperationResult TreatQuestEvent_ControllersData(QuestEvent q_ev, int ds_id)
 		{
-			Event @event = new Event(EventTypeEnum.Config, SubEventTypeEnum.ItemsInfo, this.model);
-			@event.Time = q_ev.eventTime;
-			@event.SetEntity(Event.en_EntityType.DeviceServer, ds_id);
+			Event ev = new Event(EventTypeEnum.Config, SubEventTypeEnum.ItemsInfo, this.model);
+			ev.Time = q_ev.eventTime;
+			ev.SetEntity(Event.en_EntityType.DeviceServer, ds_id);
 			Event.ItemsData_Quest_Description itemsData_Quest_Description = new Event.ItemsData_Quest_Description();
-			@event.Additional = itemsData_Quest_Description;
+			ev.Additional = itemsData_Quest_Description;
 			QuestEvent.ControllersDataDescription controllersDataDescription = q_ev.additional as QuestEvent.ControllersDataDescription;
 			if (controllersDataDescription == null)
 			{
@@ -872,7 +872,7 @@ namespace Pribeza.Quest2.LogicServer
 			{
 				itemsData_Quest_Description.items.Add(item);
 			}
-			return this.dmMediator.SendEvent(@event);
+			return this.dmMediator.SendEvent(ev);
 		}
 
 		protected OperationResult TreatQuestEvent_ConfigError(QuestEvent q_ev, int ds_id)
@@ -883,13 +883,13 @@ namespace Pribeza.Quest2.LogicServer
 				Quest2Logger.Write("DM_Quest.TreatQuestEvent_ConfigError : Item hasnt been found\n" + q_ev.ToString(), LogEventCategory.Error);
 				return new OperationResult(false, "Item hasnt been found");
 			}
-			Event @event = new Event(EventTypeEnum.Config, SubEventTypeEnum.Error, this.model);
-			@event.Time = q_ev.eventTime;
-			@event.DeviceServerId = ds_id;
-			@event.SetEntity(Event.en_EntityType.Item, item.ID);
+			Event ev = new Event(EventTypeEnum.Config, SubEventTypeEnum.Error, this.model);
+			ev.Time = q_ev.eventTime;
+			ev.DeviceServerId = ds_id;
+			ev.SetEntity(Event.en_EntityType.Item, item.ID);
 			QuestEvent.ConfigErrorDescription configErrorDescription = q_ev.additional as QuestEvent.ConfigErrorDescription;
-			@event.ConfigErrorType = ((configErrorDescription == null) ? 0 : ((int)configErrorDescription.ErrorType));
-			return this.dmMediator.SendEvent(@event);
+			ev.ConfigErrorType = ((configErrorDescription == null) ? 0 : ((int)configErrorDescription.ErrorType));
+			return this.dmMediator.SendEvent(ev);
 		}
 
 		protected OperationResult TreatQuestEvent_StateData(QuestEvent q_ev, int ds_id)
@@ -906,24 +906,24 @@ namespace Pribeza.Quest2.LogicServer
 				Quest2Logger.Write("DM_Quest.TreatQuestEvent_StateData : q_ev_descr == null", LogEventCategory.Error);
 				return new OperationResult(false);
 			}
-			Event @event = new Event(EventTypeEnum.State, SubEventTypeEnum.Taken, this.model);
-			@event.Time = q_ev.eventTime;
-			@event.DeviceServerId = ds_id;
-			@event.SetEntity(Event.en_EntityType.Item, item.ID);
+			Event ev = new Event(EventTypeEnum.State, SubEventTypeEnum.Taken, this.model);
+			ev.Time = q_ev.eventTime;
+			ev.DeviceServerId = ds_id;
+			ev.SetEntity(Event.en_EntityType.Item, item.ID);
 			Event.StateTaken_Description stateTaken_Description = new Event.StateTaken_Description();
 			stateTaken_Description.alarm_open = stateDataDescription.AlarmOpen;
 			stateTaken_Description.blocked = stateDataDescription.Blocked;
-			@event.Additional = stateTaken_Description;
-			return this.dmMediator.SendEvent(@event);
+			ev.Additional = stateTaken_Description;
+			return this.dmMediator.SendEvent(ev);
 		}
 
 		protected OperationResult TreatQuestEvent_PortsData(QuestEvent q_ev, int ds_id)
 		{
-			Event @event = new Event(EventTypeEnum.Config, SubEventTypeEnum.PortsInfo, this.model);
-			@event.Time = q_ev.eventTime;
-			@event.SetEntity(Event.en_EntityType.DeviceServer, ds_id);
+			Event ev = new Event(EventTypeEnum.Config, SubEventTypeEnum.PortsInfo, this.model);
+			ev.Time = q_ev.eventTime;
+			ev.SetEntity(Event.en_EntityType.DeviceServer, ds_id);
 			Event.PortsData_Description portsData_Description = new Event.PortsData_Description();
-			@event.Additional = portsData_Description;
+			ev.Additional = portsData_Description;
 			QuestEvent.PortsDataDescription portsDataDescription = q_ev.additional as QuestEvent.PortsDataDescription;
 			if (portsDataDescription == null)
 			{
@@ -934,21 +934,21 @@ namespace Pribeza.Quest2.LogicServer
 			{
 				portsData_Description.ports.Add(item);
 			}
-			return this.dmMediator.SendEvent(@event);
+			return this.dmMediator.SendEvent(ev);
 		}
 
 		protected OperationResult TreatQuestEvent_SensorAlarm(QuestEvent q_ev, int ds_id)
 		{
-			Event @event = new Event(EventTypeEnum.Alarm, SubEventTypeEnum.ByTamper, this.model);
-			@event.Time = q_ev.eventTime;
+			Event ev = new Event(EventTypeEnum.Alarm, SubEventTypeEnum.ByTamper, this.model);
+			ev.Time = q_ev.eventTime;
 			Item item = this.GetItem(q_ev, ds_id);
 			if (item == null)
 			{
 				Quest2Logger.Write("DM_Quest.TreatQuestEvent_SensorAlarm : Item hasnt been found\n" + q_ev.ToString(), LogEventCategory.Error);
 				return new OperationResult(false, "Item hasnt been found");
 			}
-			@event.SetEntity(Event.en_EntityType.Item, item.ID);
-			return this.dmMediator.SendEvent(@event);
+			ev.SetEntity(Event.en_EntityType.Item, item.ID);
+			return this.dmMediator.SendEvent(ev);
 		}
 
 		public OperationResult TreatEvent(QuestEvent ev_q)

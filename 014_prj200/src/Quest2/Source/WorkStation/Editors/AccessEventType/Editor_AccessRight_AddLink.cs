@@ -205,11 +205,11 @@ namespace Pribeza.Quest2.WorkStation
             {
                 this.repositoryItemComboBox_Schedule.Items.AddRange(list);
             }
-            DatabaseObjectList list2 = WSContext.wsModel.GetDatabaseObjectList(typeof(AccessPointBase));
-            DatabaseObjectList list3 = new DatabaseObjectList(typeof(Link_ScheduleAndItem));
-            if (((selSchedule != null) && (list2 != null)) && (list2.Count != 0))
+            DatabaseObjectList accessPoints = WSContext.wsModel.GetDatabaseObjectList(typeof(AccessPointBase));
+            DatabaseObjectList links = new DatabaseObjectList(typeof(Link_ScheduleAndItem));
+            if (((selSchedule != null) && (accessPoints != null)) && (accessPoints.Count != 0))
             {
-                foreach (AccessPointBase ap in list2)
+                foreach (AccessPointBase ap in accessPoints)
                 {
                     if (!this.arEditor.editAccessRightObj.ContainsEntityById(ap.Id))
                     {
@@ -218,36 +218,36 @@ namespace Pribeza.Quest2.WorkStation
                         {
                             item.Id = (int)(-1 * rnd.Next());
                         }
-                        while (list3.ContainsId(item.Id));
+                        while (links.ContainsId(item.Id));
                         item.ItemID = ap.Id;
                         item.ScheduleID = selSchedule.Id;
-                        list3.Add(item);
+                        links.Add(item);
                     }
                 }
             }
             int focusedRowHandle = this.gridViewSchaduleAndItem.FocusedRowHandle;
-            this.gridControlAccessPointAndSchedule.DataSource = list3;
+            this.gridControlAccessPointAndSchedule.DataSource = links;
             this.gridViewSchaduleAndItem.FocusedRowHandle = focusedRowHandle;
         }
 
         protected override void timerCheckChange_Tick(object sender, EventArgs e)
         {
             this.gridViewSchaduleAndItem.PostEditor();
-            bool flag = true;
-            bool flag2 = true;
+            bool allChecked = true;
+            bool noneChecked = true;
             foreach (Link_ScheduleAndItem item in this.gridControlAccessPointAndSchedule.DataSource as DatabaseObjectList)
             {
                 if (item.Checked)
                 {
-                    flag2 = false;
+                    noneChecked = false;
                 }
                 else
                 {
-                    flag = false;
+                    allChecked = false;
                 }
             }
-            this.m_btnSelectAll.Enabled = !flag;
-            this.m_btnUnselectAll.Enabled = !flag2;
+            this.m_btnSelectAll.Enabled = !allChecked;
+            this.m_btnUnselectAll.Enabled = !noneChecked;
             this.buttonOK.Enabled = this.m_btnUnselectAll.Enabled;
         }
     }
