@@ -36,14 +36,14 @@ namespace Pribeza.Quest2.CommonLibrary
 		OperationIsLimitedByLicense = 28,
 		IShouldntTreatThatEvent = 29,
 		CommunicateWithDeviceConfigIsntCorrectByLicence = 30,
-		// names of the database provider (002)
+		// names of the database provider
 		QueryReturnsNoData = EmptyDataReader,
 		QueryReturnsEmptyData = EmptyXMLData,
 		NothingToReturn = NoReturnOutputProp,
 		LicenceLimitation = DBDataIncorrectByLicence,
 		LicenceCount = LicenceCountExhausted,
 		ControllersWithoutFirmware = EntityNotFound,
-		// names of the logic server (010, 005) and the service (011)
+		// names of the logic server and the service
 		Ok = OK,
 		AlreadyRunning = TryToStartSecondInstans,
 		LicenceCheckHaspIDFailed = HaspDoesntPresent,

@@ -1,6 +1,6 @@
--- Quest 2's stored procedures on MariaDB: those that SQLDatabaseProvider (002) calls by a fixed name, those of the
+-- Quest 2's stored procedures on MariaDB: those that SQLDatabaseProvider calls by a fixed name, those of the
 -- types whose Get/Add/Set does more than the standard ones of crud.sql, and the helpers of both (Q...).
--- A procedure fails with SIGNAL SQLSTATE '45000' and the name of a StoredProcResult (001) as MESSAGE_TEXT, which
+-- A procedure fails with SIGNAL SQLSTATE '45000' and the name of a StoredProcResult as MESSAGE_TEXT, which
 -- OperationResult(Exception) reads. Parameters are named as the properties, so columns are always qualified.
 DELIMITER ;;
 

@@ -1,5 +1,5 @@
 -- Quest 2 database on MariaDB (SQL Server's stand-in). One table for each DatabaseObject class that
--- SQLDatabaseProvider reads and writes (002), one column for each [GetFromDB]/[SetToDB] property, of the same name.
+-- SQLDatabaseProvider reads and writes, one column for each [GetFromDB]/[SetToDB] property, of the same name.
 -- A view {Tbl}_List adds the columns that are read from other tables.
 -- Every table has Id and Deleted (Remove{T}ById marks the row deleted; Get{T}List with @GetDeletedRecordFlag=1 lists
 -- those). A column commented 'get' is read only: crud.sql gives it no parameter of Add{T}/Set{T}ById.

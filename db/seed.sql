@@ -2,7 +2,7 @@
 -- The database version that the LogicService's versionComponentsConfiguration (VersionDB) must name.
 INSERT INTO DBVersion VALUES (2, 0, 0, 0);
 
--- EventTypeEnum and SubEventTypeEnum (001): Id is the member's value. A member added there needs its row here.
+-- EventTypeEnum and SubEventTypeEnum: Id is the member's value. A member added there needs its row here.
 INSERT INTO EventType (Id, Name) VALUES (1,'Тест'), (2,'Добавление объекта'), (3,'Удаление объекта'),
 	(4,'Изменение объекта'), (5,'Вход оператора'), (6,'Вход'), (7,'Выход'), (8,'Связь восстановлена'), (9,'Нет связи'),
 	(10,'Команда отправлена'), (11,'Команда выполнена'), (12,'Доступ разрешен'), (13,'Доступ запрещен'), (14,'Тревога'), (15,'Неизвестный ключ'),
@@ -20,8 +20,8 @@ INSERT INTO SubEventType (Id, Name) VALUES (1,'Проверка связи с с
 	(55,'Компания'), (56,'Автомобиль'), (57,'Остановка службы'), (58,'Снимок событий'), (59,'Ключ недействителен');
 UPDATE EventType SET Description = Name;
 UPDATE SubEventType SET Description = Name;
--- The kinds of event: those of the video integration (CommonConst.EventKindES, 001) with the ids it names, as the device
--- manager (005) writes them; the others with Id EventTypeId * 1000 + SubEventTypeId: an operator's Add/Remove/Change of
+-- The kinds of event: those of the video integration (CommonConst.EventKindES) with the ids it names, as the device
+-- manager writes them; the others with Id EventTypeId * 1000 + SubEventTypeId: an operator's Add/Remove/Change of
 -- an object of each type, every other event type with every sub type that is no type of object.
 INSERT INTO Link_EventTypeAndSubEventType (Id, EventTypeId, SubEventTypeId) VALUES (75, 6, 25), (76, 7, 25), (80, 8, 28),
 	(81, 9, 28), (86, 12, 31), (87, 12, 25), (88, 13, 33), (89, 14, 34), (90, 14, 35), (91, 13, 36), (92, 13, 37),

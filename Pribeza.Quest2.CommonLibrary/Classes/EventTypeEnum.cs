@@ -28,7 +28,7 @@ namespace Pribeza.Quest2.CommonLibrary.Classes
         Hasp,
         ExtSystemAction,
         System,
-        // names of the logic server (010, 005)
+        // names of the logic server
         Service = System,
         SubsystemManaging = OperatorAction,
         Configuration = Config,

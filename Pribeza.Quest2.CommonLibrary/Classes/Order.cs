@@ -369,7 +369,7 @@ namespace Pribeza.Quest2.CommonLibrary.Classes
 			/// Отмена текущей Длительной Операции (такой как, скачка таблиц на контроллер, вычитывание таблиц с него)
 			/// </summary>
 			CancelLongTermOperation = 28,
-			// orders of the logic server (010) and its device manager (005) that no other part names
+			// orders of the logic server and its device manager that no other part names
 			SetConfig = 29,
 			SetTTime = 30,
 			SetWorkType_Card = 31,

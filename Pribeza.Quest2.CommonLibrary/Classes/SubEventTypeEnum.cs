@@ -60,7 +60,7 @@ namespace Pribeza.Quest2.CommonLibrary.Classes
         Badge,//Firm,Car=55&56
         Firm,
         Car,
-        // names of the logic server (010, 005)
+        // names of the logic server
         StartWork = InitFinished,
         Command = SendOrder,
         Common = SendOrder,
@@ -69,7 +69,7 @@ namespace Pribeza.Quest2.CommonLibrary.Classes
         ServiceStop = 57,
         EventsSnapshot,
         Disallowed_ByValidity_Key,
-        // name of the workstation (014): the logic server's EventsSnapshot
+        // name of the workstation: the logic server's EventsSnapshot
         QuestConfigUpdated = EventsSnapshot
     }
 }

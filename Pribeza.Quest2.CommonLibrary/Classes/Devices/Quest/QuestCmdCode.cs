@@ -28,9 +28,9 @@ namespace Pribeza.Quest2.CommonLibrary.Classes.Devices.Quest
 		SetAPBFlagAll,
 		ResetAPBFlagAll,
 		CancelLongTermOperation,
-		Identify,				// device server (007)
-		GiveControllersData,	// device server (007), logic server's device manager (005)
-		// commands of the logic server's device manager (005) that the device server does not know
+		Identify,				// device server
+		GiveControllersData,	// device server, logic server's device manager
+		// commands of the logic server's device manager that the device server does not know
 		DeleteAllData,
 		SetGroupTZ,
 		SetCardMode,

@@ -21,6 +21,6 @@ namespace Pribeza.Quest2.CommonLibrary.Classes.Devices.Quest
 		PortsData,
 		ControllersData,
 		StateData,
-		LockClosed				// device server (007)
+		LockClosed				// device server
 	}
 }
