@@ -378,7 +378,7 @@ namespace Pribeza.Quest2.CommonLibrary.Classes
 			base.PrepareForSendToBD(objOper, operatorId, extSystemTypeID);
 			if (objOper != ObjectOperation.Remove)
 			{
-				this.links = this.link_WorkTimeDoorGroupAndItemList.ToXmlString();
+				this.links = this.Link_WorkTimeDoorGroupAndItemList.ToXmlString();
 			}
 		}
 
