@@ -454,13 +454,13 @@ namespace Pribeza.Quest2.CommonLibrary.Classes
 		}
 		public override void ChangePost(DatabaseObject obj)
 		{
-			DeviceServer newDS=obj as DeviceServer;
-			if(newDS==null)
+			DeviceServer oldDS=obj as DeviceServer;
+			if(oldDS==null)
 			{
 				Quest2Logger.Write("DeviceServer.ChangePost ds == null", LogEventCategory.Errors);
 			}
 			Order.Additional_Change_DeviceServer_Description additionalInfo=new Order.Additional_Change_DeviceServer_Description();
-			additionalInfo.old_uri=newDS!=null?newDS.Detail.uri:"";
+			additionalInfo.old_uri=oldDS!=null?oldDS.Detail.uri:"";
 			Order newOrder= new Order();
 			newOrder.Additional=additionalInfo;
 			newOrder.CommandType=Order.en_Type.Change;

@@ -119,11 +119,11 @@ namespace Pribeza.Quest2.CommonLibrary.Classes
 		public override void ChangePost(DatabaseObject obj)
 		{
 			base.ChangePost (obj);
-			Device_Quest newQuest=obj as Device_Quest;
-			if(newQuest!=null)
+			Device_Quest oldQuest=obj as Device_Quest;
+			if(oldQuest!=null)
 			{
-				if(newQuest.BaudRate==BaudRate && 
-					newQuest.PortNumber==PortNumber)
+				if(oldQuest.BaudRate==BaudRate && 
+					oldQuest.PortNumber==PortNumber)
 				{
 					return;
 				}
