@@ -217,7 +217,7 @@ namespace Pribeza.Quest2.LogicServer
 				Event event_ = new Event(EventTypeEnum.CommandDone, SubEventTypeEnum.Error, this.model);
 				event_.SetEntity(Event.en_EntityType.BLServer, itemID);
 				event_.OrderType = order.CommandType;
-				event_.OrderDoneErrorType = 2;
+				event_.OrderDoneErrorType = (int)BusinessLogicalServer.en_ErrorType.DSDisconnect;
 				this.dmMediator.SendEvent(event_);
 				return new OperationResult(OperationResultType.BUSY_GENERAL);
 			}
