@@ -25,7 +25,7 @@
 //   0x56 APB on   0x57 APB off   0x66 CtrlReaders {0xDD = readers off, 0 = on}
 // Memories (memHi = bank, memLo = type): 0x00D0 RAM/RTC; 0x00A0, 0x01A0 keys of door 1 and 2 (for anti-passback
 // controllers 0x01A0 holds the key of each event); 0x02A0 events.
-//   RAM: 0x00-0x06 clock (BCD sec, min, hour, weekday 1-7, day, month, year-2000; 0xFF written = take the host's time),
+//   RAM: 0x00-0x06 clock (BCD sec, min, hour, weekday 1-7, day, month, year-2000; a clock that is not a date leaves the host's time),
 //        0x08-0x09 event write pointer, 0x0A-0x0B event read pointer, 0x0C-0x11 last unknown key, 0x12 0xDD = alarm open.
 //   Keys: 0x00 door impulse x100 ms (0 = door blocked), 0x01 wait open, 0x02 wait close, 0x78-0xAF seven time zones
 //        {weekday mask, BCD start hh mm, end hh mm, 0, 0, 0}, 0xBE-0xBF end of the key list, 0xC0.. keys {6 bytes, APB flag, zone mask}.
@@ -363,9 +363,6 @@ internal class SimController
 	private void TakeClock()
 	{
 		clockOffset = TimeSpan.Zero;
-		for (int i = 0; i < 7; i++)
-			if (ram[i] == 0xFF)
-				return;
 		try
 		{
 			DateTime t = new DateTime(2000 + Bin(ram[6]), Bin(ram[5]), Bin(ram[4]), Bin(ram[2]), Bin(ram[1]), Bin(ram[0]));
