@@ -60,7 +60,7 @@ namespace Pribeza.Quest2.LogicServer
           DatabaseObjectList objList = new DatabaseObjectList(types.GetValue(i) as Type);
 
           resultWithData = LogicServerContext.idp.GetDatabaseObjectList(objList);
-          if(resultWithData.ResultType == OperationResultType.DataIsEmpty)
+          if(!resultWithData)
             r = resultWithData;
 
           foreach(DatabaseObject dbObj in objList)

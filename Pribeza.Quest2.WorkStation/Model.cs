@@ -55,7 +55,7 @@ namespace Pribeza.Quest2.WorkStation
 		/// </summary>
 		public bool LoadLists(DLoadSystem dLoadSystem)
 		{
-			bool result = false;
+			bool result = true;
 			try
 			{
 				Array a = Array.CreateInstance(typeof(System.Type), hashObjList.Count);
@@ -68,7 +68,7 @@ namespace Pribeza.Quest2.WorkStation
 					dLoadSystem(WSContext.wsResourse.Message_LoadSystem_LoadElementsTypeOf + " " + type.ToString(), true);
 					if (type != typeof(Event))
 					{
-						result = (bool)WSContext.LSforWS.GetDatabaseObjectList(
+						result &= (bool)WSContext.LSforWS.GetDatabaseObjectList(
 							type, out list);
 						if (list != null)
 						{
@@ -90,6 +90,7 @@ namespace Pribeza.Quest2.WorkStation
 			catch (Exception ex)
 			{
 				Quest2Logger.Write(ex);
+				result = false;
 			}
 			
 			return result;

@@ -1,9 +1,11 @@
 using System;
 using System.Collections;
 using System.IO;
+using System.Reflection;
 using Pribeza.Quest2.CommonLibrary;
 using Pribeza.Quest2.CommonLibrary.Classes;
 using Pribeza.Quest2.CommonLibrary.Classes.ConfigData;
+using Pribeza.Quest2.CommonLibrary.Interface;
 using Pribeza.Quest2.LogicServer;
 using Xunit;
 
@@ -85,6 +87,22 @@ public class LogicServerTests
 		DatabaseObject admin;
 		Assert.True((bool)ls.LS.GetDatabaseObjectById(typeof(Operator), 1, out admin));
 		Assert.Equal("admin", ((Operator)admin).Login);
+
+		// a model that Init_Model loads fails when the database fails a list that is loaded before others
+		LSModel model = new LSModel();
+		Hashtable lists = (Hashtable)typeof(Model).GetField("hashObjList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(model);
+		Type[] types = new Type[lists.Count];
+		lists.Keys.CopyTo(types, 0);
+		IDatabaseProvider idp = LogicServerContext.idp;
+		LogicServerContext.idp = (IDatabaseProvider)new OneListFails(typeof(IDatabaseProvider), idp, types[0]).GetTransparentProxy();
+		try
+		{
+			Assert.Equal(OperationResultType.DBError, model.LoadLists().ResultType);
+		}
+		finally
+		{
+			LogicServerContext.idp = idp;
+		}
 	}
 
 	[Fact]

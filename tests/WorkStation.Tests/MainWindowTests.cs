@@ -1,7 +1,10 @@
 using System;
+using System.Collections;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Pribeza.Quest2.CommonLibrary.Classes;
+using Pribeza.Quest2.CommonLibrary.Interface;
 using Pribeza.Quest2.WorkStation;
 using Xunit;
 
@@ -25,6 +28,22 @@ public class MainWindowTests
 		Assert.Equal(WSContext.taskConfig.TaskGroupList.Count, groups);
 		ws.Ui(() => ws.Main.ActivateViewControlByExecuterName("ViewControl_User"));
 		Assert.True(ws.Ui(() => WorkStationFixture.Control(ws.Main, "ViewControl_User").Visible));
+
+		// a model that the login loads fails when the logic server fails a list that is loaded before others
+		WSModel model = new WSModel();
+		Hashtable lists = (Hashtable)typeof(Model).GetField("hashObjList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(model);
+		Type[] types = new Type[lists.Count];
+		lists.Keys.CopyTo(types, 0);
+		ILogicServerForWorkStation ls = WSContext.LSforWS;
+		WSContext.LSforWS = (ILogicServerForWorkStation)new OneListFails(typeof(ILogicServerForWorkStation), ls, types.First(t => t != typeof(Event))).GetTransparentProxy();
+		try
+		{
+			Assert.False(model.LoadLists(delegate { }));
+		}
+		finally
+		{
+			WSContext.LSforWS = ls;
+		}
 	}
 }
 
