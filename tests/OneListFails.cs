@@ -1,4 +1,6 @@
 using System;
+using System.Collections;
+using System.Reflection;
 using System.Runtime.Remoting.Messaging;
 using System.Runtime.Remoting.Proxies;
 using Pribeza.Quest2.CommonLibrary;
@@ -17,6 +19,15 @@ public class OneListFails : RealProxy
 	{
 		this.target = target;
 		this.failing = failing;
+	}
+
+	/// <summary>The type of the list that LoadLists of the model (of either side) loads first, Event aside.</summary>
+	public static Type FirstLoaded(object model)
+	{
+		Hashtable lists = (Hashtable)model.GetType().BaseType.GetField("hashObjList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(model);
+		Type[] types = new Type[lists.Count];
+		lists.Keys.CopyTo(types, 0);
+		return Array.Find(types, t => t != typeof(Event));
 	}
 
 	public override IMessage Invoke(IMessage msg)

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.IO;
-using System.Reflection;
 using Pribeza.Quest2.CommonLibrary;
 using Pribeza.Quest2.CommonLibrary.Classes;
 using Pribeza.Quest2.CommonLibrary.Classes.ConfigData;
@@ -90,11 +89,8 @@ public class LogicServerTests
 
 		// a model that Init_Model loads fails when the database fails a list that is loaded before others
 		LSModel model = new LSModel();
-		Hashtable lists = (Hashtable)typeof(Model).GetField("hashObjList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(model);
-		Type[] types = new Type[lists.Count];
-		lists.Keys.CopyTo(types, 0);
 		IDatabaseProvider idp = LogicServerContext.idp;
-		LogicServerContext.idp = (IDatabaseProvider)new OneListFails(typeof(IDatabaseProvider), idp, types[0]).GetTransparentProxy();
+		LogicServerContext.idp = (IDatabaseProvider)new OneListFails(typeof(IDatabaseProvider), idp, OneListFails.FirstLoaded(model)).GetTransparentProxy();
 		try
 		{
 			Assert.Equal(OperationResultType.DBError, model.LoadLists().ResultType);

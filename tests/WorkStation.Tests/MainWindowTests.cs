@@ -1,7 +1,5 @@
 using System;
-using System.Collections;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Pribeza.Quest2.CommonLibrary.Classes;
 using Pribeza.Quest2.CommonLibrary.Interface;
@@ -31,11 +29,8 @@ public class MainWindowTests
 
 		// a model that the login loads fails when the logic server fails a list that is loaded before others
 		WSModel model = new WSModel();
-		Hashtable lists = (Hashtable)typeof(Model).GetField("hashObjList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(model);
-		Type[] types = new Type[lists.Count];
-		lists.Keys.CopyTo(types, 0);
 		ILogicServerForWorkStation ls = WSContext.LSforWS;
-		WSContext.LSforWS = (ILogicServerForWorkStation)new OneListFails(typeof(ILogicServerForWorkStation), ls, types.First(t => t != typeof(Event))).GetTransparentProxy();
+		WSContext.LSforWS = (ILogicServerForWorkStation)new OneListFails(typeof(ILogicServerForWorkStation), ls, OneListFails.FirstLoaded(model)).GetTransparentProxy();
 		try
 		{
 			Assert.False(model.LoadLists(delegate { }));
